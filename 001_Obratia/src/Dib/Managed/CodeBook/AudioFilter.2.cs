@@ -1,0 +1,20 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Obratia.Dib.Managed;
+using Obratia.Dib.Managed.CodeBook;
+
+namespace Obratia.Dib.Managed.CodeBook
+{
+	/// <summary>
+	/// Constructors are protected, so instances come from subclasses only.
+	/// </summary>
+	public class AudioFilter : AudioFilterBase
+	{
+		// Methods
+		unsafe protected AudioFilter(CAudioFilter* @object) : base(@object) {}
+
+        protected AudioFilter() {}
+	}
+}

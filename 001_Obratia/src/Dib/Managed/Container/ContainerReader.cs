@@ -1,0 +1,17 @@
+/*
+ * Concrete reader wrapper whose format query returns the native reader's container format as a raw
+ * uint, read fresh on each call.
+ */
+namespace Obratia.Dib.Managed.Container
+{
+	public partial class ContainerReader : NativeContainerReaderBase
+	{
+		public ContainerReader()
+		{
+		}
+
+		public unsafe uint GetContainerFormat() {
+			return Module1.CContainerReader_GetContainerFormat((CObject*)@object);
+		}
+	}
+}

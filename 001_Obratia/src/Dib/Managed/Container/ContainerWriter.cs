@@ -1,0 +1,12 @@
+/*
+ * Concrete writer type that the writer wrapping helper produces.
+ */
+namespace Obratia.Dib.Managed.Container
+{
+	public partial class ContainerWriter : NativeContainerWriterBase
+	{
+		public ContainerWriter()
+		{
+		}
+	}
+}

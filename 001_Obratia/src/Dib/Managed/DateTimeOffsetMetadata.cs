@@ -1,0 +1,50 @@
+/*
+ * Wraps native date time offset metadata: Create builds a fresh native object, and Clone rewraps
+ * an existing element's pointer through ToObject.
+ */
+using Obratia;
+using Obratia.Dib.Managed.Media;
+
+namespace Obratia.Dib.Managed
+{
+   public abstract unsafe class DateTimeOffsetMetadataHandle : MetadataElement
+   {
+      protected CDateTimeOffsetMetadata* @object;
+
+      /// <summary>
+      /// Only clears the typed pointer on the disposing path before base.Dispose; nothing is
+      /// released here.
+      /// </summary>
+      protected override void Dispose(bool disposing)
+      {
+         if (disposing)
+         {
+            @object = null;
+         }
+         base.Dispose(disposing);
+      }
+   }
+}
+
+namespace Obratia.Dib.Managed.Media
+{
+   unsafe public partial class DateTimeOffsetMetadata : DateTimeOffsetMetadataHandle
+   {
+      unsafe public static DateTimeOffsetMetadata Create()
+      {
+         // Size 56 goes to ijv; a null result skips izo and the wrapper then holds null.
+         CDateTimeOffsetMetadata* memory = (CDateTimeOffsetMetadata*)Module1.ijv(56ul);
+         CDateTimeOffsetMetadata* dateTimeOffsetMetadata = memory != null ? Module1.izo(memory, null) : null;
+         return new DateTimeOffsetMetadata(dateTimeOffsetMetadata);
+      }
+
+      unsafe public static DateTimeOffsetMetadata Clone(MetadataElement element)
+      {
+         return new DateTimeOffsetMetadata((CDateTimeOffsetMetadata*)element.ToObject());
+      }
+
+      public DateTimeOffsetMetadata()
+      {
+      }
+   }
+}

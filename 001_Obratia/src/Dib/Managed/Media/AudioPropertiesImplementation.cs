@@ -1,0 +1,165 @@
+namespace Obratia.Dib.Managed.Media
+{
+    using Obratia.Dib.Managed;
+
+    public partial class AudioProperties : AudioPropertiesBase, IConstAudioProperties
+    {
+        /// <summary>
+        /// Creates a new instance 
+        /// </summary>
+        public static unsafe AudioProperties Create(IConstAudioProperties audioProperties)
+        {
+            // Only a concrete AudioProperties can be copied; any other implementation of the
+            // interface gives null.
+            AudioProperties  properties = audioProperties as AudioProperties;
+
+            if (properties == null)
+            {
+                return null;
+            }
+            {
+                // 0x298 (664) bytes are the size of the native audio properties object; the same
+                // size is used in both overloads.
+                CAudioProperties*    holder0 = (CAudioProperties*)Module1.hpp(0x298uL);
+
+                bool                        success = false;
+
+                try
+                {
+                    if (holder0 != null)
+                    {
+                        CAudioProperties* source    = properties.@object;
+
+                        CAudioProperties*    holder1    = (CAudioProperties*)Module1.hpn(holder0, source);
+
+                        // Set before the wrapper is built, so an exception thrown by the wrapper's
+                        // constructor does not free memory owned by a constructed native object.
+                        success     = true;
+
+                        return new AudioProperties(holder1);
+                    }
+                    else
+                    {
+                        CAudioProperties*    holder1    = (CAudioProperties*)0uL;
+
+                        success     = true;
+
+                        // A failed allocation yields a wrapper with a null pointer, and its
+                        // getters then must not be used.
+                        return new AudioProperties(holder1);
+                    }
+                }
+                finally
+                {
+                    if (!success)
+                    {
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Creates a new instance 
+        /// </summary>
+        public static unsafe AudioProperties Create()
+        {
+            {
+                CAudioProperties*    holder0 = (CAudioProperties*)Module1.hpp(0x298uL);
+
+                bool                        success = false;
+
+                try
+                {
+                    if (holder0 != null)
+                    {
+
+                        // A null source tells the native constructor to build default properties.
+                        CAudioProperties*    holder1 = (CAudioProperties*)Module1.hpn(holder0, (CAudioProperties*)0uL);
+
+                        success     = true;
+
+                        return new AudioProperties(holder1);
+                    }
+                    else
+                    {
+                        CAudioProperties*    holder1    = (CAudioProperties*)0uL;
+
+                        success     = true;
+
+                        return new AudioProperties(holder1);
+                    }
+                }
+                finally
+                {
+                    if (!success)
+                    {
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Constructs an empty instance
+        /// </summary>
+        public AudioProperties()
+        {
+        }
+
+        /// <summary>
+        /// The sample rate
+        /// </summary>
+        public virtual unsafe int SampleRate
+        {
+            get
+            {
+                return Module1.hxg(@object);
+            }
+        }
+
+        /// <summary>
+        /// The channel count
+        /// </summary>
+        public virtual unsafe int Channels
+        {
+            get
+            {
+                return Module1.hxi(@object);
+            }
+        }
+
+        /// <summary>
+        /// The bits per sample
+        /// </summary>
+        public virtual unsafe int BitsPerSample
+        {
+            get
+            {
+                return Module1.hxm(@object);
+            }
+        }
+
+        /// <summary>
+        /// The frames per packet
+        /// </summary>
+        public virtual unsafe int FramesPerPacket
+        {
+            get
+            {
+                return Module1.hxo(@object);
+            }
+        }
+
+        /// <summary>
+        /// The bytes per packet
+        /// </summary>
+        public virtual unsafe int BytesPerPacket
+        {
+            get
+            {
+                return Module1.hxq(@object);
+            }
+        }
+    }
+}

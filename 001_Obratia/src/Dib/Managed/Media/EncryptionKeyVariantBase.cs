@@ -1,0 +1,373 @@
+using System;
+using Dib.Logging;
+using Obratia.Dib.Managed.Colorimetry;
+using Obratia.Dib.Managed.FEC;
+using Obratia.Dib.Managed.SAP;
+using Obratia.Dib.Managed.Package;
+using Obratia.Dib.Managed.Media;
+
+namespace Obratia.Dib.Managed.Media
+{
+  /// <summary>
+  /// Converts simple managed values to and from engine variants for key objects.
+  /// </summary>
+  public abstract class EncryptionKeyVariantBase : PackageEncryptionKeyHandle
+  {
+    #region Overrides
+
+    /// <summary>
+    /// The runtime type of the current value selects the conversion, so the caller must pass a
+    /// boxed sample of the wanted type. A null value returns 0 and stays null. On success the boxed
+    /// result replaces the sample.
+    /// </summary>
+    public unsafe int FromVariant ( CVariant * variant, ref Object @object )
+    {
+      if ( @object == null )
+        return 0;
+      ValueType data;
+      // An unsupported sample type makes the inner call return -19000, and @object then becomes
+      // null.
+      int rv = FromVariant ( variant, @object.GetType (), out data );
+      @object = data;
+      return rv;
+    }
+
+    public unsafe int FromVariant ( CVariant * variant, Type type, out ValueType @object )
+    {
+      // Checked before any type test so no interop call receives a null variant.
+      if ( variant == null )
+      {
+        @object = null;
+        return 0;
+      }
+      else if ( type == typeof ( Int16 ) )
+        @object = DibInterop.DibVariantToInt16 ( variant );
+      else if ( type == typeof ( UInt16 ) )
+        @object = DibInterop.DibVariantToUint16 ( variant );
+      else if ( type == typeof ( Int32 ) )
+        @object = DibInterop.DibVariantToInt32 ( variant );
+      else if ( type == typeof ( UInt32 ) )
+        @object = DibInterop.DibVariantToUint32 ( variant );
+      else if ( type == typeof ( Int64 ) )
+        @object = DibInterop.DibVariantToInt64 ( variant );
+      else if ( type == typeof ( UInt64 ) )
+        @object = DibInterop.DibVariantToUint64 ( variant );
+      else if ( type == typeof ( Char ) )
+        @object = (Char) DibInterop.DibVariantToChar ( variant );
+      else if ( type == typeof ( double ) )
+        @object = DibInterop.DibVariantToDouble ( variant );
+      else if ( type == typeof ( float ) )
+        @object = DibInterop.DibVariantToFloat ( variant );
+      else if ( type == typeof ( bool ) )
+        @object = DibInterop.DibVariantToBool ( variant );
+      else if ( type == typeof ( byte ) )
+        @object = DibInterop.DibVariantToByte ( variant );
+      else
+      {
+        // Any type not listed, including IntPtr and structs, ends here with -19000 and a null
+        // result.
+        @object = null;
+        return -19000;
+      }
+      return 0;
+    }
+
+    /// <summary>
+    /// Allocates a new native variant for a boxed primitive. Each branch deletes the allocation if
+    /// initialization throws. On success, ownership of the returned variant passes to the caller. A
+    /// null input returns null.
+    /// </summary>
+    public unsafe CVariant * ToVariant ( ValueType Object )
+    {
+      if ( Object == null )
+        return null;
+      if ( Object.GetType () == typeof ( bool ) )
+      {
+        // The allocation is sized from the managed view of CVariant, so both sides must agree on
+        // its layout.
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          // A failed allocation gives null rather than an exception.
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <bool> ( returnValue, ( bool ) Object, CVariant.VariantType.kBool );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          // The variant is freed only when initialization throws, then the exception is rethrown
+          // unchanged.
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( Char ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <sbyte> ( returnValue, ( sbyte ) ( Char ) Object, CVariant.VariantType.kInt8 );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( byte ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <byte> ( returnValue, ( byte ) Object, CVariant.VariantType.kUint8 );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( Int16 ) )
+      {
+        CVariant* returnValue = ( CVariant *) DibInterop.DibCreateVariant ( ( ulong ) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <Int16> ( returnValue, ( Int16 ) Object, CVariant.VariantType.kInt16 );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( UInt16 ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <UInt16> ( returnValue, ( UInt16 ) Object, CVariant.VariantType.kUint16 );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( Int32 ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <Int32> ( returnValue, ( Int32 ) Object, CVariant.VariantType.kInt32 );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( UInt32 ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <UInt32> ( returnValue, ( UInt32 ) Object, CVariant.VariantType.kUint32 );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( Int64 ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <Int64> ( returnValue, ( Int64 ) Object, CVariant.VariantType.kInt64 );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( UInt64 ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <UInt64> ( returnValue, ( UInt64 ) Object, CVariant.VariantType.kUint64 );
+          }
+          else
+          {
+            retVal = null;
+          }
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( float ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <float> ( returnValue, ( float ) Object, CVariant.VariantType.kFloat );
+          }
+          else
+          {
+            retVal = null;
+          }
+
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( double ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            retVal = DibInterop.DibInitVariant <double> ( returnValue, ( double ) Object, CVariant.VariantType.kDouble );
+          }
+          else
+          {
+            retVal = null;
+          }
+
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant ( returnValue );
+          throw;
+        }
+      }
+      if ( Object.GetType () == typeof ( IntPtr ) )
+      {
+        CVariant* returnValue = (CVariant*)DibInterop.DibCreateVariant ( (ulong) sizeof ( CVariant ) );
+        try
+        {
+          CVariant* retVal;
+          if ( returnValue != null )
+          {
+            // Only the pointer value itself is stored. The memory it points to is not copied or
+            // owned by the variant.
+            retVal = DibInterop.DibInitVariant<IntPtr>(returnValue, (IntPtr)Object, CVariant.VariantType.kPointer);
+          }
+          else
+          {
+            retVal = null;
+          }
+
+          return retVal;
+        }
+        catch
+        {
+          DibInterop.DibDeleteVariant(returnValue);
+          throw;
+        }
+      }
+      else
+      {
+        // A value type with no public fields gives null, the same result as a failed allocation.
+        if (Object.GetType().GetFields().Length == 0)
+        {
+          return null;
+        }
+
+        // Non-primitive structs are passed on, boxed as Object, to the object-based conversion.
+        return ToVariant((Object) Object);
+      }
+    }
+    #endregion
+
+  }
+}

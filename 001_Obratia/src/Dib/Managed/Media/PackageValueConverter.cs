@@ -1,0 +1,97 @@
+using System;
+
+namespace Obratia.Dib.Managed.Media {
+    public abstract unsafe class PackageValueConverter : PackageWrapper {
+        /// <summary>
+        /// A null object returns 0 and stays null, since its runtime type picks the conversion.
+        /// </summary>
+        public int FromVariant(CVariant* variant, ref object @object) {
+            if (@object == null)
+                return 0;
+            ValueType value;
+            // The current value's type, not its content, selects which native getter runs.
+            var result = FromVariant(variant, @object.GetType(), out value);
+            @object = value;
+            return result;
+        }
+
+        /// <summary>
+        /// Returns 0 on success; a null variant also returns 0 with a null result.
+        /// </summary>
+        public int FromVariant(CVariant* variant, Type type, out ValueType @object) {
+            if (variant == null) {
+                @object = null;
+                return 0;
+            }
+            // Types are tested in turn; the first match reads the variant through the getter for
+            // that width.
+            if (type == typeof(short))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetInt16(variant);
+            else if (type == typeof(ushort))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetUInt16(variant);
+            else if (type == typeof(int))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetInt32(variant);
+            else if (type == typeof(uint))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetUInt32(variant);
+            else if (type == typeof(long))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetInt64(variant);
+            else if (type == typeof(ulong))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetUInt64(variant);
+            else if (type == typeof(char))
+                @object = (char)Obratia.Dib.Media.DibCall.Variant_GetChar(variant);
+            else if (type == typeof(double))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetDouble(variant);
+            else if (type == typeof(float))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetFloat(variant);
+            else if (type == typeof(bool))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetBool(variant);
+            else if (type == typeof(byte))
+                @object = Obratia.Dib.Media.DibCall.Variant_GetUInt8(variant);
+            else {
+                // Any type without a getter here sets the result to null and returns -19000.
+                @object = null;
+                return -19000;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Returns null for a null value; the caller owns any variant created here.
+        /// </summary>
+        public CVariant* ToVariant(ValueType Object) {
+            if (Object == null)
+                return null;
+            var type = Object.GetType();
+            if (type == typeof(bool))
+                return Obratia.Dib.Media.DibCall.Variant_Create((bool)Object, CVariant.VariantType.Bool);
+            if (type == typeof(char))
+                return Obratia.Dib.Media.DibCall.Variant_Create((sbyte)(char)Object, CVariant.VariantType.Char);
+            if (type == typeof(byte))
+                return Obratia.Dib.Media.DibCall.Variant_Create((byte)Object, CVariant.VariantType.UInt8);
+            if (type == typeof(short))
+                return Obratia.Dib.Media.DibCall.Variant_Create((short)Object, CVariant.VariantType.Int16);
+            if (type == typeof(ushort))
+                return Obratia.Dib.Media.DibCall.Variant_Create((ushort)Object, CVariant.VariantType.UInt16);
+            if (type == typeof(int))
+                return Obratia.Dib.Media.DibCall.Variant_Create((int)Object, CVariant.VariantType.Int32);
+            if (type == typeof(uint))
+                return Obratia.Dib.Media.DibCall.Variant_Create((uint)Object, CVariant.VariantType.UInt32);
+            if (type == typeof(long))
+                return Obratia.Dib.Media.DibCall.Variant_Create((long)Object, CVariant.VariantType.Int64);
+            if (type == typeof(ulong))
+                return Obratia.Dib.Media.DibCall.Variant_Create((ulong)Object, CVariant.VariantType.UInt64);
+            if (type == typeof(float))
+                return Obratia.Dib.Media.DibCall.Variant_Create((float)Object, CVariant.VariantType.Float);
+            if (type == typeof(double))
+                return Obratia.Dib.Media.DibCall.Variant_Create((double)Object, CVariant.VariantType.Double);
+            // An IntPtr is stored as a raw pointer variant, not as a number.
+            if (type == typeof(IntPtr))
+                return Obratia.Dib.Media.DibCall.Variant_Create((void*)(IntPtr)Object, CVariant.VariantType.Pointer);
+            // A value type with no public fields has nothing to convert, so null is returned.
+            if (type.GetFields().Length == 0)
+                return null;
+            // Structs with fields go to the object overload defined elsewhere in this class.
+            return ToVariant((object)Object);
+        }
+    }
+}

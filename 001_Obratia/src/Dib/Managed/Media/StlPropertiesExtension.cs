@@ -1,0 +1,20 @@
+/*
+ * Concrete Stl properties extension with only a parameterless constructor; behavior comes from
+ * StlPropertiesBase.
+ */
+using Obratia.Dib.Winterop;
+
+using static Obratia.Dib.Winterop.ObratiaDIB;
+
+using ObratiaAVC.Managed;
+using ObratiaAVC.Winterop;
+
+namespace Obratia.Dib.Managed.Media
+{
+	public class StlPropertiesExtension : StlPropertiesBase
+	{
+		public StlPropertiesExtension()
+		{
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System.Runtime.ExceptionServices;
+using Dib;
+
+namespace Obratia.Dib.Managed.Media
+{
+    public class TiqStringDescriptor : TiqStringDescriptorBase
+    {
+        /// <summary>
+        /// Only parameterless base constructors run, so no native pointer is supplied here.
+        /// </summary>
+        public TiqStringDescriptor()
+        {
+        }
+    }
+}

@@ -1,0 +1,192 @@
+namespace Obratia.Dib.Managed.Media
+{
+    using Obratia.Dib.Managed;
+
+    public partial class VideoProperties : VideoPropertiesBase, IConstVideoProperties
+    {
+        /// <summary>
+        /// Creates a new instance 
+        /// </summary>
+        public static unsafe VideoProperties Create(IConstVideoProperties videoProperties)
+        {
+            // Only a concrete VideoProperties can be copied; any other implementation of the
+            // interface gives null.
+            VideoProperties  properties = videoProperties as VideoProperties;
+
+            if (properties == null)
+            {
+                return null;
+            }
+            {
+                // 0xE8 (232) bytes are the size of the native video properties object; the same
+                // size is used in both overloads.
+                CVideoProperties*    holder0 = (CVideoProperties*)Module1.hpp(0xE8uL);
+
+                bool                        success = false;
+
+                try
+                {
+                    if (holder0 != null)
+                    {
+                        CVideoProperties* source    = properties.@object;
+
+                        // Copy-constructs from the source object, so the new wrapper owns a
+                        // separate native instance.
+                        CVideoProperties*    holder1    = (CVideoProperties*)Module1.hpk(holder0, source);
+
+                        // Set before the wrapper is built, so an exception thrown by the wrapper's
+                        // constructor does not free memory that is now owned by a constructed
+                        // native object.
+                        success     = true;
+
+                        return new VideoProperties(holder1);
+                    }
+                    else
+                    {
+                        CVideoProperties*    holder1    = (CVideoProperties*)0uL;
+
+                        success     = true;
+
+                        // A failed allocation still returns a wrapper, one with a null native
+                        // pointer, instead of throwing.
+                        return new VideoProperties(holder1);
+                    }
+                }
+                finally
+                {
+                    if (!success)
+                    {
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Creates a new instance 
+        /// </summary>
+        public static unsafe VideoProperties Create()
+        {
+            {
+                CVideoProperties*    holder0 = (CVideoProperties*)Module1.hpp(0xE8uL);
+
+                bool                        success = false;
+
+                try
+                {
+                    if (holder0 != null)
+                    {
+
+                        // A null source tells the native constructor to build default properties.
+                        CVideoProperties*    holder1 = (CVideoProperties*)Module1.hpk(holder0, (CVideoProperties*)0uL);
+
+                        success     = true;
+
+                        return new VideoProperties(holder1);
+                    }
+                    else
+                    {
+                        CVideoProperties*    holder1    = (CVideoProperties*)0uL;
+
+                        success     = true;
+
+                        return new VideoProperties(holder1);
+                    }
+                }
+                finally
+                {
+                    if (!success)
+                    {
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Constructs an empty instance
+        /// </summary>
+        public VideoProperties()
+        {
+        }
+
+        /// <summary>
+        /// The duration of one frame
+        /// </summary>
+        public virtual unsafe long FrameDuration
+        {
+            get
+            {
+                // Every getter reads through the native pointer, so none of them may be called
+                // after disposal or on a wrapper made from a failed allocation.
+                return Module1.hvx(@object);
+            }
+        }
+
+        /// <summary>
+        /// The frame width
+        /// </summary>
+        public virtual unsafe int Width
+        {
+            get
+            {
+                return Module1.hwb(@object);
+            }
+        }
+
+        /// <summary>
+        /// The frame height
+        /// </summary>
+        public virtual unsafe int Height
+        {
+            get
+            {
+                return Module1.hwd(@object);
+            }
+        }
+
+        /// <summary>
+        /// The field order
+        /// </summary>
+        public virtual unsafe FieldOrderType FieldOrder
+        {
+            get
+            {
+                return (FieldOrderType)Module1.hvz(@object);
+            }
+        }
+
+        /// <summary>
+        /// The bit depth
+        /// </summary>
+        public virtual unsafe int BitDepth
+        {
+            get
+            {
+                return Module1.hwp(@object);
+            }
+        }
+
+        /// <summary>
+        /// The video range
+        /// </summary>
+        public virtual unsafe VideoRangeType VideoRange
+        {
+            get
+            {
+                return (VideoRangeType)Module1.hwn(@object);
+            }
+        }
+
+        /// <summary>
+        /// The chroma subsampling
+        /// </summary>
+        public virtual unsafe SubsamplingType Subsampling
+        {
+            get
+            {
+                return (SubsamplingType)Module1.hwj(@object);
+            }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+/*
+ * Wraps a native metadata element and offers two ways out: op_Implicit returns the raw pointer as
+ * is, while ToObject first passes a non-null pointer to Module1.iir; the Clone methods of derived
+ * types build on ToObject.
+ */
+using System;
+
+namespace Obratia.Dib.Managed
+{
+    public unsafe class MetadataElementHandle : BaseObject
+    {
+        protected CMetadataElement* NativeElement;
+
+        public MetadataElementHandle(CMetadataElement* @object) : base((CObject*)@object)
+        {
+            NativeElement = @object;
+        }
+
+        public MetadataElementHandle()
+        {
+            NativeElement = null;
+        }
+
+        public CMetadataElement* op_Implicit()
+        {
+            return NativeElement;
+        }
+
+        unsafe public CMetadataElement * ToObject()
+        {
+            if (NativeElement != null)
+            {
+                Module1.iir((CObject*)NativeElement);
+            }
+
+            return NativeElement;
+        }
+    }
+}
+
+namespace Obratia.Dib.Managed.Media
+{
+    public class MetadataElement : MetadataElementHandle
+    {
+        [Obsolete("Deprecated on 11/15/2016. Use Extract")]
+        public MetadataElement Element
+        {
+            get
+            {
+                // Always returns null, whatever the element holds.
+                return null;
+            }
+        }
+    }
+}

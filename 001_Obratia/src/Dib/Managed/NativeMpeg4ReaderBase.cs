@@ -1,0 +1,69 @@
+/*
+ * Wraps a native MPEG-4 reader pointer and hands the same address to BaseObject as its native
+ * object. Each constructor stores the pointer inside a try block, and if that block throws it
+ * disposes the base before the exception leaves. Both disposal paths forward the flag unchanged,
+ * since nothing extra is held here.
+ */
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Obratia.Dib.Managed
+{
+    public class NativeMpeg4ReaderBase : BaseObject
+    {
+        /// <summary>
+        /// Null after the parameterless constructor; otherwise the same address the base holds.
+        /// </summary>
+        protected unsafe CMpeg4Reader* @object;
+
+        public unsafe NativeMpeg4ReaderBase(CMpeg4Reader* @object)
+            : base((CObject*)@object)
+        {
+            var flag = false;
+
+            try
+            {
+                this.@object = @object;
+                flag = true;
+            }
+            finally
+            {
+                if (!flag) base.Dispose(true);
+            }
+        }
+
+        public unsafe NativeMpeg4ReaderBase()
+        {
+            var flag = false;
+
+            try
+            {
+                this.@object = null;
+                flag = true;
+            }
+            finally
+            {
+                if (!flag) base.Dispose(true);
+            }
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

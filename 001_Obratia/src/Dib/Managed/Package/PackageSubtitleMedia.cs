@@ -1,0 +1,27 @@
+/*
+ * Concrete subtitle-media wrapper that adds a Language getter backed by a native query.
+ */
+using System;
+
+namespace Obratia.Dib.Managed.Package
+{
+    /// <summary>Wrapper for the <see cref="CPackageSubtitleMedia"/> class</summary>
+    public unsafe class PackageSubtitleMedia : PackageSubtitleMediaHandle
+    {
+        public PackageSubtitleMedia()
+        {
+        }
+
+        [System.Obsolete("Deprecated on 9/2/16. Please get the language through the MediaProperties.")]
+        public ushort Language
+        {
+            get
+            {
+                // The pointer is reinterpreted as CPackageMedia* and passed straight to the native
+                // call, so read this only while the handle is live; after Dispose the field is
+                // null.
+                return NativeMethods.GetMediaLanguage((CPackageMedia*) @object);
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+/*
+ * Holds a typed native subtitle-media pointer alongside the media base class and converts
+ * implicitly to CPackageSubtitleMedia*; explicit disposal clears the pointer before the base class
+ * disposes.
+ */
+namespace Obratia.Dib.Managed
+{
+    /// <summary>Abstract class representing package wrapper</summary>
+    public unsafe abstract class PackageSubtitleMediaHandle : Package.PackageMedia
+    {
+        /// <summary>
+        /// Returned by the conversion below and read by the Language getter; Dispose with disposing
+        /// true sets it to null.
+        /// </summary>
+        protected CPackageSubtitleMedia* @object;
+
+        /// <summary>
+        /// Converting a null handle throws NullReferenceException, and converting a disposed one
+        /// yields null.
+        /// </summary>
+        public static implicit operator CPackageSubtitleMedia*(PackageSubtitleMediaHandle media)
+        {
+            return media.@object;
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.@object = null;
+                    return;
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            base.Dispose(false);
+        }
+    }
+}

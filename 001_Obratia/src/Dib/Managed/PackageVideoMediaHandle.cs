@@ -1,0 +1,43 @@
+/*
+ * Holds a typed native video-media pointer alongside the media base class and converts implicitly
+ * to CPackageVideoMedia*; explicit disposal clears the pointer before the base class disposes.
+ */
+namespace Obratia.Dib.Managed
+{
+    /// <summary>Abstract class representing package wrapper</summary>
+    public unsafe abstract class PackageVideoMediaHandle : Package.PackageMedia
+    {
+        /// <summary>
+        /// Returned by the conversion below; Dispose with disposing true sets it to null, the
+        /// non-disposing path leaves it as is.
+        /// </summary>
+        protected CPackageVideoMedia* @object;
+
+        /// <summary>
+        /// Converting a null handle throws NullReferenceException, and converting a disposed one
+        /// yields null.
+        /// </summary>
+        public static implicit operator CPackageVideoMedia*(PackageVideoMediaHandle media)
+        {
+            return media.@object;
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.@object = null;
+                    return;
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            base.Dispose(false);
+        }
+    }
+}

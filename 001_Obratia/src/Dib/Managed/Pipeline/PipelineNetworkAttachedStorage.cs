@@ -1,0 +1,30 @@
+namespace Obratia.Dib.Managed.Pipeline
+{
+    /// <summary>
+    /// This class represents a network attached storage.
+    /// </summary>
+    public partial class PipelineNetworkAttachedStorage
+    {
+        /// <summary>
+        /// The base release sits in the finally so it runs even if cleanup added to the try throws.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                // On the finalizer path only the base release runs.
+                base.Dispose(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace Obratia.Dib.Managed.Pipeline
+{
+    /// <summary>
+    /// This class represents the trigger engine.
+    /// </summary>
+    public partial class PipelineTriggerEngine
+    {
+        #region PipelineEngine Members
+
+        /// <summary>
+        /// This returns true, so the trigger engine counts as a capture engine.
+        /// </summary>
+        public override bool IsCaptureEngine
+        {
+            get { return true; }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The base release sits in the finally, so the native engine is released even if cleanup
+        /// added to the try throws.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                // On the finalizer path only the base release runs.
+                base.Dispose(false);
+            }
+        }
+    }
+}

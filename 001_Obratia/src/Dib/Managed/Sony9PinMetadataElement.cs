@@ -1,0 +1,329 @@
+/*
+ * Exposes native Sony 9-pin metadata as read-only Boolean flags, from Local and HardwareError
+ * through transport states to end-of-tape warnings. Clone wraps another element's pointer, and
+ * every flag getter asks the native object anew through its own Module1 function using @object,
+ * which Dispose(true) sets to null.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+using Obratia;
+using Obratia.Dib.Managed.Media;
+
+namespace Obratia.Dib.Managed
+{
+   public abstract unsafe class Sony9PinMetadataHandle : MetadataElement
+   {
+      protected CSony9PinMetadata* @object;
+
+      /// <summary>
+      /// Clears the typed pointer only when disposing and then defers to base.Dispose; after that,
+      /// any flag read hands null to its Module1 function.
+      /// </summary>
+      protected override void Dispose(bool disposing)
+      {
+         if (disposing)
+         {
+            @object = null;
+         }
+         base.Dispose(disposing);
+      }
+   }
+}
+
+namespace Obratia.Dib.Managed.Media
+{
+   unsafe public partial class Sony9PinMetadataElement : Sony9PinMetadataHandle
+   {
+      unsafe public static Sony9PinMetadataElement Clone(MetadataElement element)
+      {
+         // The cast assumes element holds Sony 9-pin metadata; nothing checks it, and a null
+         // element throws NullReferenceException.
+         return new Sony9PinMetadataElement((CSony9PinMetadata*)element.ToObject());
+      }
+
+      [Obsolete("Deprecated on 10/13/16. For consistent naming conventions, please use Clone.")]
+      unsafe public static Sony9PinMetadataElement Create(MetadataElement sample)
+      {
+         // Behaves exactly like Clone, null handling included.
+         return Clone(sample);
+      }
+
+      public Sony9PinMetadataElement()
+      {
+      }
+
+      /// <summary>
+      /// No flag has a setter or a cached copy: each read is a fresh native call, so reading Play
+      /// and then Stop makes two separate reads rather than one snapshot.
+      /// </summary>
+      unsafe public Boolean Local
+      {
+         // MarshalAs U1 describes the Boolean return as one byte for marshaling instead of the
+         // default four-byte Win32 BOOL.
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwg(@object);
+         }
+      }
+
+      unsafe public Boolean HardwareError
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwh(@object);
+         }
+      }
+
+      /// <summary>
+      /// Nothing here ties one flag to another; when TapeOut is true the transport flags below are
+      /// still read from the native object as usual.
+      /// </summary>
+      unsafe public Boolean TapeOut
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwi(@object);
+         }
+      }
+
+      unsafe public Boolean Play
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwj(@object);
+         }
+      }
+
+      unsafe public Boolean Record
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwk(@object);
+         }
+      }
+
+      unsafe public Boolean FastForward
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwl(@object);
+         }
+      }
+
+      unsafe public Boolean Rewind
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwm(@object);
+         }
+      }
+
+      /// <summary>
+      /// This class applies no mutual exclusion between Play, Stop, Eject and the other transport
+      /// flags; several can be true together as far as it goes.
+      /// </summary>
+      unsafe public Boolean Eject
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwn(@object);
+         }
+      }
+
+      unsafe public Boolean Stop
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwo(@object);
+         }
+      }
+
+      unsafe public Boolean Standby
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwp(@object);
+         }
+      }
+
+      unsafe public Boolean CuedUp
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwq(@object);
+         }
+      }
+
+      unsafe public Boolean Still
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwr(@object);
+         }
+      }
+
+      unsafe public Boolean Reverse
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iws(@object);
+         }
+      }
+
+      unsafe public Boolean Variable
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwt(@object);
+         }
+      }
+
+      unsafe public Boolean Jog
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwu(@object);
+         }
+      }
+
+      unsafe public Boolean Shuttle
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwv(@object);
+         }
+      }
+
+      unsafe public Boolean ServoLock
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iww(@object);
+         }
+      }
+
+      unsafe public Boolean Cueing
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwg(@object);
+         }
+      }
+
+      unsafe public Boolean Preroll
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwx(@object);
+         }
+      }
+
+      unsafe public Boolean Preview
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwy(@object);
+         }
+      }
+
+      unsafe public Boolean AutoEdit
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.iwz(@object);
+         }
+      }
+
+      unsafe public Boolean Review
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.ixa(@object);
+         }
+      }
+
+      unsafe public Boolean Edit
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.ixb(@object);
+         }
+      }
+
+      unsafe public Boolean RecordInhibit
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.ixc(@object);
+         }
+      }
+
+      /// <summary>
+      /// Alarm flags are read one by one with no aggregate, so a caller wanting any alarm must
+      /// combine SystemAlarm and ServoAlarm itself.
+      /// </summary>
+      unsafe public Boolean SystemAlarm
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.ixd(@object);
+         }
+      }
+
+      unsafe public Boolean ServoAlarm
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.ixe(@object);
+         }
+      }
+
+      /// <summary>
+      /// EndOfTape and NearEndOfTape are independent reads; neither is derived from the other here.
+      /// </summary>
+      unsafe public Boolean EndOfTape
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.ixf(@object);
+         }
+      }
+
+      unsafe public Boolean NearEndOfTape
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            return Module1.ixg(@object);
+         }
+      }
+   }
+}

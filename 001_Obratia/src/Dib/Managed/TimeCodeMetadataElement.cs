@@ -1,0 +1,130 @@
+/*
+ * Creates and wraps native time code metadata of seven kinds and sets its time code and user group
+ * bytes. Create picks the native type from a MetadataType, Clone rewraps an existing element's
+ * pointer through ToObject, and the setters pass the inherited @object to Module1.
+ */
+using System;
+using Obratia.Dib.Managed.Media;
+
+namespace Obratia.Dib.Managed
+{
+    public abstract unsafe class TimeCodeMetadataHandle : MetadataElement
+    {
+        protected CTimeCodeMetadata* @object;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                @object = null;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
+
+namespace Obratia.Dib.Managed.Media
+{
+    unsafe public partial class TimeCodeMetadataElement : TimeCodeMetadataHandle
+    {
+        [Obsolete("Deprecated on 10/13/16. For consistent naming conventions, please use Clone.")]
+        unsafe public static TimeCodeMetadataElement Create(MetadataElement sample)
+        {
+            // Same result as Clone(sample), including a NullReferenceException for a null sample.
+            return Clone(sample);
+        }
+
+        unsafe public static TimeCodeMetadataElement Create(MetadataType type)
+        {
+            // Each case hands ijv a size of 64, passes a non-null result with null to that type's
+            // Module1 function, and casts the derived pointer to CTimeCodeMetadata*; for example
+            // TimeCodeMetadataLtc goes ijv(64), then jax, then the wrapper.
+            switch (type)
+            {
+                case MetadataType.TimeCodeMetadataType:
+                    {
+                        CTimeCodeMetadata* memory = (CTimeCodeMetadata*)Module1.ijv(64ul);
+                        CTimeCodeMetadata* pMetadata = memory != null ? Module1.iyj(memory, null) : null;
+                        // If ijv yields null a wrapper around null comes back, so a null return
+                        // means only that the type matched no case.
+                        return new TimeCodeMetadataElement(pMetadata);
+                    }
+                case MetadataType.TimeCodeMetadataRs422:
+                    {
+                        CRs422TimeCodeMetadata* memory = (CRs422TimeCodeMetadata*)Module1.ijv(64ul);
+                        CRs422TimeCodeMetadata* pMetadata = memory != null ? Module1.izm(memory, null) : null;
+                        return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
+                    }
+
+                case MetadataType.TimeCodeMetadataLocalTime:
+                    {
+                        CLocalTimeCodeMetadata* memory = (CLocalTimeCodeMetadata*)Module1.ijv(64ul);
+                        CLocalTimeCodeMetadata* pMetadata = memory != null ? Module1.izr(memory, null) : null;
+                        return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
+                    }
+
+                case MetadataType.TimeCodeMetadataLtc:
+                    {
+                        CLtcTimeCodeMetadata* memory = (CLtcTimeCodeMetadata*)Module1.ijv(64ul);
+                        CLtcTimeCodeMetadata* pMetadata = memory != null ? Module1.jax(memory, null) : null;
+                        return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
+                    }
+
+                case MetadataType.TimeCodeMetadataVitc:
+                    {
+                        CVitcTimeCodeMetadata* memory = (CVitcTimeCodeMetadata*)Module1.ijv(64ul);
+                        CVitcTimeCodeMetadata* pMetadata = memory != null ? Module1.iyi(memory, null) : null;
+                        return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
+                    }
+
+                case MetadataType.TimeCodeMetadataVitc1:
+                    {
+                        CVitc1TimeCodeMetadata* memory = (CVitc1TimeCodeMetadata*)Module1.ijv(64ul);
+                        CVitc1TimeCodeMetadata* pMetadata = memory != null ? Module1.izi(memory, null) : null;
+                        return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
+                    }
+
+                case MetadataType.TimeCodeMetadataVitc2:
+                    {
+                        CVitc2TimeCodeMetadata* memory = (CVitc2TimeCodeMetadata*)Module1.ijv(64ul);
+                        CVitc2TimeCodeMetadata* pMetadata = memory != null ? Module1.jbf(memory, null) : null;
+                        return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
+                    }
+            }
+
+            // Any MetadataType outside the seven time code kinds ends here.
+            return null;
+        }
+
+        unsafe public static TimeCodeMetadataElement Clone(MetadataElement element)
+        {
+            // element must hold time code metadata: the pointer cast does no type check, and a
+            // null element throws NullReferenceException before ToObject runs.
+            return new TimeCodeMetadataElement((CTimeCodeMetadata*)element.ToObject());
+        }
+
+        public TimeCodeMetadataElement()
+        {
+        }
+
+        public unsafe void SetTimeCode(TimeCode timeCode)
+        {
+            // Dereferences timeCode.Value and hands the value to iyl, the same function the byte
+            // overload uses; a null timeCode throws NullReferenceException.
+            Module1.iyl(@object, *timeCode.Value);
+        }
+
+        public unsafe void SetTimeCode(Byte hours, Byte minutes, Byte seconds, Byte frames)
+        {
+            // The four bytes reach iyl as given with no range check here, so a value such as 75
+            // minutes is not rejected on this side.
+            Module1.iyl(@object, hours, minutes, seconds, frames);
+        }
+
+        unsafe public void SetUserGroupData(Byte ug12, Byte ug34, Byte ug56, Byte ug78)
+        {
+            Module1.iyn(@object, ug12, ug34, ug56, ug78);
+        }
+    }
+
+}

@@ -1,0 +1,25 @@
+using System;
+using Obratia.Dib;
+using Obratia.Managed.Media;
+
+
+namespace Obratia.Managed.ComponentModel
+{
+/// <summary>
+/// Gives an alternative display name, used by BaseEnumConverter for both parsing and formatting.
+/// </summary>
+[AttributeUsage(AttributeTargets.All)]
+public class NameAttribute : Attribute
+{
+    string name;
+    public NameAttribute(string name)
+    {
+        this.name = name;
+    }
+
+    public string Name
+    {
+        get { return name; }
+    }
+}
+}

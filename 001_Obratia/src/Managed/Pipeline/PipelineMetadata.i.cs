@@ -1,0 +1,22 @@
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+using Obratia.Dib;
+using Obratia.Managed.Media;
+using Obratia.Managed.ComponentModel;
+using System.Security.Permissions;
+
+namespace Obratia.Managed.Pipeline
+{
+public partial class PipelineMetadata 
+{
+
+/// <summary>
+/// Corrupted-state exceptions from native disposal can be handled here.
+/// </summary>
+[HandleProcessCorruptedStateExceptions]
+protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+{
+    base.Dispose(disposing);
+}
+}
+}

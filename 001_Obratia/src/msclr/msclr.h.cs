@@ -1,0 +1,19 @@
+namespace msclr
+{
+    internal struct _detail_class
+    {
+        /// <summary>
+        /// These two values differ only in that one is non-null and the other is null.
+        /// </summary>
+        public static string _safe_true = _detail_class.dummy_struct.dummy_string;
+
+        public static string _safe_false = null;
+
+        public struct dummy_struct
+        {
+            public static readonly string dummy_string = "";
+        }
+
+    }
+
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Security.AccessControl;
+using System.Timers;
+using System.Windows;
+using System.Windows.Media.Animation;
+using System.Windows.Threading;
+using DAK;
+using Microsoft.Win32;
+
+namespace Obratia.Dib
+{
+    /// <summary>
+    /// Size keeps this at 32 bytes for native code; mData spans only the first eight.
+    /// </summary>
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    internal struct Console
+    {
+        private long mData;
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Obratia.MDS
+{
+	/// <summary>
+	/// Fixed at 16 bytes; only the first field is declared, and the rest stays opaque.
+	/// </summary>
+	[NativeCppClass]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	internal struct MDSDispatcherXp
+	{
+		private long akmo;
+	}
+}
