@@ -5,6 +5,11 @@ namespace Obratia.Dib.Managed
 {
     public class ByteArrayObject : BaseObject
     {
+		public unsafe ByteArrayObject( CByteArray* @object ) : base( (CObject*) @object )
+		{
+			this.@object = @object;
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] bool A_0 )
 		{

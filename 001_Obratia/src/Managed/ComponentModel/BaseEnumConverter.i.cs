@@ -3,8 +3,10 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Globalization;
 
-namespace Obratia.Managed.ComponentModel
+namespace Obratia.Dib.Managed.ComponentModel
 {
+    using String = System.String;
+
 /// <summary>
 /// EnumConverter that also matches and emits names taken from NameAttribute.
 /// </summary>

@@ -1,4 +1,4 @@
-namespace Obratia.Managed.ComponentModel
+namespace Obratia.Dib.Managed.ComponentModel
 {
 public class DibEnumConverter<T> : BaseEnumConverter
 {

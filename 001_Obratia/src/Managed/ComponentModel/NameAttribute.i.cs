@@ -1,9 +1,9 @@
 using System;
 using Obratia.Dib;
-using Obratia.Managed.Media;
+using Obratia.Dib.Managed.Media;
 
 
-namespace Obratia.Managed.ComponentModel
+namespace Obratia.Dib.Managed.ComponentModel
 {
 /// <summary>
 /// Gives an alternative display name, used by BaseEnumConverter for both parsing and formatting.

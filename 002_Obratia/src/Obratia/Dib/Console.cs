@@ -8,7 +8,6 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using DAK;
 using Microsoft.Win32;
 
 namespace Obratia.Dib
@@ -21,5 +20,18 @@ namespace Obratia.Dib
     internal struct Console
     {
         private long mData;
+
+        /// <summary>
+        /// The native log levels; Obratia.Dib.Managed.Console.LogLevel casts to these by number.
+        /// </summary>
+        public enum LogLevel
+        {
+            Off = 0,
+            Error = 1,
+            Warning = 2,
+            Info = 3,
+            Verbose = 4,
+            Debug = 5,
+        }
     }
 }

@@ -7,7 +7,6 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using DAK;
 using Microsoft.Win32;
 
 namespace Obratia.Dib
@@ -17,7 +16,7 @@ namespace Obratia.Dib
     /// </summary>
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct _Guid
+    public struct Guid
     {
         private int mData;
     }

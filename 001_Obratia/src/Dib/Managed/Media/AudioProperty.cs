@@ -6,6 +6,8 @@ using System;
 
 namespace Obratia.Dib.Managed.Media
 {
+    using String = System.String;
+
     public class AudioProperty
     {
         /// <summary>

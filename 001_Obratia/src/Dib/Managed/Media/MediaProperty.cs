@@ -6,6 +6,8 @@ using System;
 
 namespace Obratia.Dib.Managed.Media
 {
+    using String = System.String;
+
     public class MediaProperty
     {
         public static String Duration = "Obratia.Shared.Media.Duration";

@@ -53,6 +53,14 @@ public partial class TimeCode : TimeCodeHandle
 	{
 	}
 
+	/// <summary>
+	/// A new native timecode holding a copy of the given one (its rate, drop flag and position).
+	/// </summary>
+	internal unsafe TimeCode (CTimeCode* source)
+	{
+		*value = *source;
+	}
+
 	void DisposeValue ()
 	{
 	}

@@ -6,6 +6,8 @@ using System;
 
 namespace Obratia.Dib.Managed.Source
 {
+    using String = System.String;
+
     /// <summary>
     /// The keys are static fields, not const, so callers read them from this class at run time and
     /// the key text must stay exactly as written.
