@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using Obratia.Dib.Managed.Media;
 
 namespace MiviTro
 {
@@ -294,7 +295,7 @@ namespace MiviTro
     private void OnFractionalSecondsFormatChanged(bool newValue)
     {
       double frameRate = wrappedTimeCode.FrameRate;
-      bool dropFrameFormat = wrappedTimeCode.DropFrame;
+      bool dropFrameFormat = wrappedTimeCode.IsDropFrame;
       // The fractional flag is not passed on; the timecode is rebuilt with the same rate and
       // drop-frame setting, losing its time.
       wrappedTimeCode = new TimeCode(frameRate, dropFrameFormat);

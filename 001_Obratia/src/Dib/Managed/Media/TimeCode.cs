@@ -127,6 +127,36 @@ public partial class TimeCode : TimeCodeHandle
 		{
 			return Module1.Managed_TimeCodeGetTotalFrames (value);
 		}
+		set
+		{
+			Module1.Managed_TimeCodeFromFrames (this.value, value);
+		}
+	}
+
+	/// <summary>
+	/// Sets the timecode from a label's four fields.
+	/// </summary>
+	public unsafe void FromTime (MiviTro.TimeCodeTime time)
+	{
+		Module1.Managed_TimeCodeFromTime (value, time.Hours, time.Minutes, time.Seconds, time.Frames);
+	}
+
+	/// <summary>
+	/// A new timecode with the same rate, drop flag and position, independent of this one.
+	/// </summary>
+	public unsafe TimeCode Clone ()
+	{
+		return new TimeCode (value);
+	}
+
+	/// <summary>
+	/// The label in the form the format shows: "00:00:00:00", "00:00:00;00" (drop frame) or
+	/// "00:00:00.00" (fractional seconds: the frames as hundredths of a second).
+	/// </summary>
+	public string ToString (string format)
+	{
+		int last = format [8] == '.' ? Frames * 100 / Modulus : Frames;
+		return string.Format ("{0:00}{4}{1:00}{5}{2:00}{6}{3:00}", Hours, Minutes, Seconds, last, format [2], format [5], format [8]);
 	}
 
 	/// <summary>
