@@ -12,6 +12,18 @@ namespace Obratia.Dib.Managed
         /// </summary>
         protected unsafe CAudioProperties*    @object;
 
+        protected AudioPropertiesBase()
+        {
+        }
+
+        /// <summary>
+        /// Wraps the specified native object, taking over the caller's reference
+        /// </summary>
+        protected unsafe AudioPropertiesBase(CAudioProperties* @object) : base((CMediaProperties*)@object)
+        {
+            this.@object    = @object;
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override unsafe void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {

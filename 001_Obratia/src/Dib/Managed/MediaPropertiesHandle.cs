@@ -6,11 +6,8 @@
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-using Obratia.Dib.Winterop;
 
-using static Obratia.Dib.Winterop.ObratiaDIB;
 
-using ObratiaAVC.Managed;
 
 namespace Obratia.Dib.Managed
 {
@@ -30,7 +27,7 @@ namespace Obratia.Dib.Managed
 			{
 				if (!disposing)
 				{
-					base.Dispose(disposing: true);
+					base.Dispose(true);
 				}
 			}
 		}
@@ -47,7 +44,7 @@ namespace Obratia.Dib.Managed
 			{
 				if (!disposing)
 				{
-					base.Dispose(disposing: true);
+					base.Dispose(true);
 				}
 			}
 		}
@@ -64,12 +61,12 @@ namespace Obratia.Dib.Managed
 				}
 				finally
 				{
-					base.Dispose(disposing: true);
+					base.Dispose(true);
 				}
 			}
 			else
 			{
-				base.Dispose(disposing: false);
+				base.Dispose(false);
 			}
 		}
 

@@ -108,6 +108,13 @@ namespace Obratia.Dib.Managed.Media
         }
 
         /// <summary>
+        /// Wraps the specified native object, taking over the caller's reference
+        /// </summary>
+        internal unsafe AudioProperties(CAudioProperties* @object) : base(@object)
+        {
+        }
+
+        /// <summary>
         /// The sample rate
         /// </summary>
         public virtual unsafe int SampleRate
@@ -160,6 +167,23 @@ namespace Obratia.Dib.Managed.Media
             {
                 return Module1.hxq(@object);
             }
+        }
+
+        /// <summary>
+        /// The speaker of the channel at index i
+        /// </summary>
+        public unsafe Result GetChannelLabel(int i, out SpeakerType speaker)
+        {
+            int     label;
+            int     result  = NativeMethods.AudioPropertiesGetChannelLabel(@object, i, &label);
+
+            speaker = (SpeakerType)label;
+            return (ResultCode)result;
+        }
+
+        public Result GetProperty(string name, out AudioFormat[] data)
+        {
+            return GetFormats(name, out data);
         }
     }
 }

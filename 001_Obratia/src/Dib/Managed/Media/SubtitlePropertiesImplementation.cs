@@ -104,5 +104,17 @@ namespace Obratia.Dib.Managed.Media
         public SubtitleProperties()
         {
         }
+
+        /// <summary>
+        /// Wraps the specified native object, taking over the caller's reference
+        /// </summary>
+        internal unsafe SubtitleProperties(CSubtitleProperties* @object) : base(@object)
+        {
+        }
+
+        public Result GetProperty(string name, out SubtitleFormat[] data)
+        {
+            return GetFormats(name, out data);
+        }
     }
 }

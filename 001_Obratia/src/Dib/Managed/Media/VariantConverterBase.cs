@@ -9,6 +9,17 @@ namespace Obratia.Dib.Managed.Media
         /// </summary>
         private unsafe delegate CVariant* VariantConstructor(CVariant* holder);
 
+        protected VariantConverterBase()
+        {
+        }
+
+        /// <summary>
+        /// Wraps the specified native properties object, taking over the caller's reference
+        /// </summary>
+        protected unsafe VariantConverterBase(CMediaProperties* @object) : base((CMediaPropertiesExtension*)@object)
+        {
+        }
+
         /// <summary>
         /// Returns 0 without touching the reference when it is null, because the target type is
         /// taken from the current value's runtime type.
@@ -21,7 +32,11 @@ namespace Obratia.Dib.Managed.Media
             {
                 return 0;
             }
-            return FromVariant(variant, holder.GetType(), out @object);
+            System.ValueType    value;
+            int                 result  = FromVariant(variant, holder.GetType(), out value);
+
+            @object     = value;
+            return result;
         }
 
         /// <summary>
@@ -161,6 +176,16 @@ namespace Obratia.Dib.Managed.Media
 
             // Only structs that have public fields reach this point.
             return ToVariant((object)Object);
+        }
+
+        /// <summary>
+        /// The object overload, reached by structs that have public fields. A variant holds one
+        /// value of the kinds above, so such a struct has no variant form: null, as for a struct
+        /// without fields.
+        /// </summary>
+        public unsafe CVariant* ToVariant(object Object)
+        {
+            return null;
         }
 
         /// <summary>

@@ -111,6 +111,13 @@ namespace Obratia.Dib.Managed.Media
         }
 
         /// <summary>
+        /// Wraps the specified native object, taking over the caller's reference
+        /// </summary>
+        internal unsafe VideoProperties(CVideoProperties* @object) : base(@object)
+        {
+        }
+
+        /// <summary>
         /// The duration of one frame
         /// </summary>
         public virtual unsafe long FrameDuration
@@ -187,6 +194,92 @@ namespace Obratia.Dib.Managed.Media
             {
                 return (SubsamplingType)Module1.hwj(@object);
             }
+        }
+
+        /// <summary>
+        /// The pixel aspect ratio
+        /// </summary>
+        public virtual unsafe Rational32 PixelAspectRatio
+        {
+            get
+            {
+                return NativeMethods.VideoPropertiesGetPixelAspectRatio(@object);
+            }
+        }
+
+        /// <summary>
+        /// The color space
+        /// </summary>
+        public virtual unsafe ColorSpaceType ColorSpace
+        {
+            get
+            {
+                return (ColorSpaceType)NativeMethods.VideoPropertiesGetColorSpace(@object);
+            }
+        }
+
+        /// <summary>
+        /// The color primaries
+        /// </summary>
+        public virtual unsafe ColorPrimariesType ColorPrimaries
+        {
+            get
+            {
+                return (ColorPrimariesType)NativeMethods.VideoPropertiesGetColorPrimaries(@object);
+            }
+        }
+
+        /// <summary>
+        /// The matrix coefficients
+        /// </summary>
+        public virtual unsafe MatrixCoefficientsType MatrixCoefficients
+        {
+            get
+            {
+                return (MatrixCoefficientsType)NativeMethods.VideoPropertiesGetMatrixCoefficients(@object);
+            }
+        }
+
+        /// <summary>
+        /// The transfer characteristics
+        /// </summary>
+        public virtual unsafe TransferCharacteristicsType TransferCharacteristics
+        {
+            get
+            {
+                return (TransferCharacteristicsType)NativeMethods.VideoPropertiesGetTransferCharacteristics(@object);
+            }
+        }
+
+        /// <summary>
+        /// The clean aperture
+        /// </summary>
+        public virtual unsafe Rectangle32 CleanAperture
+        {
+            get
+            {
+                return NativeMethods.VideoPropertiesGetCleanAperture(@object);
+            }
+        }
+
+        /// <summary>
+        /// The distances from each edge of the frame inward to the clean aperture
+        /// </summary>
+        public unsafe Result GetCleanApertureInsets(out uint topInset, out uint leftInset, out uint bottomInset, out uint rightInset)
+        {
+            uint    top, left, bottom, right;
+            int     result  = NativeMethods.VideoPropertiesGetCleanApertureInsets(@object, &top, &left, &bottom, &right);
+
+            topInset    = top;
+            leftInset   = left;
+            bottomInset = bottom;
+            rightInset  = right;
+            return (ResultCode)result;
+        }
+
+        public Result GetProperty(string name, out VideoFormat[] data)
+        {
+            return GetFormats(name, out data);
         }
     }
 }

@@ -1,0 +1,307 @@
+/*
+ * Stand-in for the native Dib engine: the media properties objects (video, audio, subtitle) and
+ * the variants that carry one value each. A properties object is a reference-counted stand-in
+ * object, built in the memory its wrapper allocates, with its kind tag ('vide', 'audi', 'subt') as
+ * object type. It holds its values by name, so a value set is read back, and a copy starts with the
+ * values of its source. A value nobody set is absent: its getter answers 0 and GetProperty
+ * NOT_FOUND. A variant is a type tag and an 8-byte value in the 48 bytes its converter allocates.
+ */
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+using Obratia.Dib;
+using Obratia.Dib.Managed;
+
+namespace Obratia.Dib
+{
+	internal static unsafe partial class NativeMethods
+	{
+		internal const uint VideoPropertiesType = 1986618469;		// 'vide'
+		internal const uint AudioPropertiesType = 1635083369;		// 'audi'
+		internal const uint SubtitlePropertiesType = 1937072756;	// 'subt'
+
+		/// <summary>
+		/// The values of each properties object, by its address. Making an object drops the entries
+		/// of objects no longer alive, so an address used again starts empty.
+		/// </summary>
+		static readonly Dictionary<IntPtr, Dictionary<string, object>> propertyValues = new Dictionary<IntPtr, Dictionary<string, object>>();
+
+		/// <summary>
+		/// Builds a properties object of the given kind in memory of the given size, holding one
+		/// reference, with a copy of the values of source (none when source is null).
+		/// </summary>
+		internal static CObject* PropertiesConstruct(void* memory, ulong size, uint type, void* source)
+		{
+			ObjectHeader* header = (ObjectHeader*)memory;
+			header->References = 1;
+			header->Type = type;
+			header->Length = (int)size - sizeof(ObjectHeader);
+			lock (liveObjects)
+			{
+				header->Serial = ++lastSerial;
+				liveObjects.Add((IntPtr)header);
+				foreach (IntPtr dead in new List<IntPtr>(propertyValues.Keys))
+				{
+					if (!liveObjects.Contains(dead))
+					{
+						propertyValues.Remove(dead);
+					}
+				}
+				Dictionary<string, object> values;
+				propertyValues[(IntPtr)header] = source != null && propertyValues.TryGetValue((IntPtr)source, out values)
+					? new Dictionary<string, object>(values)
+					: new Dictionary<string, object>();
+			}
+			return (CObject*)header;
+		}
+
+		/// <summary>
+		/// Sets a value, as the engine does when it reads the properties of a stream.
+		/// </summary>
+		internal static void PropertiesSet(void* @object, string name, object value)
+		{
+			lock (liveObjects)
+			{
+				propertyValues[(IntPtr)@object][name] = value;
+			}
+		}
+
+		/// <summary>
+		/// Reads a value of the given type (object for any): OK with a copy of it, NOT_FOUND when it
+		/// is not set, TYPE_MISMATCH when it holds another type; value is null on failure.
+		/// </summary>
+		internal static int PropertiesGet(void* @object, string name, Type type, out object value)
+		{
+			value = null;
+			if (name == null)
+			{
+				return (int)ResultCode.ARGUMENT_NULL;
+			}
+			object stored;
+			lock (liveObjects)
+			{
+				Dictionary<string, object> values;
+				if (!propertyValues.TryGetValue((IntPtr)@object, out values) || !values.TryGetValue(name, out stored))
+				{
+					return (int)ResultCode.NOT_FOUND;
+				}
+			}
+			if (type != typeof(object) && stored.GetType() != type)
+			{
+				return (int)ResultCode.TYPE_MISMATCH;
+			}
+			Array array = stored as Array;
+			value = array != null ? array.Clone() : stored;
+			return (int)ResultCode.OK;
+		}
+
+		internal static T PropertiesGetField<T>(void* @object, string name)
+		{
+			object value;
+			return PropertiesGet(@object, name, typeof(T), out value) == 0 ? (T)value : default(T);
+		}
+
+		internal static int MediaPropertiesGetProperty(CMediaProperties* properties, string name, Type type, out object value)
+		{
+			return PropertiesGet(properties, name, type, out value);
+		}
+
+		internal static long MediaPropertiesGetTimeScale(CMediaProperties* properties) { return PropertiesGetField<long>(properties, "TimeScale"); }
+		internal static uint MediaPropertiesGetFormat(CMediaProperties* properties) { return PropertiesGetField<uint>(properties, "Format"); }
+		internal static long MediaPropertiesGetDuration(CMediaProperties* properties) { return PropertiesGetField<long>(properties, "Duration"); }
+		internal static long MediaPropertiesGetBitRate(CMediaProperties* properties) { return PropertiesGetField<long>(properties, "BitRate"); }
+		internal static ushort MediaPropertiesGetLanguage(CMediaProperties* properties) { return PropertiesGetField<ushort>(properties, "Language"); }
+
+		internal static Rational32 VideoPropertiesGetPixelAspectRatio(CVideoProperties* properties) { return PropertiesGetField<Rational32>(properties, "PixelAspectRatio"); }
+		internal static int VideoPropertiesGetColorSpace(CVideoProperties* properties) { return PropertiesGetField<int>(properties, "ColorSpace"); }
+		internal static int VideoPropertiesGetColorPrimaries(CVideoProperties* properties) { return PropertiesGetField<int>(properties, "ColorPrimaries"); }
+		internal static int VideoPropertiesGetMatrixCoefficients(CVideoProperties* properties) { return PropertiesGetField<int>(properties, "MatrixCoefficients"); }
+		internal static int VideoPropertiesGetTransferCharacteristics(CVideoProperties* properties) { return PropertiesGetField<int>(properties, "TransferCharacteristics"); }
+		internal static Rectangle32 VideoPropertiesGetCleanAperture(CVideoProperties* properties) { return PropertiesGetField<Rectangle32>(properties, "CleanAperture"); }
+
+		/// <summary>
+		/// The distances from each edge of the frame to the clean aperture (whose bottom and right
+		/// edges are exclusive): NOT_FOUND when no clean aperture is set, ARGUMENT_OUT_OF_RANGE
+		/// when it reaches outside the frame.
+		/// </summary>
+		internal static int VideoPropertiesGetCleanApertureInsets(CVideoProperties* properties, uint* top, uint* left, uint* bottom, uint* right)
+		{
+			*top = *left = *bottom = *right = 0;
+			object value;
+			if (PropertiesGet(properties, "CleanAperture", typeof(Rectangle32), out value) != 0)
+			{
+				return (int)ResultCode.NOT_FOUND;
+			}
+			Rectangle32 aperture = (Rectangle32)value;
+			long bottomInset = PropertiesGetField<int>(properties, "Height") - (long)aperture.bottom;
+			long rightInset = PropertiesGetField<int>(properties, "Width") - (long)aperture.right;
+			if (aperture.top < 0 || aperture.left < 0 || bottomInset < 0 || rightInset < 0)
+			{
+				return (int)ResultCode.ARGUMENT_OUT_OF_RANGE;
+			}
+			*top = (uint)aperture.top;
+			*left = (uint)aperture.left;
+			*bottom = (uint)bottomInset;
+			*right = (uint)rightInset;
+			return (int)ResultCode.OK;
+		}
+
+		/// <summary>
+		/// The speaker of one channel, from the labels (an int array) the engine set: an index
+		/// outside the channels gives INDEX_OUT_OF_RANGE, a channel with no label NOT_FOUND.
+		/// </summary>
+		internal static int AudioPropertiesGetChannelLabel(CAudioProperties* properties, int index, int* label)
+		{
+			*label = 0;
+			if (index < 0 || index >= PropertiesGetField<int>(properties, "Channels"))
+			{
+				return (int)ResultCode.INDEX_OUT_OF_RANGE;
+			}
+			int[] labels = PropertiesGetField<int[]>(properties, "ChannelLabels");
+			if (labels == null || index >= labels.Length)
+			{
+				return (int)ResultCode.NOT_FOUND;
+			}
+			*label = labels[index];
+			return (int)ResultCode.OK;
+		}
+
+		[StructLayout(LayoutKind.Sequential)]
+		struct VariantState
+		{
+			public CVariant.VariantType Type;
+			public long Value;
+		}
+
+		/// <summary>
+		/// Stores an integer, pointer or bool (as 0 or 1) in a variant.
+		/// </summary>
+		internal static CVariant* VariantConstruct(CVariant* variant, long value, CVariant.VariantType type)
+		{
+			VariantState* state = (VariantState*)variant;
+			state->Type = type;
+			state->Value = value;
+			return variant;
+		}
+
+		internal static CVariant* VariantConstruct(CVariant* variant, double value, CVariant.VariantType type)
+		{
+			return VariantConstruct(variant, BitConverter.DoubleToInt64Bits(value), type);
+		}
+
+		static bool VariantIsReal(CVariant* variant)
+		{
+			CVariant.VariantType type = ((VariantState*)variant)->Type;
+			return type == CVariant.VariantType.Float || type == CVariant.VariantType.Double;
+		}
+
+		/// <summary>
+		/// The value as an integer; a real value is truncated.
+		/// </summary>
+		internal static long VariantGetInteger(CVariant* variant)
+		{
+			long value = ((VariantState*)variant)->Value;
+			return VariantIsReal(variant) ? (long)BitConverter.Int64BitsToDouble(value) : value;
+		}
+
+		internal static double VariantGetReal(CVariant* variant)
+		{
+			long value = ((VariantState*)variant)->Value;
+			if (VariantIsReal(variant))
+			{
+				return BitConverter.Int64BitsToDouble(value);
+			}
+			return ((VariantState*)variant)->Type == CVariant.VariantType.ULong ? (double)(ulong)value : value;
+		}
+	}
+}
+
+partial class Module1
+{
+	internal static unsafe uint htk(CObject* @object)
+	{
+		return NativeMethods.ObjectType(@object);
+	}
+
+	internal static unsafe void hol(CObject* @object)
+	{
+		NativeMethods.AddReference(@object);
+	}
+
+	internal static unsafe void* hpp(ulong size)
+	{
+		return NativeMethods.OperatorNew(size);
+	}
+
+	internal static unsafe void hnr(void* memory)
+	{
+		NativeMethods.OperatorDelete(memory);
+	}
+
+	/// <summary>
+	/// Frees memory whose construction threw, with the given delete function.
+	/// </summary>
+	internal static unsafe void ___CxxCallUnwindDelDtor(delegate*<void*, void> delete, void* memory)
+	{
+		delete(memory);
+	}
+
+	internal static unsafe CVideoProperties* hpk(CVideoProperties* memory, CVideoProperties* source)
+	{
+		return (CVideoProperties*)NativeMethods.PropertiesConstruct(memory, 0xE8uL, NativeMethods.VideoPropertiesType, source);
+	}
+
+	internal static unsafe CAudioProperties* hpn(CAudioProperties* memory, CAudioProperties* source)
+	{
+		return (CAudioProperties*)NativeMethods.PropertiesConstruct(memory, 0x298uL, NativeMethods.AudioPropertiesType, source);
+	}
+
+	internal static unsafe CSubtitleProperties* hoo(CSubtitleProperties* memory, CSubtitleProperties* source)
+	{
+		return (CSubtitleProperties*)NativeMethods.PropertiesConstruct(memory, 0x78uL, NativeMethods.SubtitlePropertiesType, source);
+	}
+
+	// The video properties getters.
+	internal static unsafe long hvx(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<long>(properties, "FrameDuration"); }
+	internal static unsafe int hwb(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Width"); }
+	internal static unsafe int hwd(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Height"); }
+	internal static unsafe int hvz(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "FieldOrder"); }
+	internal static unsafe int hwp(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BitDepth"); }
+	internal static unsafe int hwn(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "VideoRange"); }
+	internal static unsafe int hwj(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Subsampling"); }
+
+	// The audio properties getters.
+	internal static unsafe int hxg(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "SampleRate"); }
+	internal static unsafe int hxi(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Channels"); }
+	internal static unsafe int hxm(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BitsPerSample"); }
+	internal static unsafe int hxo(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "FramesPerPacket"); }
+	internal static unsafe int hxq(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BytesPerPacket"); }
+
+	// The variant constructors: each stores the value with the given type tag.
+	internal static unsafe CVariant* hpt(CVariant* variant, bool value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, value ? 1L : 0L, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, sbyte value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, byte value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, short value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, ushort value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, int value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, uint value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, long value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, ulong value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, float value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (double)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, double value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, void* value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+
+	// The variant readers: each gives the value as the type it names.
+	internal static unsafe short hpx(CVariant* variant) { return (short)NativeMethods.VariantGetInteger(variant); }
+	internal static unsafe ushort hpy(CVariant* variant) { return (ushort)NativeMethods.VariantGetInteger(variant); }
+	internal static unsafe int hnu(CVariant* variant) { return (int)NativeMethods.VariantGetInteger(variant); }
+	internal static unsafe uint hnv(CVariant* variant) { return (uint)NativeMethods.VariantGetInteger(variant); }
+	internal static unsafe long hpz(CVariant* variant) { return NativeMethods.VariantGetInteger(variant); }
+	internal static unsafe ulong hnw(CVariant* variant) { return (ulong)NativeMethods.VariantGetInteger(variant); }
+	internal static unsafe sbyte hpv(CVariant* variant) { return (sbyte)NativeMethods.VariantGetInteger(variant); }
+	internal static unsafe double hqb(CVariant* variant) { return NativeMethods.VariantGetReal(variant); }
+	internal static unsafe float hqa(CVariant* variant) { return (float)NativeMethods.VariantGetReal(variant); }
+	internal static unsafe bool hpu(CVariant* variant) { return NativeMethods.VariantGetInteger(variant) != 0; }
+	internal static unsafe byte hpw(CVariant* variant) { return (byte)NativeMethods.VariantGetInteger(variant); }
+}
