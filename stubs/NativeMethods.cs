@@ -44,7 +44,15 @@ namespace Obratia.Dib
 		/// </summary>
 		internal static CObject* CreateObject(uint type, int length)
 		{
-			ObjectHeader* header = (ObjectHeader*)OperatorNew((ulong)(sizeof(ObjectHeader) + length));
+			return InitObject(OperatorNew((ulong)(sizeof(ObjectHeader) + length)), type, length);
+		}
+
+		/// <summary>
+		/// Sets up an object, holding one reference, in memory already allocated for it.
+		/// </summary>
+		internal static CObject* InitObject(void* memory, uint type, int length)
+		{
+			ObjectHeader* header = (ObjectHeader*)memory;
 			header->References = 1;
 			header->Type = type;
 			header->Length = length;

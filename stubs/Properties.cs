@@ -1,10 +1,10 @@
 /*
- * Stand-in for the native Dib engine: the media properties objects (video, audio, subtitle) and
- * the variants that carry one value each. A properties object is a reference-counted stand-in
- * object, built in the memory its wrapper allocates, with its kind tag ('vide', 'audi', 'subt') as
+ * Stand-in for the native Dib engine: the media properties objects (video, audio, subtitle),
+ * whose values are read through variants (stubs/Variant.cs). A properties object is a
+ * reference-counted stand-in object, built in the memory its wrapper allocates, with its kind tag ('vide', 'audi', 'subt') as
  * object type. It holds its values by name, so a value set is read back, and a copy starts with the
  * values of its source. A value nobody set is absent: its getter answers 0 and GetProperty
- * NOT_FOUND. A variant is a type tag and an 8-byte value in the 48 bytes its converter allocates.
+ * NOT_FOUND.
  */
 using System;
 using System.Collections.Generic;
@@ -33,14 +33,9 @@ namespace Obratia.Dib
 		/// </summary>
 		internal static CObject* PropertiesConstruct(void* memory, ulong size, uint type, void* source)
 		{
-			ObjectHeader* header = (ObjectHeader*)memory;
-			header->References = 1;
-			header->Type = type;
-			header->Length = (int)size - sizeof(ObjectHeader);
+			CObject* header = InitObject(memory, type, (int)size - sizeof(ObjectHeader));
 			lock (liveObjects)
 			{
-				header->Serial = ++lastSerial;
-				liveObjects.Add((IntPtr)header);
 				foreach (IntPtr dead in new List<IntPtr>(propertyValues.Keys))
 				{
 					if (!liveObjects.Contains(dead))
@@ -53,7 +48,7 @@ namespace Obratia.Dib
 					? new Dictionary<string, object>(values)
 					: new Dictionary<string, object>();
 			}
-			return (CObject*)header;
+			return header;
 		}
 
 		/// <summary>
@@ -166,54 +161,6 @@ namespace Obratia.Dib
 			*label = labels[index];
 			return (int)ResultCode.OK;
 		}
-
-		[StructLayout(LayoutKind.Sequential)]
-		struct VariantState
-		{
-			public CVariant.VariantType Type;
-			public long Value;
-		}
-
-		/// <summary>
-		/// Stores an integer, pointer or bool (as 0 or 1) in a variant.
-		/// </summary>
-		internal static CVariant* VariantConstruct(CVariant* variant, long value, CVariant.VariantType type)
-		{
-			VariantState* state = (VariantState*)variant;
-			state->Type = type;
-			state->Value = value;
-			return variant;
-		}
-
-		internal static CVariant* VariantConstruct(CVariant* variant, double value, CVariant.VariantType type)
-		{
-			return VariantConstruct(variant, BitConverter.DoubleToInt64Bits(value), type);
-		}
-
-		static bool VariantIsReal(CVariant* variant)
-		{
-			CVariant.VariantType type = ((VariantState*)variant)->Type;
-			return type == CVariant.VariantType.Float || type == CVariant.VariantType.Double;
-		}
-
-		/// <summary>
-		/// The value as an integer; a real value is truncated.
-		/// </summary>
-		internal static long VariantGetInteger(CVariant* variant)
-		{
-			long value = ((VariantState*)variant)->Value;
-			return VariantIsReal(variant) ? (long)BitConverter.Int64BitsToDouble(value) : value;
-		}
-
-		internal static double VariantGetReal(CVariant* variant)
-		{
-			long value = ((VariantState*)variant)->Value;
-			if (VariantIsReal(variant))
-			{
-				return BitConverter.Int64BitsToDouble(value);
-			}
-			return ((VariantState*)variant)->Type == CVariant.VariantType.ULong ? (double)(ulong)value : value;
-		}
 	}
 }
 
@@ -237,14 +184,6 @@ partial class Module1
 	internal static unsafe void hnr(void* memory)
 	{
 		NativeMethods.OperatorDelete(memory);
-	}
-
-	/// <summary>
-	/// Frees memory whose construction threw, with the given delete function.
-	/// </summary>
-	internal static unsafe void ___CxxCallUnwindDelDtor(delegate*<void*, void> delete, void* memory)
-	{
-		delete(memory);
 	}
 
 	internal static unsafe CVideoProperties* hpk(CVideoProperties* memory, CVideoProperties* source)
@@ -279,29 +218,29 @@ partial class Module1
 	internal static unsafe int hxq(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BytesPerPacket"); }
 
 	// The variant constructors: each stores the value with the given type tag.
-	internal static unsafe CVariant* hpt(CVariant* variant, bool value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, value ? 1L : 0L, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, sbyte value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, byte value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, short value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, ushort value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, int value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, uint value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, long value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, ulong value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, float value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (double)value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, double value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, void* value, CVariant.VariantType type) { return NativeMethods.VariantConstruct(variant, (long)value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, bool value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, sbyte value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, byte value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, short value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, ushort value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, int value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, uint value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, long value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, ulong value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, float value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, double value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* hpt(CVariant* variant, void* value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
 
 	// The variant readers: each gives the value as the type it names.
-	internal static unsafe short hpx(CVariant* variant) { return (short)NativeMethods.VariantGetInteger(variant); }
-	internal static unsafe ushort hpy(CVariant* variant) { return (ushort)NativeMethods.VariantGetInteger(variant); }
-	internal static unsafe int hnu(CVariant* variant) { return (int)NativeMethods.VariantGetInteger(variant); }
-	internal static unsafe uint hnv(CVariant* variant) { return (uint)NativeMethods.VariantGetInteger(variant); }
-	internal static unsafe long hpz(CVariant* variant) { return NativeMethods.VariantGetInteger(variant); }
-	internal static unsafe ulong hnw(CVariant* variant) { return (ulong)NativeMethods.VariantGetInteger(variant); }
-	internal static unsafe sbyte hpv(CVariant* variant) { return (sbyte)NativeMethods.VariantGetInteger(variant); }
-	internal static unsafe double hqb(CVariant* variant) { return NativeMethods.VariantGetReal(variant); }
-	internal static unsafe float hqa(CVariant* variant) { return (float)NativeMethods.VariantGetReal(variant); }
-	internal static unsafe bool hpu(CVariant* variant) { return NativeMethods.VariantGetInteger(variant) != 0; }
-	internal static unsafe byte hpw(CVariant* variant) { return (byte)NativeMethods.VariantGetInteger(variant); }
+	internal static unsafe short hpx(CVariant* variant) { return CVariant_ToShort(variant); }
+	internal static unsafe ushort hpy(CVariant* variant) { return CVariant_ToUShort(variant); }
+	internal static unsafe int hnu(CVariant* variant) { return CVariant_ToInt(variant); }
+	internal static unsafe uint hnv(CVariant* variant) { return CVariant_ToUInt(variant); }
+	internal static unsafe long hpz(CVariant* variant) { return CVariant_ToLong(variant); }
+	internal static unsafe ulong hnw(CVariant* variant) { return CVariant_ToULong(variant); }
+	internal static unsafe sbyte hpv(CVariant* variant) { return CVariant_ToChar(variant); }
+	internal static unsafe double hqb(CVariant* variant) { return CVariant_ToDouble(variant); }
+	internal static unsafe float hqa(CVariant* variant) { return CVariant_ToFloat(variant); }
+	internal static unsafe bool hpu(CVariant* variant) { return CVariant_ToBool(variant); }
+	internal static unsafe byte hpw(CVariant* variant) { return CVariant_ToByte(variant); }
 }

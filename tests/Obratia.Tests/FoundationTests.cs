@@ -9,7 +9,6 @@ using DibString = Obratia.Dib.Managed.String;
 
 namespace Obratia.Tests
 {
-    // Counts live native objects, so it does not run beside other tests that make them.
     [Collection("Native objects")]
     public class FoundationTests
     {

@@ -214,7 +214,7 @@ namespace Obratia.Tests
 
                 Assert.True(video.ToVariant((ValueType)null) == null);
                 Assert.True(video.ToVariant(new Empty()) == null);
-                Assert.True(video.ToVariant((ValueType)new Rational32(1, 2)) == null);
+                Assert.True(video.ToVariant((ValueType)new Rational32(1, 2)) != null);
             }
         }
     }

@@ -11,6 +11,15 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe CContainerReader* @object;
 
+        protected NativeContainerReaderBase()
+        {
+        }
+
+        protected unsafe NativeContainerReaderBase(CContainerReader* @object) : base((CContainer*)@object)
+        {
+            this.@object = @object;
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

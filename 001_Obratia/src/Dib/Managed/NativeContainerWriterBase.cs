@@ -11,6 +11,15 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe CContainerWriter* @object;
 
+        protected NativeContainerWriterBase()
+        {
+        }
+
+        protected unsafe NativeContainerWriterBase(CContainerWriter* @object) : base((CContainer*)@object)
+        {
+            this.@object = @object;
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

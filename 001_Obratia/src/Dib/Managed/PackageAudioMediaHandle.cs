@@ -5,13 +5,22 @@
 namespace Obratia.Dib.Managed
 {
     /// <summary>Abstract class representing package wrapper</summary>
-    public unsafe abstract class PackageAudioMediaHandle : Package.PackageMedia
+    public unsafe abstract class PackageAudioMediaHandle : PackageMediaBase
     {
         /// <summary>
         /// Returned by the conversion below and read by the Language getter; Dispose with disposing
         /// true sets it to null.
         /// </summary>
         protected CPackageAudioMedia* @object;
+
+        protected PackageAudioMediaHandle()
+        {
+        }
+
+        protected PackageAudioMediaHandle(CPackageAudioMedia* @object) : base((CPackageMedia*)@object)
+        {
+            this.@object = @object;
+        }
 
         /// <summary>
         /// Converting a null handle throws NullReferenceException, and converting a disposed one

@@ -1,8 +1,4 @@
-using Dib.Logging;
-using Obratia.Dib.Managed.Colorimetry;
-using Obratia.Dib.Managed.FEC;
 using Obratia.Dib.Managed.Media;
-using Obratia.Dib.Managed.SAP;
 using Obratia.Dib.Managed.Package;
 
 namespace Obratia.Dib.Managed
@@ -13,7 +9,7 @@ namespace Obratia.Dib.Managed
   /// </summary>
   public class PackageContainerHandle : BaseObject
   {
-    protected unsafe CPackageContainer * mObject;
+    protected unsafe CPackageContainer * @object;
 
     /// <summary>
     /// The flag is set only after the assignment completes, so any throw before that disposes the
@@ -24,7 +20,7 @@ namespace Obratia.Dib.Managed
       bool flag = false;
       try
       {
-        mObject = Obj;
+        @object = Obj;
         flag = true;
       }
       finally
@@ -45,7 +41,7 @@ namespace Obratia.Dib.Managed
       bool flag = false;
       try
       {
-        mObject = null;
+        @object = null;
         flag = true;
       }
       finally

@@ -6,13 +6,22 @@
 namespace Obratia.Dib.Managed
 {
     /// <summary>Abstract class representing package wrapper</summary>
-    public unsafe abstract class PackageSubtitleMediaHandle : Package.PackageMedia
+    public unsafe abstract class PackageSubtitleMediaHandle : PackageMediaBase
     {
         /// <summary>
         /// Returned by the conversion below and read by the Language getter; Dispose with disposing
         /// true sets it to null.
         /// </summary>
         protected CPackageSubtitleMedia* @object;
+
+        protected PackageSubtitleMediaHandle()
+        {
+        }
+
+        protected PackageSubtitleMediaHandle(CPackageSubtitleMedia* @object) : base((CPackageMedia*)@object)
+        {
+            this.@object = @object;
+        }
 
         /// <summary>
         /// Converting a null handle throws NullReferenceException, and converting a disposed one

@@ -5,13 +5,22 @@
 namespace Obratia.Dib.Managed
 {
     /// <summary>Abstract class representing package wrapper</summary>
-    public unsafe abstract class PackageVideoMediaHandle : Package.PackageMedia
+    public unsafe abstract class PackageVideoMediaHandle : PackageMediaBase
     {
         /// <summary>
         /// Returned by the conversion below; Dispose with disposing true sets it to null, the
         /// non-disposing path leaves it as is.
         /// </summary>
         protected CPackageVideoMedia* @object;
+
+        protected PackageVideoMediaHandle()
+        {
+        }
+
+        protected PackageVideoMediaHandle(CPackageVideoMedia* @object) : base((CPackageMedia*)@object)
+        {
+            this.@object = @object;
+        }
 
         /// <summary>
         /// Converting a null handle throws NullReferenceException, and converting a disposed one

@@ -8,7 +8,7 @@ namespace Obratia.Dib
 	/// </summary>
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Sequential, Size = 112)]
-	internal struct CContainerWriter
+	public struct CContainerWriter
 	{
 		private long aixt;
 	}

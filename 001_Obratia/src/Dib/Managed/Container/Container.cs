@@ -8,6 +8,14 @@ namespace Obratia.Dib.Managed.Container
 {
 	public partial class Container : VariantConverterBase2
 	{
+		public Container()
+		{
+		}
+
+		public unsafe Container(CContainer* @object) : base(@object)
+		{
+		}
+
 
 		/// <summary>
 		/// Every member has an explicit value, so adding or reordering members changes nothing, but
@@ -94,6 +102,19 @@ namespace Obratia.Dib.Managed.Container
 		public VideoProperties GetVideoProperties()
 		{
 			return GetVideoProperties(0);
+		}
+
+		/// <summary>
+		/// The properties of the video track at index; null when there is none.
+		/// </summary>
+		public unsafe VideoProperties GetVideoProperties(int index)
+		{
+			CVideoProperties* nativeObject = Module1.CContainer_GetVideoProperties(NativeContainer, index);
+			if (nativeObject == null)
+			{
+				return null;
+			}
+			return new VideoProperties(nativeObject);
 		}
 	}
 }

@@ -157,6 +157,10 @@ namespace Obratia.Dib.Managed.Container
 
         private ContainerContext.OpenStreamDelegate openStreamDelegate;
 
+        public unsafe ContainerContext(CContainerContext* @object) : base(@object)
+        {
+        }
+
         /// <summary>
         /// Builds a stream context from the stream's native handle and upcasts it to
         /// CContainerContext*. A null stream throws NullReferenceException at op_Implicit.

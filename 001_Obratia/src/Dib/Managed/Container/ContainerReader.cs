@@ -10,6 +10,10 @@ namespace Obratia.Dib.Managed.Container
 		{
 		}
 
+		public unsafe ContainerReader(CContainerReader* @object) : base(@object)
+		{
+		}
+
 		public unsafe uint GetContainerFormat() {
 			return Module1.CContainerReader_GetContainerFormat((CObject*)@object);
 		}

@@ -8,5 +8,9 @@ namespace Obratia.Dib.Managed.Container
 		public ContainerWriter()
 		{
 		}
+
+		public unsafe ContainerWriter(CContainerWriter* @object) : base(@object)
+		{
+		}
 	}
 }

@@ -2,6 +2,9 @@ using System;
 
 namespace Obratia.Dib.Managed.Media {
     public abstract unsafe class PackageContainerValueConverter : PackageContainerHandle {
+        protected PackageContainerValueConverter(CPackageContainer* @object) : base(@object) {
+        }
+
         /// <summary>
         /// Same contract as the package converter: null input returns 0 and is left unchanged.
         /// </summary>
@@ -90,6 +93,13 @@ namespace Obratia.Dib.Managed.Media {
             if (type.GetFields().Length == 0)
                 return null;
             return ToVariant((object)Object);
+        }
+
+        /// <summary>
+        /// A struct with public fields travels as an object variant holding the boxed value.
+        /// </summary>
+        public CVariant* ToVariant(object Object) {
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
         }
     }
 }

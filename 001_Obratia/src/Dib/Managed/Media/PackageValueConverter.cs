@@ -2,6 +2,9 @@ using System;
 
 namespace Obratia.Dib.Managed.Media {
     public abstract unsafe class PackageValueConverter : PackageWrapper {
+        protected PackageValueConverter(CPackage* @object) : base(@object) {
+        }
+
         /// <summary>
         /// A null object returns 0 and stays null, since its runtime type picks the conversion.
         /// </summary>
@@ -92,6 +95,13 @@ namespace Obratia.Dib.Managed.Media {
                 return null;
             // Structs with fields go to the object overload defined elsewhere in this class.
             return ToVariant((object)Object);
+        }
+
+        /// <summary>
+        /// A struct with public fields travels as an object variant holding the boxed value.
+        /// </summary>
+        public CVariant* ToVariant(object Object) {
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
         }
     }
 }

@@ -179,13 +179,11 @@ namespace Obratia.Dib.Managed.Media
         }
 
         /// <summary>
-        /// The object overload, reached by structs that have public fields. A variant holds one
-        /// value of the kinds above, so such a struct has no variant form: null, as for a struct
-        /// without fields.
+        /// A struct with public fields travels as an object variant holding the boxed value.
         /// </summary>
         public unsafe CVariant* ToVariant(object Object)
         {
-            return null;
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
         }
 
         /// <summary>

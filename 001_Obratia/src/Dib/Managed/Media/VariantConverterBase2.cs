@@ -17,6 +17,14 @@ namespace Obratia.Dib.Managed.Media
     /// </summary>
     public abstract class VariantConverterBase2 : NativeContainerBase
     {
+        protected VariantConverterBase2()
+        {
+        }
+
+        protected unsafe VariantConverterBase2(CContainer* @object) : base(@object)
+        {
+        }
+
         /// <summary>
         /// The current value serves only as a type sample: a boxed int 0 makes the variant be read
         /// with the int accessor, and the int result replaces it. A null reference returns 0 and
@@ -470,6 +478,14 @@ namespace Obratia.Dib.Managed.Media
             if (Object.GetType().GetFields().Length == 0)
                 return null;
             return this.ToVariant((object)Object);
+        }
+
+        /// <summary>
+        /// A struct with public fields travels as an object variant holding the boxed value.
+        /// </summary>
+        public unsafe CVariant* ToVariant(object Object)
+        {
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
         }
 
         /// <summary>

@@ -48,6 +48,9 @@ namespace Obratia.Dib.Managed.Package {
         /// </summary>
         private ReceiveOutputDelegate receiveOutputDelegate;
 
+        public Package(CPackage* @object) : base(@object) {
+        }
+
         /// <summary>
         /// When true, the packager will split packages strictly on the segment length,
         /// otherwise it will wait until the next key frame. Defaults to true.

@@ -4,6 +4,9 @@ using System.Security;
 
 namespace Obratia.Dib.Managed.Package {
     public unsafe partial class PackageContainer : Media.PackageContainerValueConverter {
+        public PackageContainer(CPackageContainer* @object) : base(@object) {
+        }
+
         /// <summary>
         /// Lists only the video media held by this container, using count-then-index calls on the
         /// container handle.

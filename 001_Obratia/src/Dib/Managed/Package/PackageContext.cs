@@ -13,6 +13,9 @@ namespace Obratia.Dib.Managed.Package {
         private StreamDelegate openStreamDelegate;
         private StreamDelegate closeStreamDelegate;
 
+        public PackageContext(CPackageContext* @object) : base(@object) {
+        }
+
         /// <summary>
         /// Call before MoveNextFile to restart enumeration of the context's files.
         /// </summary>

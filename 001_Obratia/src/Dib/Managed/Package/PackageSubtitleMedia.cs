@@ -12,6 +12,10 @@ namespace Obratia.Dib.Managed.Package
         {
         }
 
+        public PackageSubtitleMedia(CPackageSubtitleMedia* @object) : base(@object)
+        {
+        }
+
         [System.Obsolete("Deprecated on 9/2/16. Please get the language through the MediaProperties.")]
         public ushort Language
         {

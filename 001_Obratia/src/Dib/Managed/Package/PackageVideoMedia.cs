@@ -10,5 +10,9 @@ namespace Obratia.Dib.Managed.Package
         public PackageVideoMedia()
         {
         }
+
+        public PackageVideoMedia(CPackageVideoMedia* @object) : base(@object)
+        {
+        }
     }
 }
