@@ -282,6 +282,230 @@ public partial struct CVariant
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMediaSample
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CAudioSample
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CVideoSample
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSubtitleSample
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMemoryContext
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CHostMemoryContext
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CGraphicsContext
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct COpenCLGraphicsContext
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CGraphicsContextExtension
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CProperties
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CStlProperties
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CVttProperties
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CDvbSubtitleProperties
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMpeg4TimedTextProperties
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CLockedDataReference
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMemoryDataReference
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPixelDataReference
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPixelBufferDataReference
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CStorageDataReference
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CFileStream
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CFileDescriptorStream
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CAtom
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CAafReader
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CCompositionDetails
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CCompositionTrackDetails
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSegmentData
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMpeg4Reader
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMpeg4AvcAccessUnit
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMpeg4ContainerDataReference
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMpeg4TimedTextDataReference
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMpeg4TimedTextProperty
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CMpeg4TimedTextSample
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ResultArgumentNull
 {
   private long data;

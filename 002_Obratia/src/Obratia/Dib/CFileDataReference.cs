@@ -8,7 +8,7 @@ namespace Obratia.Dib
 	/// </summary>
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Sequential, Size = 88)]
-	internal struct CFileDataReference
+	public struct CFileDataReference
 	{
 		private long ajfb;
 	}
