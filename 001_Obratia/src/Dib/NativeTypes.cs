@@ -436,28 +436,28 @@ public struct CAtom
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-public struct CAafReader
+public partial struct CAafReader
 {
   private long data;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-public struct CCompositionDetails
+public partial struct CCompositionDetails
 {
   private long data;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-public struct CCompositionTrackDetails
+public partial struct CCompositionTrackDetails
 {
   private long data;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-public struct CSegmentData
+public partial struct CSegmentData
 {
   private long data;
 }
@@ -491,14 +491,14 @@ public struct CMpeg4TimedTextDataReference
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 80)]
 public struct CMpeg4TimedTextProperty
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 56)]
 public struct CMpeg4TimedTextSample
 {
   private long data;
@@ -598,6 +598,13 @@ internal struct sa
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct sb
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct Mpeg4AvcNalUnitEnumerator
 {
   private long data;
 }

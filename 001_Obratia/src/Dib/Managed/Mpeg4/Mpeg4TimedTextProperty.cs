@@ -7,6 +7,10 @@ namespace Obratia.Dib.Managed.Mpeg4
 {
     public partial class Mpeg4TimedTextProperty : NativeTimedTextPropertyBase
     {
+        public unsafe Mpeg4TimedTextProperty(CMpeg4TimedTextProperty* @object) : base(@object)
+        {
+        }
+
         public static unsafe Mpeg4TimedTextProperty Create()
         {
             var prop = (CMpeg4TimedTextProperty*)Module1.operator_new(80uL);

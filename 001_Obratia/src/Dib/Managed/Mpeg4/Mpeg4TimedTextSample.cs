@@ -7,6 +7,10 @@ namespace Obratia.Dib.Managed.Mpeg4
 {
 	public partial class Mpeg4TimedTextSample : NativeTimedTextSampleBase
 	{
+		public unsafe Mpeg4TimedTextSample(CMpeg4TimedTextSample* @object) : base(@object)
+		{
+		}
+
 		public static unsafe Mpeg4TimedTextSample Create(uint sampleDescriptionIndexOneBased)
 		{
 			CMpeg4TimedTextSample* @object = (CMpeg4TimedTextSample*)Module1.operator_new(56uL);
