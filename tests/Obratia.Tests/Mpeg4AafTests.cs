@@ -27,8 +27,9 @@ namespace Obratia.Tests
         public void ACompositionTheEngineCannotReadHasNoTracks()
         {
             Leaks.Mark(Leaks.ReportLevel.Object, 0);
-            using (var composition = new CompositionDetails((CCompositionDetails*)NativeMethods.CreateObject(0x43435453, 0)))
-            using (var track = composition.GetTrack(-1))
+            // A composition as the engine hands one out: one reference, taken over by the wrapper.
+            using (var composition = new CompositionDetails((CCompositionDetails*)NativeMethods.CreateObject(0x434D5053, 0)))
+            using (var track = composition.GetTrack(0))
             {
                 Assert.True(track.op_Implicit() == null);
                 Assert.Equal(0u, track.ObjectType);
@@ -54,7 +55,7 @@ namespace Obratia.Tests
         public void AnAtomReleasesItsObjectAndAnAccessUnitWithoutNalUnitsDisposes()
         {
             Leaks.Mark(Leaks.ReportLevel.Object, 0);
-            new Atom((CAtom*)NativeMethods.CreateObject(0x61746F6D, 0)).Dispose();
+            new Atom((CAtom*)NativeMethods.CreateObject(0x61746F6D, 0)).Dispose(); // 'atom'
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());
 
             var unit = new Mpeg4AvcAccessUnit();
