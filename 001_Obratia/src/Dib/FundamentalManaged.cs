@@ -209,6 +209,10 @@ namespace Obratia.Dib.Managed
 
 		public class Stream : StreamBase
 		{
+			public unsafe Stream( CStream* @object ) : base( @object ) { }
+
+			public Stream() { }
+
 			public enum SeekOrigin
 			{
 				Begin = 0,

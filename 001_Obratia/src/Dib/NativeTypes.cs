@@ -63,8 +63,11 @@ public struct CStream
   private long data;
 }
 
+/// <summary>
+/// BufferedStream.Create allocates 72 bytes for it.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 72)]
 public struct CBufferedStream
 {
   private long data;
@@ -483,8 +486,11 @@ public struct CMpeg4ContainerDataReference
   private long data;
 }
 
+/// <summary>
+/// Mpeg4TimedTextDataReference.Create allocates 80 bytes for it.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 80)]
 public struct CMpeg4TimedTextDataReference
 {
   private long data;

@@ -110,6 +110,19 @@ namespace Obratia.Dib.Managed
         protected unsafe CBufferedStream*    @object;
 
         /// <summary>
+        /// Keeps the typed pointer and hands the same pointer to the stream base, which owns it.
+        /// </summary>
+        protected unsafe BufferedStreamBase(CBufferedStream* @object)
+            : base((CStream*)@object)
+        {
+            this.@object = @object;
+        }
+
+        protected BufferedStreamBase()
+        {
+        }
+
+        /// <summary>
         /// Disposes of the object.
         /// </summary>
         /// <param name="disposing">

@@ -11,6 +11,15 @@ namespace Obratia.Dib.Managed
         #pragma warning restore
 
         /// <summary>
+        /// Stores the pointer only in this class's own field; the file-stream layers run their
+        /// parameterless constructors.
+        /// </summary>
+        protected unsafe FileDescriptorStreamBase(CFileDescriptorStream* @object)
+        {
+            this.@object = @object;
+        }
+
+        /// <summary>
         /// Disposes of the object.
         /// </summary>
         /// <param name="disposing">

@@ -4,7 +4,6 @@
  */
 namespace Obratia.Dib.Managed
 {
-    using ManagedInternal.IO;
 
     public class NativeStreamBase : BaseObject
     {

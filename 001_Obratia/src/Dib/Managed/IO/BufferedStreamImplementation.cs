@@ -58,5 +58,13 @@ namespace Obratia.Dib.Managed.IO
         public BufferedStream()
         {
         }
+
+        /// <summary>
+        /// Constructs an instance encapsulating the specified native object
+        /// </summary>
+        public unsafe BufferedStream(CBufferedStream* @object)
+            : base(@object)
+        {
+        }
     }
 }

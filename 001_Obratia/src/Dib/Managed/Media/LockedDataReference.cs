@@ -8,6 +8,12 @@ namespace Obratia.Dib.Managed.Media {
 
 public class LockedDataReference : LockedDataReferenceHandle
 {
+	public unsafe LockedDataReference (CLockedDataReference *@object)
+		:
+		base (@object)
+	{
+	}
+
 	public unsafe int Length
 	{
 		get
