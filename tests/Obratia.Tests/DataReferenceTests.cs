@@ -46,6 +46,5 @@ namespace Obratia.Tests
             }
             Assert.Throws<NullReferenceException>(() => BufferedStream.Create(null, 4096, 4));
         }
-
     }
 }

@@ -4,7 +4,6 @@
  */
 namespace Obratia.Dib.Managed
 {
-
     public class NativeStreamBase : BaseObject
     {
         protected unsafe CStream* StreamHandle;
