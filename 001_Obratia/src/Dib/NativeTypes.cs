@@ -255,6 +255,7 @@ public partial struct CVariant
   public enum VariantType
   {
     Bool = 1,
+    Boolean = Bool,
     Char = 2,
     WChar = Char,
     UChar = 4,
@@ -288,21 +289,21 @@ public struct CMediaSample
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 112)]
 public struct CAudioSample
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 128)]
 public struct CVideoSample
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 112)]
 public struct CSubtitleSample
 {
   private long data;
@@ -316,7 +317,7 @@ public struct CMemoryContext
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 48)]
 public struct CHostMemoryContext
 {
   private long data;

@@ -10,6 +10,15 @@ namespace Obratia.Dib.Managed
         /// </summary>
         protected unsafe CAudioSample* @object;
 
+        protected AudioSampleBase()
+        {
+        }
+
+        protected unsafe AudioSampleBase(CAudioSample* @object) : base((CMediaSample*)@object)
+        {
+            this.@object = @object;
+        }
+
         /// <summary>
         /// Creates a new managed wrapper given a native audio sample.
         /// </summary>

@@ -4,6 +4,15 @@ namespace Obratia.Dib.Managed
 	{
 		protected CGraphicsContext* NativeGraphics;
 
+		protected GraphicsContextBase()
+		{
+		}
+
+		protected GraphicsContextBase(CGraphicsContext* @object) : base((CMemoryContext*)@object)
+		{
+			NativeGraphics = @object;
+		}
+
 		/// <summary>
 		/// Clears only the typed graphics pointer; the base Dispose handles the native release.
 		/// </summary>
@@ -27,6 +36,10 @@ namespace Obratia.Dib.Managed.Media
 	public unsafe class GraphicsContext : GraphicsContextBase
 	{
 		public GraphicsContext()
+		{
+		}
+
+		public GraphicsContext(CGraphicsContext* @object) : base(@object)
 		{
 		}
 	}

@@ -10,7 +10,7 @@ namespace Obratia.Dib.Managed {
 
 public class MediaSampleHandle : BaseObject
 {
-	protected unsafe CMediaSample *NativeMediaSample;
+	protected unsafe CMediaSample *mediaSample;
 
 	public unsafe MediaSampleHandle (CMediaSample *@object)
 		:
@@ -21,7 +21,7 @@ public class MediaSampleHandle : BaseObject
 			// propagates.
 			bool exitTry = false;
 			try {
-				NativeMediaSample = @object;
+				mediaSample = @object;
 				exitTry = true;
 			}
 			finally {
@@ -37,7 +37,7 @@ public class MediaSampleHandle : BaseObject
 		{
 			bool exitTry = false;
 			try {
-				NativeMediaSample = null;
+				mediaSample = null;
 				exitTry = true;
 			}
 			finally {
@@ -71,7 +71,7 @@ public class MediaSampleHandle : BaseObject
 	[System.Runtime.CompilerServices.SpecialName]
 	public unsafe CMediaSample* op_Implicit ()
 	{
-		return NativeMediaSample;
+		return mediaSample;
 	}
 }
 }

@@ -54,6 +54,15 @@ namespace Obratia.Dib.Managed
 	{
 		protected CHostMemoryContext* @object;
 
+		protected HostMemoryContextBase()
+		{
+		}
+
+		protected HostMemoryContextBase(CHostMemoryContext* @object) : base((CMemoryContext*)@object)
+		{
+			this.@object = @object;
+		}
+
 		/// <summary>
 		/// Only the typed pointer is cleared here; releasing the native context is left to the base
 		/// Dispose.
@@ -73,6 +82,10 @@ namespace Obratia.Dib.Managed.Media
 	public unsafe partial class HostMemoryContext : HostMemoryContextBase
 	{
 		public HostMemoryContext()
+		{
+		}
+
+		public HostMemoryContext(CHostMemoryContext* @object) : base(@object)
 		{
 		}
 

@@ -4,6 +4,11 @@ namespace Obratia.Dib.Managed
 	{
 		protected COpenCLGraphicsContext* @object;
 
+		protected OpenCLContextBase(COpenCLGraphicsContext* @object) : base((CGraphicsContext*)@object)
+		{
+			this.@object = @object;
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

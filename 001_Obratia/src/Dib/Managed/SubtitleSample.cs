@@ -10,6 +10,15 @@ namespace Obratia.Dib.Managed
 	{
 		protected CSubtitleSample* @object;
 
+		protected SubtitleSampleBase()
+		{
+		}
+
+		protected SubtitleSampleBase(CSubtitleSample* @object) : base((CMediaSample*)@object)
+		{
+			this.@object = @object;
+		}
+
 		/// <summary>
 		/// Returns null for a null pointer; otherwise wraps the pointer and applies op_Increment(0)
 		/// to the new wrapper, returning that result.
@@ -81,6 +90,21 @@ namespace Obratia.Dib.Managed.Media
 
 		public SubtitleSample()
 		{
+		}
+
+		/// <summary>
+		/// Wraps the specified native sample, taking over the caller's reference.
+		/// </summary>
+		public SubtitleSample(CSubtitleSample* @object) : base(@object)
+		{
+		}
+
+		/// <summary>
+		/// Clone a sample, giving null when it is not a subtitle sample.
+		/// </summary>
+		public static SubtitleSample Clone(MediaSample sample)
+		{
+			return sample.Clone() as SubtitleSample;
 		}
 
 		public new int Duration

@@ -10,6 +10,15 @@ namespace Obratia.Dib.Managed
         /// </summary>
         protected unsafe CVideoSample* @object;
 
+        protected VideoSampleBase()
+        {
+        }
+
+        protected unsafe VideoSampleBase(CVideoSample* @object) : base((CMediaSample*)@object)
+        {
+            this.@object = @object;
+        }
+
         /// <summary>
         /// Creates a new managed wrapper given a native video sample.
         /// </summary>

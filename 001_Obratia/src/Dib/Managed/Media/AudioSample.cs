@@ -65,6 +65,23 @@ namespace Obratia.Dib.Managed.Media
         }
 
         /// <summary>
+        /// Wraps the specified native sample, taking over the caller's reference.
+        /// </summary>
+        public unsafe AudioSample(CAudioSample* @object) : base(@object)
+        {
+        }
+
+        /// <summary>
+        /// Clone a sample, giving null when it is not a audio sample.
+        /// </summary>
+        /// <param name="sample">The sample to clone.</param>
+        /// <returns>A copy of the input sample.</returns>
+        public static AudioSample Clone(MediaSample sample)
+        {
+            return sample.Clone() as AudioSample;
+        }
+
+        /// <summary>
         /// Number of packets in the sample.
         /// </summary>
         public unsafe Int32 Packets

@@ -11,6 +11,14 @@ namespace Obratia.Dib.Managed.Media
     {
         private unsafe delegate CVariant* VariantConstructor(CVariant* memory);
 
+        protected VariantMediaSampleBase()
+        {
+        }
+
+        protected unsafe VariantMediaSampleBase(CMediaSample* @object) : base(@object)
+        {
+        }
+
         /// <summary>
         /// Reads a native variant into a value of the same type as the current value.
         /// </summary>
@@ -126,6 +134,14 @@ namespace Obratia.Dib.Managed.Media
 
             // Passes the boxed value to the object overload.
             return ToVariant((object)Object);
+        }
+
+        /// <summary>
+        /// A struct with public fields travels as an object variant holding the boxed value.
+        /// </summary>
+        public unsafe CVariant* ToVariant(object Object)
+        {
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
         }
 
         private static unsafe CVariant* ConstructVariant(VariantConstructor construct)
@@ -269,6 +285,17 @@ namespace Obratia.Dib.Managed.Media
             Rs422 = 5
         };
 
+        public MediaSample()
+        {
+        }
+
+        /// <summary>
+        /// Wraps the specified native sample, taking over the caller's reference
+        /// </summary>
+        protected unsafe MediaSample(CMediaSample* @object) : base(@object)
+        {
+        }
+
         /// <summary>
         /// This method is for internal use. Please use MediaSample.Clone to make copies of media samples.
         /// </summary>
@@ -306,7 +333,7 @@ namespace Obratia.Dib.Managed.Media
         /// <returns>An exact copy of the current media sample. Do not cast to decending types!</returns>
         public virtual unsafe object Clone()
         {
-            // Reads mediaSample, which the typed subclasses never set; they override Clone.
+            // The typed subclasses override Clone.
             return Create(this.mediaSample);
         }
 
@@ -318,6 +345,17 @@ namespace Obratia.Dib.Managed.Media
             get
             {
                 return NativeMethods.CMediaSample_getTime(this.mediaSample);
+            }
+        }
+
+        /// <summary>
+        /// Returns the sample's duration in time scale units.
+        /// </summary>
+        public unsafe Int32 Duration
+        {
+            get
+            {
+                return NativeMethods.CMediaSample_getDuration(this.mediaSample);
             }
         }
 

@@ -118,6 +118,23 @@ namespace Obratia.Dib.Managed.Media
         }
 
         /// <summary>
+        /// Wraps the specified native sample, taking over the caller's reference.
+        /// </summary>
+        public unsafe VideoSample(CVideoSample* @object) : base(@object)
+        {
+        }
+
+        /// <summary>
+        /// Clone a sample, giving null when it is not a video sample.
+        /// </summary>
+        /// <param name="sample">The sample to clone.</param>
+        /// <returns>A copy of the input sample.</returns>
+        public static VideoSample Clone(MediaSample sample)
+        {
+            return sample.Clone() as VideoSample;
+        }
+
+        /// <summary>
         /// Gets the frame type.
         /// </summary>
         public unsafe VideoSample.PictureType Picture

@@ -10,4 +10,8 @@ public unsafe partial class VideoSamplePool : MediaReference
   /// </summary>
   new public static VideoSamplePool FromObject(CVideoSamplePool* @object) => new VideoSamplePool(@object).StrongReference();
 
+  public VideoSamplePool(CVideoSamplePool* @object) : base((CObject*)@object)
+  {
+  }
+
 }
