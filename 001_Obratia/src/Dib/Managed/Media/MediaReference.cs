@@ -18,7 +18,13 @@ namespace Obratia.Dib.Managed.Media
 		{
 		}
 	}
+}
 
+namespace Obratia.Dib.Managed.Container
+{
+	/// <summary>
+	/// Reached from the media references and from the container data references alike.
+	/// </summary>
 	public static class MediaReferenceExtensions
 	{
 		/// <summary>
