@@ -72,7 +72,7 @@ namespace Obratia.Dib.Managed.Media
         }
 
         /// <summary>
-        /// Clone a sample, giving null when it is not a audio sample.
+        /// Clone a sample, giving null when it is not an audio sample.
         /// </summary>
         /// <param name="sample">The sample to clone.</param>
         /// <returns>A copy of the input sample.</returns>
