@@ -258,6 +258,7 @@ public partial struct CVariant
   public enum VariantType
   {
     Bool = 1,
+    Boolean = Bool,
     Char = 2,
     WChar = Char,
     UChar = 4,
@@ -291,21 +292,21 @@ public struct CMediaSample
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 112)]
 public struct CAudioSample
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 128)]
 public struct CVideoSample
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 112)]
 public struct CSubtitleSample
 {
   private long data;
@@ -319,7 +320,7 @@ public struct CMemoryContext
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 48)]
 public struct CHostMemoryContext
 {
   private long data;
