@@ -277,6 +277,33 @@ public partial struct CVariant
     Pointer = 15,
     IntPtr = Pointer,
     Object = 16,
+    Boolean = Bool,
+    BoolType = Bool,
+    VT_BOOL = Bool,
+    Int8 = Char,
+    Int8Type = Char,
+    VT_SINT8 = Char,
+    UInt8Type = UChar,
+    VT_UINT8 = UChar,
+    Int16Type = Short,
+    VT_INT16 = Short,
+    UInt16Type = UShort,
+    VT_UINT16 = UShort,
+    Int32Type = Int,
+    VT_INT32 = Int,
+    UInt32Type = UInt,
+    VT_UINT32 = UInt,
+    Int64Type = Long,
+    VT_INT64 = Long,
+    UInt64Type = ULong,
+    VT_UINT64 = ULong,
+    FloatType = Float,
+    VT_FLOAT32 = Float,
+    DoubleType = Double,
+    VT_FLOAT64 = Double,
+    Ptr = Pointer,
+    PointerType = Pointer,
+    VT_PTR = Pointer,
   }
 }
 
@@ -336,15 +363,21 @@ public struct COpenCLGraphicsContext
   private long data;
 }
 
+/// <summary>
+/// GraphicsContextExtension.Create allocates 40 bytes for it.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 40)]
 public struct CGraphicsContextExtension
 {
   private long data;
 }
 
+/// <summary>
+/// Properties.Create allocates 48 bytes for it.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 48)]
 public struct CProperties
 {
   private long data;
@@ -371,8 +404,11 @@ public struct CDvbSubtitleProperties
   private long data;
 }
 
+/// <summary>
+/// Mpeg4TimedTextProperties.Create allocates 64 bytes for it.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 64)]
 public struct CMpeg4TimedTextProperties
 {
   private long data;
@@ -500,6 +536,13 @@ public struct CMpeg4TimedTextProperty
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 public struct CMpeg4TimedTextSample
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CRtmpServer
 {
   private long data;
 }

@@ -13,6 +13,15 @@ namespace Obratia.Dib.Managed
 	{
 		protected unsafe CMpeg4TimedTextProperties* @object;
 
+		protected NativeTimedTextPropertiesBase()
+		{
+		}
+
+		protected unsafe NativeTimedTextPropertiesBase(CMpeg4TimedTextProperties* @object) : base((CMediaPropertiesExtension*)@object)
+		{
+			this.@object = @object;
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 		{
@@ -63,6 +72,10 @@ namespace Obratia.Dib.Managed.Mpeg4
 		}
 
 		public Mpeg4TimedTextProperties()
+		{
+		}
+
+		public unsafe Mpeg4TimedTextProperties(CMpeg4TimedTextProperties* @object) : base(@object)
 		{
 		}
 	}

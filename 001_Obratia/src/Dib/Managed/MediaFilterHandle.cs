@@ -1,5 +1,4 @@
 using Obratia.Dib.Managed.Media;
-using Obratia.Dib.Managed.Graph;
 
 namespace Obratia.Dib.Managed
 {

@@ -79,6 +79,10 @@ namespace Obratia.Dib.Managed.Media
 
 	unsafe public partial class Properties: VariantPropertyBase
 	{
+		public Properties (MC::CProperties* @object) : base (@object)
+		{
+		}
+
 		/// <summary>
 		/// Returns null instead of an empty wrapper when the native map cannot be created.
 		/// </summary>

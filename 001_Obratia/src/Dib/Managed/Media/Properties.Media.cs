@@ -6,6 +6,14 @@ namespace Obratia.Dib.Managed.Media
 {
 	unsafe public abstract partial class VariantPropertyBase : NativeProperties
 	{
+		protected VariantPropertyBase ()
+		{
+		}
+
+		protected VariantPropertyBase (MC::CProperties* @object) : base (@object)
+		{
+		}
+
 		#region DibPropertyValueContainer
 
 		/// <summary>
@@ -173,6 +181,14 @@ namespace Obratia.Dib.Managed.Media
                 return this.ToVariant((object) Object);
             }
         }
+
+		/// <summary>
+		/// A struct with public fields travels as an object variant holding the boxed value.
+		/// </summary>
+		unsafe public MC::CVariant* ToVariant (object Object)
+		{
+			return MC::Media.DibCall.Variant_Create (Object, MC::CVariant.VariantType.Object);
+		}
 
 		/// <summary>
 		/// Base release happens in finally so it still runs if the thread is aborted.

@@ -2,7 +2,6 @@ using Obratia.Dib.Managed;
 using Obratia.Dib.Managed.Package;
 using System;
 using System.Runtime.InteropServices;
-using util;
 
 namespace Obratia.Dib.Managed.Media
 {
@@ -306,6 +305,14 @@ namespace Obratia.Dib.Managed.Media
 				// itself.
 				return ToVariant((object)Object);
 			}
+		}
+
+		/// <summary>
+		/// A struct with public fields travels as an object variant holding the boxed value.
+		/// </summary>
+		public unsafe CVariant* ToVariant(object Object)
+		{
+			return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
 		}
 	}
 }

@@ -6,8 +6,7 @@
  * rather than by throwing, and disposal passes straight through to the handle base.
  */
 using System;
-using DibNative;
-using DibNative.Media;
+using static Obratia.Dib.Media.DibCall;
 
 namespace Obratia.Dib.Managed.Media
 {
@@ -25,7 +24,10 @@ namespace Obratia.Dib.Managed.Media
       if (value == null)
         return 0;
 
-      return FromVariant (variant, value.GetType (), out @object);
+      ValueType result;
+      int status = FromVariant (variant, value.GetType (), out result);
+      @object = result;
+      return status;
     }
 
     public unsafe int FromVariant (CVariant* variant, Type type, out ValueType @object)
@@ -58,7 +60,7 @@ namespace Obratia.Dib.Managed.Media
       else if (type == typeof (bool))
         @object = Variant_GetBool (variant);
       else if (type == typeof (byte))
-        @object = Variant_GetByte (variant);
+        @object = Variant_GetUInt8 (variant);
       else
       {
         // Any type not matched above, such as enums, IntPtr or string, yields status -19000 and a
@@ -114,6 +116,14 @@ namespace Obratia.Dib.Managed.Media
 
       // Structs that do have fields are handed to the object overload.
       return ToVariant ((object)Object);
+    }
+
+    /// <summary>
+    /// A struct with public fields travels as an object variant holding the boxed value.
+    /// </summary>
+    public unsafe CVariant* ToVariant (object Object)
+    {
+      return Variant_Create (Object, CVariant.VariantType.Object);
     }
 		#endregion
 

@@ -303,6 +303,14 @@ namespace Obratia.Dib.Managed.Media
             else
                 return ToVariant((object)Object);
         }
+
+        /// <summary>
+        /// A struct with public fields travels as an object variant holding the boxed value.
+        /// </summary>
+        public unsafe CVariant* ToVariant(object Object)
+        {
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
+        }
        #endregion Set
 
 

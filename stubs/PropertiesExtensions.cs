@@ -1,0 +1,151 @@
+/*
+ * Stand-in for the native Dib engine: the property collections (Properties) and the MPEG-4 timed
+ * text properties, which are properties objects of stubs/Properties.cs (reference-counted, holding
+ * their values by name); the variant entry points under the names the other value converters call
+ * (each forwards to the variants of stubs/Variant.cs); and the timecode that NativeTimeCode owns.
+ */
+using Obratia.Dib;
+
+namespace Obratia.Dib
+{
+	internal static unsafe partial class NativeMethods
+	{
+		internal const uint PropertyCollectionType = 0x70726F70;	// 'prop'
+		internal const uint Mpeg4TimedTextPropertiesType = 0x74783367;	// 'tx3g'
+	}
+
+	/// <summary>
+	/// The property collection factory.
+	/// </summary>
+	internal static unsafe class IPropertyMap
+	{
+		/// <summary>
+		/// A new collection holding one reference, with a copy of the values of source (none when null).
+		/// </summary>
+		internal static CProperties* Create(CProperties* source)
+		{
+			return (CProperties*)NativeMethods.PropertiesConstruct(NativeMethods.OperatorNew(48uL), 48uL, NativeMethods.PropertyCollectionType, source);
+		}
+	}
+
+	/// <summary>
+	/// The variant readers of the property collections.
+	/// </summary>
+	internal static unsafe class CharmExports
+	{
+		internal static short Variant_To_Int16(CVariant* variant) { return Module1.CVariant_ToShort(variant); }
+		internal static ushort Variant_To_UInt16(CVariant* variant) { return Module1.CVariant_ToUShort(variant); }
+		internal static int Variant_To_Int32(CVariant* variant) { return Module1.CVariant_ToInt(variant); }
+		internal static uint Variant_To_UInt32(CVariant* variant) { return Module1.CVariant_ToUInt(variant); }
+		internal static long Variant_To_Int64(CVariant* variant) { return Module1.CVariant_ToLong(variant); }
+		internal static ulong Variant_To_UInt64(CVariant* variant) { return Module1.CVariant_ToULong(variant); }
+		internal static sbyte Variant_To_SInt8(CVariant* variant) { return Module1.CVariant_ToChar(variant); }
+		internal static double Variant_To_Float64(CVariant* variant) { return Module1.CVariant_ToDouble(variant); }
+		internal static float Variant_To_Float32(CVariant* variant) { return Module1.CVariant_ToFloat(variant); }
+		internal static bool Variant_To_Bool(CVariant* variant) { return Module1.CVariant_ToBool(variant); }
+		internal static byte Variant_To_UInt8(CVariant* variant) { return Module1.CVariant_ToByte(variant); }
+	}
+
+	/// <summary>
+	/// The variant calls of VariantConverterBase3: Construct builds a variant in memory from CMem.New.
+	/// </summary>
+	internal static unsafe class CVariant_sharedptr_dib_CVariant_VariantStar
+	{
+		internal static CVariant* Construct(CVariant* variant, bool value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, sbyte value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, byte value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, short value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, ushort value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, int value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, uint value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, long value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, ulong value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, float value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, double value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* Construct(CVariant* variant, void* value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+
+		internal static void Delete(CVariant* variant) { Module1.operator_delete(variant); }
+
+		internal static short ToInt16(CVariant* variant) { return Module1.CVariant_ToShort(variant); }
+		internal static ushort ToUInt16(CVariant* variant) { return Module1.CVariant_ToUShort(variant); }
+		internal static int ToInt32(CVariant* variant) { return Module1.CVariant_ToInt(variant); }
+		internal static uint ToUInt32(CVariant* variant) { return Module1.CVariant_ToUInt(variant); }
+		internal static long ToInt64(CVariant* variant) { return Module1.CVariant_ToLong(variant); }
+		internal static ulong ToUInt64(CVariant* variant) { return Module1.CVariant_ToULong(variant); }
+		internal static sbyte ToInt8(CVariant* variant) { return Module1.CVariant_ToChar(variant); }
+		internal static double ToDouble(CVariant* variant) { return Module1.CVariant_ToDouble(variant); }
+		internal static float ToFloat(CVariant* variant) { return Module1.CVariant_ToFloat(variant); }
+		internal static bool ToBool(CVariant* variant) { return Module1.CVariant_ToBool(variant); }
+		internal static byte ToUInt8(CVariant* variant) { return Module1.CVariant_ToByte(variant); }
+	}
+
+	internal static unsafe class CMem
+	{
+		internal static void* New(ulong size) { return Module1.operator_new(size); }
+	}
+
+	/// <summary>
+	/// The variant calls of VariantConverter (Create allocates, From* constructs, Dispose frees)
+	/// and of the property collections (create allocates and constructs).
+	/// </summary>
+	public partial struct CVariant
+	{
+		internal static unsafe CVariant* Create() { return (CVariant*)Module1.operator_new(48uL); }
+		internal static unsafe void Dispose(CVariant* variant) { Module1.operator_delete(variant); }
+
+		internal static unsafe CVariant* FromBool(CVariant* variant, bool value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromInt8(CVariant* variant, sbyte value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromUInt8(CVariant* variant, byte value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromInt16(CVariant* variant, short value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromUInt16(CVariant* variant, ushort value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromInt32(CVariant* variant, int value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromUInt32(CVariant* variant, uint value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromInt64(CVariant* variant, long value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromUInt64(CVariant* variant, ulong value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromFloat(CVariant* variant, float value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromDouble(CVariant* variant, double value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static unsafe CVariant* FromPtr(CVariant* variant, void* value, VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+
+		internal static unsafe CVariant* create(bool value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(sbyte value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(byte value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(short value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(ushort value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(int value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(uint value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(long value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(ulong value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(float value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(double value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+		internal static unsafe CVariant* create(void* value, VariantType type) { return Module1.CVariant_CVariant(Create(), value, type); }
+
+		internal static unsafe short ToInt16(CVariant* variant) { return Module1.CVariant_ToShort(variant); }
+		internal static unsafe ushort ToUInt16(CVariant* variant) { return Module1.CVariant_ToUShort(variant); }
+		internal static unsafe int ToInt32(CVariant* variant) { return Module1.CVariant_ToInt(variant); }
+		internal static unsafe uint ToUInt32(CVariant* variant) { return Module1.CVariant_ToUInt(variant); }
+		internal static unsafe long ToInt64(CVariant* variant) { return Module1.CVariant_ToLong(variant); }
+		internal static unsafe ulong ToUInt64(CVariant* variant) { return Module1.CVariant_ToULong(variant); }
+		internal static unsafe sbyte ToInt8(CVariant* variant) { return Module1.CVariant_ToChar(variant); }
+		internal static unsafe double ToDouble(CVariant* variant) { return Module1.CVariant_ToDouble(variant); }
+		internal static unsafe float ToFloat(CVariant* variant) { return Module1.CVariant_ToFloat(variant); }
+		internal static unsafe bool ToBool(CVariant* variant) { return Module1.CVariant_ToBool(variant); }
+		internal static unsafe byte ToUInt8(CVariant* variant) { return Module1.CVariant_ToByte(variant); }
+	}
+
+	/// <summary>
+	/// The timecode NativeTimeCode owns: 48 bytes, as TimeCodeHandle allocates.
+	/// </summary>
+	internal static unsafe class TimeCodeExports
+	{
+		internal static CTimeCode* Create() { return NativeMethods.TimeCodeConstruct((CTimeCode*)NativeMethods.OperatorNew(48uL)); }
+		internal static void Delete(CTimeCode* timeCode) { NativeMethods.OperatorDelete(timeCode); }
+	}
+}
+
+partial class Module1
+{
+	internal static unsafe CMpeg4TimedTextProperties* CMpeg4TimedTextProperties_CMpeg4TimedTextProperties(CMpeg4TimedTextProperties* memory)
+	{
+		return (CMpeg4TimedTextProperties*)NativeMethods.PropertiesConstruct(memory, 64uL, NativeMethods.Mpeg4TimedTextPropertiesType, null);
+	}
+}
