@@ -4,6 +4,15 @@ namespace Obratia.Dib.Managed
 	{
 		protected CGraphicsContextExtension* @object;
 
+		protected GraphicsContextExtensionBase()
+		{
+		}
+
+		protected GraphicsContextExtensionBase(CGraphicsContextExtension* @object) : base((CMediaPropertiesExtension*)@object)
+		{
+			this.@object = @object;
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -41,6 +50,10 @@ namespace Obratia.Dib.Managed.Media
 		}
 
 		public GraphicsContextExtension()
+		{
+		}
+
+		public GraphicsContextExtension(CGraphicsContextExtension* @object) : base(@object)
 		{
 		}
 	}
