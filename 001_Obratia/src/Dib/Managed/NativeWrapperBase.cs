@@ -1,7 +1,7 @@
 namespace Obratia.Dib.Managed
 {
 	/// <summary>
-	/// Base of the wrappers that hold no native object of their own, such as VariantConverter.
+	/// The base VariantConverter names: a BaseObject that adds nothing of its own.
 	/// </summary>
 	public abstract class NativeWrapperBase : BaseObject
 	{
