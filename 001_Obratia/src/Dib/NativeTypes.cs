@@ -504,6 +504,33 @@ public struct CMpeg4TimedTextSample
   private long data;
 }
 
+/// <summary>
+/// A video renderer; VideoRenderer.Create allocates 96 bytes for it.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 96)]
+public struct CVideoRenderer
+{
+  private long data;
+}
+
+/// <summary>
+/// An audio renderer; AudioRenderer.Create allocates 1920 bytes for it.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1920)]
+public struct CAudioRenderer
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CRtmpServer
+{
+  private long data;
+}
+
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ResultArgumentNull
@@ -598,6 +625,13 @@ internal struct sa
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct sb
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct _Pipeline
 {
   private long data;
 }

@@ -26,6 +26,10 @@ namespace Obratia.Dib.Managed.Windows
 {
     unsafe public partial class VideoRenderer : VideoRendererHandle
     {
+        public VideoRenderer(CVideoRenderer* @object) : base(@object)
+        {
+        }
+
         public static unsafe VideoRenderer Create(VideoProperties properties)
         {
             CVideoRenderer* memory = (CVideoRenderer*)Module1.ijv(96ul);

@@ -26,6 +26,10 @@ namespace Obratia.Dib.Managed.Windows
 {
     unsafe public partial class AudioRenderer : AudioRendererHandle
     {
+        public AudioRenderer(CAudioRenderer* @object) : base(@object)
+        {
+        }
+
         public delegate Result ReceiveProgressDelegate(Double audioTime);
 
         public unsafe void Initialize(int numBuffers, int bufSize)

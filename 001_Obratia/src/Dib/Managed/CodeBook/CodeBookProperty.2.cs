@@ -6,6 +6,7 @@ using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook
 {
+    using String = System.String;
     /// <summary>
     /// Holds the string keys callers use to set engine options. Only the string value is what gets
     /// stored and looked up, not the field name, so keep each value exactly as written, including

@@ -256,7 +256,7 @@ namespace Obratia.Dib.Managed.PipelineFramework
 
 			// Any frame type other than video or audio is reported as an error rather than
 			// ignored.
-			return Result.UNSPECIFIED_ERROR;
+			return ResultCode.UNSPECIFIED_ERROR;
 		}
 
 		object context;

@@ -1,0 +1,58 @@
+/*
+ * Stand-in for the native Dib engine: the capture pipeline, the webcam and the RTP frames they
+ * hand over. A pipeline or webcam is a reference-counted stand-in object that destroying frees;
+ * nothing is captured, so no frame reaches the frame function. A frame is a stand-in object whose
+ * payload is its buffer.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+using Obratia.Dib;
+using Obratia.Dib.Managed.PipelineFramework;
+
+namespace Obratia.Dib
+{
+	internal static unsafe partial class NativeMethods
+	{
+		internal const uint PipelineType = 0x5049504C;	// 'PIPL'
+		internal const uint WebCamType = 0x57454243;	// 'WEBC'
+
+		internal static _Pipeline* pPipelineNew(sbyte* host, _PipelineTimeBase timeBase, void* frameFunction)
+		{
+			return (_Pipeline*)CreateObject(PipelineType, 0);
+		}
+
+		internal static void PipelineDestroy(_Pipeline* pipeline)
+		{
+			Release((CObject*)pipeline);
+		}
+
+		internal static byte* RtpFrameGetBuffer(CRtpFrame* frame)
+		{
+			return ObjectData(frame);
+		}
+
+		internal static int RtpFrameGetLength(CRtpFrame* frame)
+		{
+			return ObjectLength(frame);
+		}
+
+		internal static void RtpFrameRelease(CRtpFrame* frame)
+		{
+			Release((CObject*)frame);
+		}
+	}
+
+	internal static unsafe class _WebCamMethods
+	{
+		internal static _WebCam* Create(sbyte* host, sbyte* presentation, void* frameFunction)
+		{
+			return (_WebCam*)NativeMethods.CreateObject(NativeMethods.WebCamType, 0);
+		}
+
+		internal static void Destroy(_WebCam* webCam)
+		{
+			NativeMethods.Release((CObject*)webCam);
+		}
+	}
+}
