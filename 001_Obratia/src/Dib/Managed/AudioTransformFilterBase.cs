@@ -5,9 +5,7 @@
  * its own.
  */
 using System.Runtime.InteropServices;
-using DibNative;
-using DibNative.Media;
-using DibNative.CodeBook;
+using static Obratia.Dib.NativeMethods;
 
 namespace Obratia.Dib.Managed
 {

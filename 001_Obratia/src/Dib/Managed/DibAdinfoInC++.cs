@@ -211,13 +211,13 @@ namespace Obratia.Dib.Managed.CodeBook
         {
             // The cast relies on the fan-in filter being a kind of CMediaFilter. Index 0 is used
             // because a fan-in filter has a single output.
-            return NativeMethods.IsOutputMediaReady((Obratia.Dib.Managed.CMediaFilter*)this.@object, 0);
+            return NativeMethods.IsOutputMediaReady((Obratia.Dib.CMediaFilter*)this.@object, 0);
         }
 
         public unsafe System.Int32 GetPendingOutputSampleCount()
         {
             // As with IsOutputMediaReady, the query is made on output 0.
-            return NativeMethods.GetPendingOutputSampleCount((Obratia.Dib.Managed.CMediaFilter*)this.@object, 0);
+            return NativeMethods.GetPendingOutputSampleCount((Obratia.Dib.CMediaFilter*)this.@object, 0);
         }
     }
 }
@@ -307,13 +307,13 @@ namespace Obratia.Dib.Managed.CodeBook
         public unsafe System.Boolean IsInputMediaReady()
         {
             // A fan-out filter has one input, so input index 0 is queried.
-            return NativeMethods.IsInputMediaReady((Obratia.Dib.Managed.CMediaFilter*)this.nativeFilter, 0);
+            return NativeMethods.IsInputMediaReady((Obratia.Dib.CMediaFilter*)this.nativeFilter, 0);
         }
 
         public unsafe System.Int32 GetPendingInputSampleCount()
         {
             // Input 0 only, for the same reason as IsInputMediaReady.
-            return NativeMethods.GetPendingInputSampleCount((Obratia.Dib.Managed.CMediaFilter*)this.nativeFilter, 0);
+            return NativeMethods.GetPendingInputSampleCount((Obratia.Dib.CMediaFilter*)this.nativeFilter, 0);
         }
     }
 
@@ -510,7 +510,7 @@ namespace Obratia.Dib.Managed.CodeBook
         /// This property only reads and writes the local field and does not forward to the native
         /// filter.
         /// </summary>
-        public override Obratia.Dib.Managed.Media.IConstAudioProperties InputProperties
+        public Obratia.Dib.Managed.Media.IConstAudioProperties InputProperties
         {
             [System.Obsolete("Deprecated! Please use AddInputMedia")]
             get
@@ -1059,7 +1059,7 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe Obratia.Dib.Managed.CIndexerTraverser* @object;
 
-        public unsafe NativeIndexerTraverserBase(Obratia.Dib.Managed.CIndexerTraverser* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public unsafe NativeIndexerTraverserBase(Obratia.Dib.Managed.CIndexerTraverser* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1167,7 +1167,7 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe Obratia.Dib.Managed.CMediaIndexer* nativeIndexer;
 
-        public unsafe NativeMediaIndexerBase(Obratia.Dib.Managed.CMediaIndexer* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public unsafe NativeMediaIndexerBase(Obratia.Dib.Managed.CMediaIndexer* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1381,7 +1381,7 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe Obratia.Dib.Managed.CIndexer* @object;
 
-        public unsafe NativeIndexerBase(Obratia.Dib.Managed.CIndexer* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public unsafe NativeIndexerBase(Obratia.Dib.Managed.CIndexer* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1468,7 +1468,7 @@ namespace Obratia.Dib.Managed.Indexer
         {
             // A null native result means there is no video track at this index, and the method
             // returns null. Valid index ranges are set by native code.
-            Obratia.Dib.Managed.CVideoProperties* nativeObject = NativeMethods.GetVideoProperties(this.@object, index);
+            Obratia.Dib.CVideoProperties* nativeObject = NativeMethods.GetVideoProperties(this.@object, index);
             if (nativeObject == null)
             {
                 return null;
@@ -1486,7 +1486,7 @@ namespace Obratia.Dib.Managed.Indexer
         {
             // Null means there is no audio track at that index. GetAudioMediaCount gives the count
             // to iterate over.
-            Obratia.Dib.Managed.CAudioProperties* nativeObject = NativeMethods.GetAudioProperties(this.@object, index);
+            Obratia.Dib.CAudioProperties* nativeObject = NativeMethods.GetAudioProperties(this.@object, index);
             if (nativeObject == null)
             {
                 return null;
@@ -1504,7 +1504,7 @@ namespace Obratia.Dib.Managed.Indexer
         {
             // Null means there is no subtitle track at that index. GetSubtitleMediaCount gives the
             // count.
-            Obratia.Dib.Managed.CSubtitleProperties* nativeObject = NativeMethods.GetSubtitleProperties(this.@object, index);
+            Obratia.Dib.CSubtitleProperties* nativeObject = NativeMethods.GetSubtitleProperties(this.@object, index);
             if (nativeObject == null)
             {
                 return null;
@@ -1560,9 +1560,9 @@ namespace Obratia.Dib.Managed
 
     public class NativeRtpFrameBase : BaseObject
     {
-        protected unsafe Obratia.Dib.Managed.CRtpFrame* @object;
+        protected unsafe Obratia.Dib.CRtpFrame* @object;
 
-        public unsafe NativeRtpFrameBase(Obratia.Dib.Managed.CRtpFrame* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public unsafe NativeRtpFrameBase(Obratia.Dib.CRtpFrame* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1699,7 +1699,7 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe Obratia.Dib.Managed.CRtpProfile* @object;
 
-        public unsafe NativeRtpProfileBase(Obratia.Dib.Managed.CRtpProfile* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public unsafe NativeRtpProfileBase(Obratia.Dib.Managed.CRtpProfile* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1791,13 +1791,13 @@ namespace Obratia.Dib.Managed.WebCamFramework
     /// </summary>
     public class WebCamFrame : System.Object
     {
-        private unsafe Obratia.Dib.Managed.CRtpFrame* webCamFrame;
+        private unsafe Obratia.Dib.CRtpFrame* webCamFrame;
 
         /// <summary>
         /// The pointer is stored as given, with no null check. A null frame makes every getter
         /// return its empty value.
         /// </summary>
-        internal unsafe WebCamFrame(Obratia.Dib.Managed.CRtpFrame* webCamFrame) : base()
+        internal unsafe WebCamFrame(Obratia.Dib.CRtpFrame* webCamFrame) : base()
         {
             this.webCamFrame = webCamFrame;
         }
@@ -1806,7 +1806,7 @@ namespace Obratia.Dib.Managed.WebCamFramework
         {
             get
             {
-                Obratia.Dib.Managed.CRtpFrame* nativeObject = this.webCamFrame;
+                Obratia.Dib.CRtpFrame* nativeObject = this.webCamFrame;
                 // With no native frame, or after Release, this returns IntPtr.Zero instead of
                 // calling into native code.
                 return nativeObject != null ? (System.IntPtr)(void*)NativeMethods.GetRtpFrameBuffer(nativeObject) : (System.IntPtr)System.IntPtr.Zero;
@@ -1817,7 +1817,7 @@ namespace Obratia.Dib.Managed.WebCamFramework
         {
             get
             {
-                Obratia.Dib.Managed.CRtpFrame* nativeObject = this.webCamFrame;
+                Obratia.Dib.CRtpFrame* nativeObject = this.webCamFrame;
                 // Returns 0 when no native frame is held, which keeps Buffer and Length consistent
                 // after Release.
                 return nativeObject != null ? NativeMethods.GetRtpFrameLength(nativeObject) : 0;
@@ -1828,7 +1828,7 @@ namespace Obratia.Dib.Managed.WebCamFramework
         {
             get
             {
-                Obratia.Dib.Managed.CRtpFrame* nativeObject = this.webCamFrame;
+                Obratia.Dib.CRtpFrame* nativeObject = this.webCamFrame;
                 // Returns 0 when no native frame is held. Zero is not one of the named
                 // WebCamVideoFormat members, so callers must treat it as "no format".
                 return nativeObject != null ? (WebCamFrame.WebCamVideoFormat)(int)NativeMethods.GetRtpFrameVideoFormat(nativeObject) : (WebCamFrame.WebCamVideoFormat)0;
@@ -1841,7 +1841,7 @@ namespace Obratia.Dib.Managed.WebCamFramework
         /// </summary>
         public unsafe void Release()
         {
-            Obratia.Dib.Managed.CRtpFrame* nativeObject = this.webCamFrame;
+            Obratia.Dib.CRtpFrame* nativeObject = this.webCamFrame;
             if (nativeObject != null)
             {
                 NativeMethods.ReleaseRtpFrame(nativeObject);

@@ -4,9 +4,7 @@
  * handle null. Disposal clears SubtitleHandle, then lets the base disposal run.
  */
 using System.Runtime.InteropServices;
-using DibNative;
-using DibNative.Media;
-using DibNative.CodeBook;
+using static Obratia.Dib.NativeMethods;
 
 namespace Obratia.Dib.Managed
 {

@@ -4,9 +4,7 @@
  * disposal runs.
  */
 using System.Runtime.InteropServices;
-using DibNative;
-using DibNative.Media;
-using DibNative.CodeBook;
+using static Obratia.Dib.NativeMethods;
 
 namespace Obratia.Dib.Managed
 {

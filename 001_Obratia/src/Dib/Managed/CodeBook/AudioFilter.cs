@@ -2,9 +2,7 @@
  * A public audio filter type that only subclasses can construct, because both constructors are
  * protected; its pointer constructor forwards to AudioFilterBase, which stores the typed handle.
  */
-using DibNative;
-using DibNative.CodeBook;
-using DibNative.Media;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook

@@ -5,9 +5,7 @@
  * and keeps a field of each type.
  */
 using Obratia.Dib.Managed.Media;
-using DibNative;
-using DibNative.Media;
-using DibNative.CodeBook;
+using static Obratia.Dib.NativeMethods;
 
 namespace Obratia.Dib.Managed.CodeBook
 {

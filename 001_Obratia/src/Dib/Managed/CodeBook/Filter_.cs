@@ -6,9 +6,7 @@
  * reports ready.
  */
 using System;
-using DibNative;
-using DibNative.CodeBook;
-using DibNative.Media;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook

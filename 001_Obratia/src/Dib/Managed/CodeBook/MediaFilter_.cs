@@ -8,9 +8,7 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using DibNative;
-using DibNative.Media;
-using DibNative.CodeBook;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook

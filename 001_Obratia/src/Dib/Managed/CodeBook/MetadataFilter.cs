@@ -2,9 +2,7 @@
  * A metadata filter type with only protected constructors, so instances exist only through
  * subclasses; the pointer constructor hands the native metadata filter to MetadataFilterBase.
  */
-using DibNative;
-using DibNative.CodeBook;
-using DibNative.Media;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook

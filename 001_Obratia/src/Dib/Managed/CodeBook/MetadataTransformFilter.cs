@@ -4,9 +4,7 @@
  * it to the same native function that MediaFilter's indexed query uses.
  */
 using Obratia.Dib.Managed.Media;
-using DibNative;
-using DibNative.Media;
-using DibNative.CodeBook;
+using static Obratia.Dib.NativeMethods;
 
 namespace Obratia.Dib.Managed.CodeBook
 {

@@ -3,9 +3,7 @@
  * protected; the pointer form forwards the native subtitle filter to SubtitleFilterBase, which
  * stores the typed handle.
  */
-using DibNative;
-using DibNative.CodeBook;
-using DibNative.Media;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook

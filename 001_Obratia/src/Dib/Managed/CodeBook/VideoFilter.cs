@@ -2,9 +2,7 @@
  * A public video filter type whose constructors are both protected, so instances come only from
  * derived classes, which pass the typed handle setup through VideoFilterBase.
  */
-using DibNative;
-using DibNative.CodeBook;
-using DibNative.Media;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook

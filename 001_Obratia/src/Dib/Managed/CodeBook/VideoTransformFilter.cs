@@ -5,9 +5,7 @@
  * port index, and keeps one field of each type.
  */
 using Obratia.Dib.Managed.Media;
-using DibNative;
-using DibNative.Media;
-using DibNative.CodeBook;
+using static Obratia.Dib.NativeMethods;
 
 namespace Obratia.Dib.Managed.CodeBook
 {
