@@ -1,11 +1,18 @@
 /*
- * Stand-in for the native Dib engine: the renderers (and, as they come in, the filters and
- * indexers). A renderer is a reference-counted stand-in object built in the memory its wrapper
- * allocates; an audio renderer keeps the volume set on it, which a new one has at 0. Nothing is
- * rendered: buffer setup, rate, pausing, writing and ending leave no trace.
+ * Stand-in for the native Dib engine: the codec filters, the indexers and the renderers.
+ * A filter is a reference-counted stand-in object whose type is its filter type id; it keeps the
+ * memory context set on it (without holding a reference) and gives it back while that context
+ * lives. Nothing is coded or analysed: a filter is never ready, never has media at an input or
+ * output, is not at end of stream or draining, and a wait for media ends without any (after the
+ * timeout when one is given). Indexing is not rebuilt: an indexer is not created over a reader,
+ * and an indexer has no media. A renderer is a reference-counted stand-in object built in the
+ * memory its wrapper allocates; an audio renderer keeps the volume set on it, which a new one has
+ * at 0. Nothing is rendered: buffer setup, rate, pausing, writing and ending leave no trace.
  */
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 using Obratia.Dib;
 using Obratia.Dib.Managed;
@@ -31,6 +38,98 @@ namespace Obratia.Dib
 			}
 			return @object;
 		}
+
+		/// <summary>
+		/// The memory context set on each filter, by the filter's address.
+		/// </summary>
+		static readonly Dictionary<IntPtr, IntPtr> filterMemoryContexts = new Dictionary<IntPtr, IntPtr>();
+
+		internal static T* CreateFilter<T>(uint type) where T : unmanaged
+		{
+			CObject* filter = CreateObject(type, 0);
+			lock (liveObjects)
+			{
+				filterMemoryContexts.Remove((IntPtr)filter);
+			}
+			return (T*)filter;
+		}
+
+		internal static CMediaFilter* MediaFilter_Create(uint type) { return CreateFilter<CMediaFilter>(type); }
+
+		internal static CMemoryContext* MediaFilter_GetMemoryContext(CMediaFilter* filter)
+		{
+			lock (liveObjects)
+			{
+				IntPtr context;
+				if (!filterMemoryContexts.TryGetValue((IntPtr)filter, out context) || !liveObjects.Contains(context))
+				{
+					return null;
+				}
+				AddReference((CObject*)context);
+				return (CMemoryContext*)context;
+			}
+		}
+
+		internal static void MediaFilter_SetMemoryContext(CMediaFilter* filter, CMemoryContext* context)
+		{
+			lock (liveObjects)
+			{
+				filterMemoryContexts[(IntPtr)filter] = (IntPtr)context;
+			}
+		}
+
+		/// <summary>
+		/// No media comes, so a timed wait ends when its time is up.
+		/// </summary>
+		internal static bool MediaFilter_WaitForOutputMedia(CMediaFilter* filter, int milliseconds)
+		{
+			Thread.Sleep(Math.Max(milliseconds, 0));
+			return false;
+		}
+
+		internal static bool MediaFilter_WaitForOutputMedia(CMediaFilter* filter) { return false; }
+
+		internal static bool MediaFilter_WaitForInputMedia(CMediaFilter* filter, int milliseconds)
+		{
+			return MediaFilter_WaitForOutputMedia(filter, milliseconds);
+		}
+
+		internal static bool MediaFilter_WaitForInputMedia(CMediaFilter* filter) { return false; }
+		internal static bool MediaFilter_IsOutputMediaReady(CMediaFilter* filter, int index) { return false; }
+		internal static bool MediaFilter_IsInputMediaReady(CMediaFilter* filter, int index) { return false; }
+		internal static bool MediaFilter_IsEndOfStream(CMediaFilter* filter) { return false; }
+		internal static bool MediaFilter_IsDraining(CMediaFilter* filter) { return false; }
+		internal static bool MediaFilter_IsReady(CMediaFilter* filter) { return false; }
+		internal static int MediaFilter_GetInputCount(CMediaFilter* filter, int index) { return 0; }
+		internal static int MediaFilter_GetOutputCount(CMediaFilter* filter, int index) { return 0; }
+
+		internal static bool IsOutputMediaReady(CMediaFilter* filter, int index) { return MediaFilter_IsOutputMediaReady(filter, index); }
+		internal static bool IsInputMediaReady(CMediaFilter* filter, int index) { return MediaFilter_IsInputMediaReady(filter, index); }
+		internal static int GetPendingInputSampleCount(CMediaFilter* filter, int index) { return MediaFilter_GetInputCount(filter, index); }
+		internal static int GetPendingOutputSampleCount(CMediaFilter* filter, int index) { return MediaFilter_GetOutputCount(filter, index); }
+
+		internal static CAudioAnalyzer* CreateAudioAnalyzer(uint type) { return CreateFilter<CAudioAnalyzer>(type); }
+		internal static CAudioFanInConverter* CreateAudioFanInConverter(uint type) { return CreateFilter<CAudioFanInConverter>(type); }
+		internal static CAudioFanOutConverter* CreateAudioFanOutConverter(uint type) { return CreateFilter<CAudioFanOutConverter>(type); }
+		internal static CMetadataConverter* CreateMetadataConverter(uint type) { return CreateFilter<CMetadataConverter>(type); }
+		internal static CMetadataAnalyzer* CreateMetadataAnalyzer(uint type) { return CreateFilter<CMetadataAnalyzer>(type); }
+		internal static CSubtitleConverter* CreateSubtitleConverter(uint type) { return CreateFilter<CSubtitleConverter>(type); }
+
+		internal static char* EnableVideoMetadataKey { get { return ConstantChars("EnableVideoMetadata"); } }
+		internal static char* EnableVideoDataKey { get { return ConstantChars("EnableVideoData"); } }
+		internal static char* EnableAudioDataKey { get { return ConstantChars("EnableAudioData"); } }
+		internal static char* EnableSubtitleDataKey { get { return ConstantChars("EnableSubtitleData"); } }
+
+		internal static CIndexer* CreateIndexer(CContainerReader* reader) { return null; }
+		internal static double GetDurationInSeconds(CMediaIndexer* indexer) { return 0; }
+		internal static int GetAudioMediaCount(CIndexer* indexer) { return 0; }
+		internal static int GetSubtitleMediaCount(CIndexer* indexer) { return 0; }
+		internal static CVideoProperties* GetVideoProperties(CIndexer* indexer, int index) { return null; }
+		internal static CAudioProperties* GetAudioProperties(CIndexer* indexer, int index) { return null; }
+		internal static CSubtitleProperties* GetSubtitleProperties(CIndexer* indexer, int index) { return null; }
+		internal static CVideoIndexer* GetVideoIndexer(CIndexer* indexer, int index) { return null; }
+		internal static CAudioIndexer* GetAudioIndexer(CIndexer* indexer, int index) { return null; }
+		internal static CSubtitleIndexer* GetSubtitleIndexer(CIndexer* indexer, int index) { return null; }
 	}
 }
 
@@ -53,6 +152,26 @@ partial class Module1
 	{
 		return (CAudioRenderer*)NativeMethods.ConstructInPlace(memory, (ulong)sizeof(CAudioRenderer), NativeMethods.AudioRendererType);
 	}
+
+	internal static unsafe CVideoCompressor* gtk(uint type) { return NativeMethods.CreateFilter<CVideoCompressor>(type); }
+	internal static unsafe CVideoDecompressor* gtg(uint type) { return NativeMethods.CreateFilter<CVideoDecompressor>(type); }
+	internal static unsafe CVideoConverter* gtc(uint type) { return NativeMethods.CreateFilter<CVideoConverter>(type); }
+	internal static unsafe CVideoAnalyzer* gsg(uint type) { return NativeMethods.CreateFilter<CVideoAnalyzer>(type); }
+	internal static unsafe CVideoFanOutCompressor* gti(uint type) { return NativeMethods.CreateFilter<CVideoFanOutCompressor>(type); }
+	internal static unsafe CAudioCompressor* gsi(uint type) { return NativeMethods.CreateFilter<CAudioCompressor>(type); }
+	internal static unsafe CAudioDecompressor* gsm(uint type) { return NativeMethods.CreateFilter<CAudioDecompressor>(type); }
+	internal static unsafe CAudioConverter* gta(uint type) { return NativeMethods.CreateFilter<CAudioConverter>(type); }
+
+	internal static unsafe bool igi(CMediaFilter* filter, int index) { return NativeMethods.MediaFilter_IsOutputMediaReady(filter, index); }
+	internal static unsafe bool ihz(CMediaFilter* filter, int index) { return NativeMethods.MediaFilter_IsInputMediaReady(filter, index); }
+	internal static unsafe int iia(CMediaFilter* filter, int index) { return NativeMethods.MediaFilter_GetInputCount(filter, index); }
+	internal static unsafe int iib(CMediaFilter* filter, int index) { return NativeMethods.MediaFilter_GetOutputCount(filter, index); }
+
+	/// <summary>
+	/// The input and output formats of a filter: none is known until media has passed through it.
+	/// </summary>
+	internal static unsafe uint iif(CMediaFilter* filter, int index) { return 0; }
+	internal static unsafe uint iig(CMediaFilter* filter, int index) { return 0; }
 
 	internal static unsafe void ioa(CAudioRenderer* renderer, int numBuffers, int bufSize) { }
 	internal static unsafe void ioe(CAudioRenderer* renderer, double rate) { }

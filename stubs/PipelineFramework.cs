@@ -1,8 +1,9 @@
 /*
  * Stand-in for the native Dib engine: the capture pipeline, the webcam and the RTP frames they
- * hand over. A pipeline or webcam is a reference-counted stand-in object that destroying frees;
- * nothing is captured, so no frame reaches the frame function. A frame is a stand-in object whose
- * payload is its buffer.
+ * hand over, and the RTMP server. A pipeline, webcam or server is a reference-counted stand-in
+ * object that destroying or releasing frees; nothing is captured or served, so no frame reaches
+ * the frame function. A frame is a stand-in object whose payload is its buffer, of no known video
+ * format; a timecode set on it is not kept, as nothing reads it back.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -40,6 +41,22 @@ namespace Obratia.Dib
 		internal static void RtpFrameRelease(CRtpFrame* frame)
 		{
 			Release((CObject*)frame);
+		}
+
+		internal static byte* GetRtpFrameBuffer(CRtpFrame* frame) { return RtpFrameGetBuffer(frame); }
+		internal static int GetRtpFrameLength(CRtpFrame* frame) { return RtpFrameGetLength(frame); }
+		internal static uint GetRtpFrameVideoFormat(CRtpFrame* frame) { return 0; }
+		internal static void ReleaseRtpFrame(CRtpFrame* frame) { RtpFrameRelease(frame); }
+		internal static void SetTimeCode(CRtpFrame* frame, CTimeCode timeCode) { }
+	}
+
+	internal static unsafe class RtmpServer_dib_RtmpServer_RtmpServerStar
+	{
+		internal const uint RtmpServerType = 0x52544D50;	// 'RTMP'
+
+		internal static CRtmpServer* Create(ushort port)
+		{
+			return (CRtmpServer*)NativeMethods.CreateObject(RtmpServerType, 0);
 		}
 	}
 

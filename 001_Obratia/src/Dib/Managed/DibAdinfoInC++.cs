@@ -11,9 +11,9 @@ namespace Obratia.Dib.Managed
 {
     public abstract class NativeAudioAnalyzerBase : Obratia.Dib.Managed.CodeBook.AudioTransformFilter
     {
-        protected unsafe Obratia.Dib.Managed.CAudioAnalyzer* @object;
+        protected unsafe Obratia.Dib.CAudioAnalyzer* @object;
 
-        public unsafe NativeAudioAnalyzerBase(Obratia.Dib.Managed.CAudioAnalyzer* @object) : base((Obratia.Dib.Managed.CAudioTransformFilter*)(@object))
+        public unsafe NativeAudioAnalyzerBase(Obratia.Dib.CAudioAnalyzer* @object) : base((Obratia.Dib.Managed.CAudioTransformFilter*)(@object))
         {
             // nativeCompletion stays false only if the try body throws. The finally block then
             // disposes the base so that the half-built wrapper releases what the base constructor
@@ -96,7 +96,7 @@ namespace Obratia.Dib.Managed.CodeBook
             // Filter.Type is passed to native code as its unsigned value. A null result means the
             // native side could not create this type, and the method then returns null instead of
             // throwing.
-            Obratia.Dib.Managed.CAudioAnalyzer* nativeObject = NativeMethods.CreateAudioAnalyzer((uint)type);
+            Obratia.Dib.CAudioAnalyzer* nativeObject = NativeMethods.CreateAudioAnalyzer((uint)type);
             if (nativeObject == null)
             {
                 return null;
@@ -105,7 +105,7 @@ namespace Obratia.Dib.Managed.CodeBook
             return new Obratia.Dib.Managed.CodeBook.AudioAnalyzer(nativeObject);
         }
 
-        public unsafe AudioAnalyzer(Obratia.Dib.Managed.CAudioAnalyzer* @object) : base(@object)
+        public unsafe AudioAnalyzer(Obratia.Dib.CAudioAnalyzer* @object) : base(@object)
         {
         }
 
@@ -841,9 +841,9 @@ namespace Obratia.Dib.Managed
 
     public abstract class NativeMetadataAnalyzerBase : Obratia.Dib.Managed.CodeBook.MetadataTransformFilter
     {
-        protected unsafe Obratia.Dib.Managed.CMetadataAnalyzer* @object;
+        protected unsafe Obratia.Dib.CMetadataAnalyzer* @object;
 
-        public unsafe NativeMetadataAnalyzerBase(Obratia.Dib.Managed.CMetadataAnalyzer* @object) : base((Obratia.Dib.Managed.CMetadataTransformFilter*)(@object))
+        public unsafe NativeMetadataAnalyzerBase(Obratia.Dib.CMetadataAnalyzer* @object) : base((Obratia.Dib.Managed.CMetadataTransformFilter*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -911,7 +911,7 @@ namespace Obratia.Dib.Managed.CodeBook
     {
         public static unsafe Obratia.Dib.Managed.CodeBook.MetadataAnalyzer Create(Obratia.Dib.Managed.CodeBook.Filter.Type type)
         {
-            Obratia.Dib.Managed.CMetadataAnalyzer* nativeObject = NativeMethods.CreateMetadataAnalyzer((uint)type);
+            Obratia.Dib.CMetadataAnalyzer* nativeObject = NativeMethods.CreateMetadataAnalyzer((uint)type);
             if (nativeObject == null)
             {
                 return null;
@@ -920,7 +920,7 @@ namespace Obratia.Dib.Managed.CodeBook
             return new Obratia.Dib.Managed.CodeBook.MetadataAnalyzer(nativeObject);
         }
 
-        public unsafe MetadataAnalyzer(Obratia.Dib.Managed.CMetadataAnalyzer* @object) : base(@object)
+        public unsafe MetadataAnalyzer(Obratia.Dib.CMetadataAnalyzer* @object) : base(@object)
         {
         }
 
@@ -1135,6 +1135,10 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public partial class IndexerTraverser : Obratia.Dib.Managed.NativeIndexerTraverserBase
     {
+        public unsafe IndexerTraverser(Obratia.Dib.Managed.CIndexerTraverser* @object) : base(@object)
+        {
+        }
+
         public virtual unsafe System.Object Clone()
         {
             // Clone wraps the same native traverser pointer again through WrapTraverser, so the
@@ -1230,6 +1234,14 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public class MediaIndexer : Obratia.Dib.Managed.NativeMediaIndexerBase
     {
+        public unsafe MediaIndexer(Obratia.Dib.Managed.CMediaIndexer* @object) : base(@object)
+        {
+        }
+
+        public MediaIndexer()
+        {
+        }
+
         public unsafe System.Double DurationInSeconds
         {
             get
@@ -1248,6 +1260,15 @@ namespace Obratia.Dib.Managed
     public abstract class NativeVideoIndexerBase : Obratia.Dib.Managed.Indexer.MediaIndexer
     {
         protected unsafe Obratia.Dib.Managed.CVideoIndexer* @object;
+
+        public unsafe NativeVideoIndexerBase(Obratia.Dib.Managed.CVideoIndexer* @object) : base((Obratia.Dib.Managed.CMediaIndexer*)@object)
+        {
+            this.@object = @object;
+        }
+
+        public NativeVideoIndexerBase()
+        {
+        }
 
         private unsafe void DisposeVars()
         {
@@ -1280,6 +1301,10 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public partial class VideoIndexer : Obratia.Dib.Managed.NativeVideoIndexerBase
     {
+        public unsafe VideoIndexer(Obratia.Dib.Managed.CVideoIndexer* @object) : base(@object)
+        {
+        }
+
         public VideoIndexer()
         {
         }
@@ -1292,6 +1317,15 @@ namespace Obratia.Dib.Managed
     public abstract class NativeAudioIndexerBase : Obratia.Dib.Managed.Indexer.MediaIndexer
     {
         protected unsafe Obratia.Dib.Managed.CAudioIndexer* @object;
+
+        public unsafe NativeAudioIndexerBase(Obratia.Dib.Managed.CAudioIndexer* @object) : base((Obratia.Dib.Managed.CMediaIndexer*)@object)
+        {
+            this.@object = @object;
+        }
+
+        public NativeAudioIndexerBase()
+        {
+        }
 
         private unsafe void DisposeVars()
         {
@@ -1324,6 +1358,10 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public partial class AudioIndexer : Obratia.Dib.Managed.NativeAudioIndexerBase
     {
+        public unsafe AudioIndexer(Obratia.Dib.Managed.CAudioIndexer* @object) : base(@object)
+        {
+        }
+
         public AudioIndexer()
         {
         }
@@ -1336,6 +1374,15 @@ namespace Obratia.Dib.Managed
     public abstract class NativeSubtitleIndexerBase : Obratia.Dib.Managed.Indexer.MediaIndexer
     {
         protected unsafe Obratia.Dib.Managed.CSubtitleIndexer* @object;
+
+        public unsafe NativeSubtitleIndexerBase(Obratia.Dib.Managed.CSubtitleIndexer* @object) : base((Obratia.Dib.Managed.CMediaIndexer*)@object)
+        {
+            this.@object = @object;
+        }
+
+        public NativeSubtitleIndexerBase()
+        {
+        }
 
         private unsafe void DisposeVars()
         {
@@ -1368,6 +1415,10 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public partial class SubtitleIndexer : Obratia.Dib.Managed.NativeSubtitleIndexerBase
     {
+        public unsafe SubtitleIndexer(Obratia.Dib.Managed.CSubtitleIndexer* @object) : base(@object)
+        {
+        }
+
         public SubtitleIndexer()
         {
         }
@@ -1445,6 +1496,10 @@ namespace Obratia.Dib.Managed.Indexer
 
     public partial class Indexer : Obratia.Dib.Managed.NativeIndexerBase
     {
+        public unsafe Indexer(Obratia.Dib.Managed.CIndexer* @object) : base(@object)
+        {
+        }
+
         private Indexer.ProgressDelegate receiveProgressDelegate;
 
         public static unsafe Obratia.Dib.Managed.Indexer.Indexer Create(Obratia.Dib.Managed.Container.ContainerReader reader)
@@ -1561,6 +1616,10 @@ namespace Obratia.Dib.Managed
     public class NativeRtpFrameBase : BaseObject
     {
         protected unsafe Obratia.Dib.CRtpFrame* @object;
+
+        public NativeRtpFrameBase()
+        {
+        }
 
         public unsafe NativeRtpFrameBase(Obratia.Dib.CRtpFrame* @object) : base((Obratia.Dib.CObject*)(@object))
         {
@@ -1698,6 +1757,10 @@ namespace Obratia.Dib.Managed
     public class NativeRtpProfileBase : BaseObject
     {
         protected unsafe Obratia.Dib.Managed.CRtpProfile* @object;
+
+        public NativeRtpProfileBase()
+        {
+        }
 
         public unsafe NativeRtpProfileBase(Obratia.Dib.Managed.CRtpProfile* @object) : base((Obratia.Dib.CObject*)(@object))
         {

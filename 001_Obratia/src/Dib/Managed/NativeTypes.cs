@@ -9,13 +9,6 @@ namespace Obratia.Dib.Managed;
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-public struct CAudioAnalyzer
-{
-  private long data;
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
 public struct CAudioCompressor
 {
   private long data;
@@ -107,13 +100,6 @@ public struct CMediaIndexer
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-public struct CMetadataAnalyzer
-{
-  private long data;
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
 public struct CMetadataConverter
 {
   private long data;
@@ -185,13 +171,6 @@ public struct CSubtitleIndexer
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 public struct CSubtitleTransformFilter
-{
-  private long data;
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
-public struct CVideoAnalyzer
 {
   private long data;
 }

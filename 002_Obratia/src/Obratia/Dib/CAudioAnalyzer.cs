@@ -8,7 +8,7 @@ namespace Obratia.Dib
 	/// </summary>
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Sequential, Size = 168)]
-	internal struct CAudioAnalyzer
+	public struct CAudioAnalyzer
 	{
 		private long ajac;
 	}

@@ -8,7 +8,7 @@ namespace Obratia.Dib
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 160)]
 	[NativeCppClass]
-	internal struct CMetadataAnalyzer
+	public struct CMetadataAnalyzer
 	{
 		private long aizt;
 	}

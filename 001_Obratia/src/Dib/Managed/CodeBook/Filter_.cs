@@ -19,6 +19,14 @@ namespace Obratia.Dib.Managed.CodeBook
   /// the specific filter. The same goes for outputs.</remarks>
   public partial class Filter : VariantConverter5
   {
+    public unsafe Filter (CMediaFilter* @object) : base (@object)
+    {
+    }
+
+    public Filter ()
+    {
+    }
+
     #region Type
     /// <summary>
     /// Types of Filters

@@ -19,6 +19,14 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public partial class MediaFilter : Filter
   {
+    public unsafe MediaFilter (CMediaFilter* @object) : base (@object)
+    {
+    }
+
+    public MediaFilter ()
+    {
+    }
+
     #region Methods
     #region Public Only
     /// <summary>

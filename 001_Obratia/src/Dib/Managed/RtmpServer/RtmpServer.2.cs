@@ -32,6 +32,10 @@ namespace Obratia.Dib.Managed.RtmpServer
 		#endregion Types
 
         #region Methods
+        public unsafe RtmpServer(CRtmpServer* @object) : base(@object)
+        {
+        }
+
         /// <summary>
         /// Whatever the native Create returns for the port is wrapped as it is. A null handle is
         /// not rejected here.
