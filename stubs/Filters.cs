@@ -108,6 +108,39 @@ namespace Obratia.Dib
 		internal static int GetPendingInputSampleCount(CMediaFilter* filter, int index) { return MediaFilter_GetInputCount(filter, index); }
 		internal static int GetPendingOutputSampleCount(CMediaFilter* filter, int index) { return MediaFilter_GetOutputCount(filter, index); }
 
+		/// <summary>
+		/// No media passes through a filter: its inputs and outputs have none, a sample written
+		/// is not taken and none is read.
+		/// </summary>
+		internal static CAudioProperties* AudioFilter_GetInputMedia(CAudioFilter* filter, int index) { return null; }
+		internal static CAudioProperties* AudioFilter_GetOutputMedia(CAudioFilter* filter, int index) { return null; }
+		internal static CVideoProperties* VideoFilter_GetOutputMedia(CVideoFilter* filter, int index) { return null; }
+		internal static int AudioFilter_WriteSample(CAudioFilter* filter, int index, CAudioSample* sample) { return (int)ResultCode.NOT_SUPPORTED; }
+
+		internal static int AudioFilter_ReadSample(CAudioFilter* filter, int index, CAudioSample** sample)
+		{
+			*sample = null;
+			return (int)ResultCode.NOT_SUPPORTED;
+		}
+
+		internal static int VideoFilter_ReadSample(CVideoFilter* filter, int index, CVideoSample** sample)
+		{
+			*sample = null;
+			return (int)ResultCode.NOT_SUPPORTED;
+		}
+
+		internal static int VideoCompressor_Compress(CVideoFilter* filter, CVideoSample* input, int index, CVideoSample** output, int* outputIndex, int* flags)
+		{
+			*output = null;
+			return (int)ResultCode.NOT_SUPPORTED;
+		}
+
+		internal static int AudioConverter_Convert(CAudioFilter* filter, CAudioSample* input, int index, CAudioSample** output, int* outputIndex, int* flags)
+		{
+			*output = null;
+			return (int)ResultCode.NOT_SUPPORTED;
+		}
+
 		internal static CAudioAnalyzer* CreateAudioAnalyzer(uint type) { return CreateFilter<CAudioAnalyzer>(type); }
 		internal static CAudioFanInConverter* CreateAudioFanInConverter(uint type) { return CreateFilter<CAudioFanInConverter>(type); }
 		internal static CAudioFanOutConverter* CreateAudioFanOutConverter(uint type) { return CreateFilter<CAudioFanOutConverter>(type); }

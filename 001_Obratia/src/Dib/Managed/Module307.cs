@@ -132,6 +132,21 @@ namespace Obratia.Dib.Managed.CodeBook
    Result result=Compress(uncompressedSample,0,ref compressedSample,out index,ref flags);
    return result;
   } // public Result Compress(VideoSample^ uncompressedSample,[In, Out] VideoSample^% compressedSample,[In, Out] Flags% flags)
+  /// <summary>
+  /// Passes the sample to the input of the given index and takes a compressed sample, with the
+  /// index of the output it came from; compressedSample is left as it was when none is given.
+  /// </summary>
+  public unsafe Result Compress(VideoSample uncompressedSample,int index,ref VideoSample compressedSample,out int outputIndex,ref Flags flags)
+  {
+   CVideoSample*output=null;
+   int outIndex=0;
+   int outFlags=(int)flags;
+   int result=NativeMethods.VideoCompressor_Compress(NativeHandle,uncompressedSample!=null?uncompressedSample.op_Implicit():null,index,&output,&outIndex,&outFlags);
+   if(output!=null)compressedSample=VideoSampleBase.WrapVideoSample(output);
+   outputIndex=outIndex;
+   flags=(Flags)outFlags;
+   return (ResultCode)result;
+  }
   #endregion
   #endregion
   #region Properties

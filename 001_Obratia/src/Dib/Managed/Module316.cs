@@ -131,6 +131,21 @@ namespace Obratia.Dib.Managed.CodeBook
    Result result=Convert(inputSample,0,ref destSample,out index,ref flags);
    return result;
   } // public Result Convert(AudioSample^ inputSample,[In, Out] AudioSample^% destSample,[In, Out] Flags% flags)
+  /// <summary>
+  /// Passes the sample to the input of the given index and takes a converted sample, with the
+  /// index of the output it came from; destSample is left as it was when none is given.
+  /// </summary>
+  public unsafe Result Convert(AudioSample inputSample,int index,ref AudioSample destSample,out int outputIndex,ref Flags flags)
+  {
+   CAudioSample*output=null;
+   int outIndex=0;
+   int outFlags=(int)flags;
+   int result=NativeMethods.AudioConverter_Convert(NativeHandle,inputSample!=null?inputSample.op_Implicit():null,index,&output,&outIndex,&outFlags);
+   if(output!=null)destSample=AudioSampleBase.WrapAudioSample(output);
+   outputIndex=outIndex;
+   flags=(Flags)outFlags;
+   return (ResultCode)result;
+  }
   #endregion
   #endregion
   #region Properties

@@ -26,5 +26,44 @@ namespace Obratia.Dib.Managed.CodeBook
     {
     }
     #endregion
+
+    #region Methods
+    /// <summary>
+    /// The media at the input of the given index, or null while none is known.
+    /// </summary>
+    public unsafe IConstAudioProperties GetInputMedia (int index)
+    {
+      CAudioProperties* properties = AudioFilter_GetInputMedia (AudioHandle, index);
+      return properties == null ? null : new AudioProperties (properties);
+    }
+
+    /// <summary>
+    /// The media at the output of the given index, or null while none is known.
+    /// </summary>
+    public unsafe IConstAudioProperties GetOutputMedia (int index)
+    {
+      CAudioProperties* properties = AudioFilter_GetOutputMedia (AudioHandle, index);
+      return properties == null ? null : new AudioProperties (properties);
+    }
+
+    /// <summary>
+    /// Passes a sample to the input of the given index.
+    /// </summary>
+    public unsafe Result WriteSample (int index, AudioSample sample)
+    {
+      return (ResultCode)AudioFilter_WriteSample (AudioHandle, index, sample == null ? null : sample.op_Implicit ());
+    }
+
+    /// <summary>
+    /// Takes the next sample from the output of the given index; sample is null when none is given.
+    /// </summary>
+    public unsafe Result ReadSample (int index, out AudioSample sample)
+    {
+      CAudioSample* output = null;
+      int result = AudioFilter_ReadSample (AudioHandle, index, &output);
+      sample = AudioSampleBase.WrapAudioSample (output);
+      return (ResultCode)result;
+    }
+    #endregion
   }
 }

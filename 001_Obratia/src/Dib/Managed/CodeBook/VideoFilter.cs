@@ -26,5 +26,27 @@ namespace Obratia.Dib.Managed.CodeBook
     {
     }
     #endregion
+
+    #region Methods
+    /// <summary>
+    /// The media at the output of the given index, or null while none is known.
+    /// </summary>
+    public unsafe IConstVideoProperties GetOutputMedia (int index)
+    {
+      CVideoProperties* properties = VideoFilter_GetOutputMedia (VideoHandle, index);
+      return properties == null ? null : new VideoProperties (properties);
+    }
+
+    /// <summary>
+    /// Takes the next sample from the output of the given index; sample is null when none is given.
+    /// </summary>
+    public unsafe Result ReadSample (int index, out VideoSample sample)
+    {
+      CVideoSample* output = null;
+      int result = VideoFilter_ReadSample (VideoHandle, index, &output);
+      sample = VideoSampleBase.WrapVideoSample (output);
+      return (ResultCode)result;
+    }
+    #endregion
   }
 }
