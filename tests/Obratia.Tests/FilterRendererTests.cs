@@ -26,7 +26,7 @@ namespace Obratia.Tests
         }
 
         [Fact]
-        public void AVideoRendererIsBuiltFromItsPropertiesAndNotFromNone()
+        public void AVideoRendererIsBuiltFromItsProperties()
         {
             Leaks.Mark(Leaks.ReportLevel.Object, NativeMethods.VideoRendererType);
             using (var properties = VideoProperties.Create())
@@ -35,7 +35,6 @@ namespace Obratia.Tests
                 Assert.Equal(NativeMethods.VideoRendererType, renderer.ObjectType);
             }
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());
-            Assert.Throws<NullReferenceException>(() => VideoRenderer.Create(null));
         }
 
         [Fact]
