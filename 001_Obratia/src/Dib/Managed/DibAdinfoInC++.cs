@@ -11,9 +11,9 @@ namespace Obratia.Dib.Managed
 {
     public abstract class NativeAudioAnalyzerBase : Obratia.Dib.Managed.CodeBook.AudioTransformFilter
     {
-        protected unsafe Obratia.Dib.Managed.CAudioAnalyzer* @object;
+        protected unsafe Obratia.Dib.CAudioAnalyzer* @object;
 
-        public unsafe NativeAudioAnalyzerBase(Obratia.Dib.Managed.CAudioAnalyzer* @object) : base((Obratia.Dib.Managed.CAudioTransformFilter*)(@object))
+        public unsafe NativeAudioAnalyzerBase(Obratia.Dib.CAudioAnalyzer* @object) : base((Obratia.Dib.Managed.CAudioTransformFilter*)(@object))
         {
             // nativeCompletion stays false only if the try body throws. The finally block then
             // disposes the base so that the half-built wrapper releases what the base constructor
@@ -96,7 +96,7 @@ namespace Obratia.Dib.Managed.CodeBook
             // Filter.Type is passed to native code as its unsigned value. A null result means the
             // native side could not create this type, and the method then returns null instead of
             // throwing.
-            Obratia.Dib.Managed.CAudioAnalyzer* nativeObject = NativeMethods.CreateAudioAnalyzer((uint)type);
+            Obratia.Dib.CAudioAnalyzer* nativeObject = NativeMethods.CreateAudioAnalyzer((uint)type);
             if (nativeObject == null)
             {
                 return null;
@@ -105,7 +105,7 @@ namespace Obratia.Dib.Managed.CodeBook
             return new Obratia.Dib.Managed.CodeBook.AudioAnalyzer(nativeObject);
         }
 
-        public unsafe AudioAnalyzer(Obratia.Dib.Managed.CAudioAnalyzer* @object) : base(@object)
+        public unsafe AudioAnalyzer(Obratia.Dib.CAudioAnalyzer* @object) : base(@object)
         {
         }
 
@@ -211,13 +211,13 @@ namespace Obratia.Dib.Managed.CodeBook
         {
             // The cast relies on the fan-in filter being a kind of CMediaFilter. Index 0 is used
             // because a fan-in filter has a single output.
-            return NativeMethods.IsOutputMediaReady((Obratia.Dib.Managed.CMediaFilter*)this.@object, 0);
+            return NativeMethods.IsOutputMediaReady((Obratia.Dib.CMediaFilter*)this.@object, 0);
         }
 
         public unsafe System.Int32 GetPendingOutputSampleCount()
         {
             // As with IsOutputMediaReady, the query is made on output 0.
-            return NativeMethods.GetPendingOutputSampleCount((Obratia.Dib.Managed.CMediaFilter*)this.@object, 0);
+            return NativeMethods.GetPendingOutputSampleCount((Obratia.Dib.CMediaFilter*)this.@object, 0);
         }
     }
 }
@@ -307,13 +307,13 @@ namespace Obratia.Dib.Managed.CodeBook
         public unsafe System.Boolean IsInputMediaReady()
         {
             // A fan-out filter has one input, so input index 0 is queried.
-            return NativeMethods.IsInputMediaReady((Obratia.Dib.Managed.CMediaFilter*)this.nativeFilter, 0);
+            return NativeMethods.IsInputMediaReady((Obratia.Dib.CMediaFilter*)this.nativeFilter, 0);
         }
 
         public unsafe System.Int32 GetPendingInputSampleCount()
         {
             // Input 0 only, for the same reason as IsInputMediaReady.
-            return NativeMethods.GetPendingInputSampleCount((Obratia.Dib.Managed.CMediaFilter*)this.nativeFilter, 0);
+            return NativeMethods.GetPendingInputSampleCount((Obratia.Dib.CMediaFilter*)this.nativeFilter, 0);
         }
     }
 
@@ -510,7 +510,7 @@ namespace Obratia.Dib.Managed.CodeBook
         /// This property only reads and writes the local field and does not forward to the native
         /// filter.
         /// </summary>
-        public override Obratia.Dib.Managed.Media.IConstAudioProperties InputProperties
+        public Obratia.Dib.Managed.Media.IConstAudioProperties InputProperties
         {
             [System.Obsolete("Deprecated! Please use AddInputMedia")]
             get
@@ -841,9 +841,9 @@ namespace Obratia.Dib.Managed
 
     public abstract class NativeMetadataAnalyzerBase : Obratia.Dib.Managed.CodeBook.MetadataTransformFilter
     {
-        protected unsafe Obratia.Dib.Managed.CMetadataAnalyzer* @object;
+        protected unsafe Obratia.Dib.CMetadataAnalyzer* @object;
 
-        public unsafe NativeMetadataAnalyzerBase(Obratia.Dib.Managed.CMetadataAnalyzer* @object) : base((Obratia.Dib.Managed.CMetadataTransformFilter*)(@object))
+        public unsafe NativeMetadataAnalyzerBase(Obratia.Dib.CMetadataAnalyzer* @object) : base((Obratia.Dib.Managed.CMetadataTransformFilter*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -911,7 +911,7 @@ namespace Obratia.Dib.Managed.CodeBook
     {
         public static unsafe Obratia.Dib.Managed.CodeBook.MetadataAnalyzer Create(Obratia.Dib.Managed.CodeBook.Filter.Type type)
         {
-            Obratia.Dib.Managed.CMetadataAnalyzer* nativeObject = NativeMethods.CreateMetadataAnalyzer((uint)type);
+            Obratia.Dib.CMetadataAnalyzer* nativeObject = NativeMethods.CreateMetadataAnalyzer((uint)type);
             if (nativeObject == null)
             {
                 return null;
@@ -920,7 +920,7 @@ namespace Obratia.Dib.Managed.CodeBook
             return new Obratia.Dib.Managed.CodeBook.MetadataAnalyzer(nativeObject);
         }
 
-        public unsafe MetadataAnalyzer(Obratia.Dib.Managed.CMetadataAnalyzer* @object) : base(@object)
+        public unsafe MetadataAnalyzer(Obratia.Dib.CMetadataAnalyzer* @object) : base(@object)
         {
         }
 
@@ -1059,7 +1059,7 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe Obratia.Dib.Managed.CIndexerTraverser* @object;
 
-        public unsafe NativeIndexerTraverserBase(Obratia.Dib.Managed.CIndexerTraverser* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public unsafe NativeIndexerTraverserBase(Obratia.Dib.Managed.CIndexerTraverser* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1135,6 +1135,10 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public partial class IndexerTraverser : Obratia.Dib.Managed.NativeIndexerTraverserBase
     {
+        public unsafe IndexerTraverser(Obratia.Dib.Managed.CIndexerTraverser* @object) : base(@object)
+        {
+        }
+
         public virtual unsafe System.Object Clone()
         {
             // Clone wraps the same native traverser pointer again through WrapTraverser, so the
@@ -1167,7 +1171,7 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe Obratia.Dib.Managed.CMediaIndexer* nativeIndexer;
 
-        public unsafe NativeMediaIndexerBase(Obratia.Dib.Managed.CMediaIndexer* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public unsafe NativeMediaIndexerBase(Obratia.Dib.Managed.CMediaIndexer* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1230,6 +1234,14 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public class MediaIndexer : Obratia.Dib.Managed.NativeMediaIndexerBase
     {
+        public unsafe MediaIndexer(Obratia.Dib.Managed.CMediaIndexer* @object) : base(@object)
+        {
+        }
+
+        public MediaIndexer()
+        {
+        }
+
         public unsafe System.Double DurationInSeconds
         {
             get
@@ -1248,6 +1260,15 @@ namespace Obratia.Dib.Managed
     public abstract class NativeVideoIndexerBase : Obratia.Dib.Managed.Indexer.MediaIndexer
     {
         protected unsafe Obratia.Dib.Managed.CVideoIndexer* @object;
+
+        public unsafe NativeVideoIndexerBase(Obratia.Dib.Managed.CVideoIndexer* @object) : base((Obratia.Dib.Managed.CMediaIndexer*)@object)
+        {
+            this.@object = @object;
+        }
+
+        public NativeVideoIndexerBase()
+        {
+        }
 
         private unsafe void DisposeVars()
         {
@@ -1280,6 +1301,10 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public partial class VideoIndexer : Obratia.Dib.Managed.NativeVideoIndexerBase
     {
+        public unsafe VideoIndexer(Obratia.Dib.Managed.CVideoIndexer* @object) : base(@object)
+        {
+        }
+
         public VideoIndexer()
         {
         }
@@ -1292,6 +1317,15 @@ namespace Obratia.Dib.Managed
     public abstract class NativeAudioIndexerBase : Obratia.Dib.Managed.Indexer.MediaIndexer
     {
         protected unsafe Obratia.Dib.Managed.CAudioIndexer* @object;
+
+        public unsafe NativeAudioIndexerBase(Obratia.Dib.Managed.CAudioIndexer* @object) : base((Obratia.Dib.Managed.CMediaIndexer*)@object)
+        {
+            this.@object = @object;
+        }
+
+        public NativeAudioIndexerBase()
+        {
+        }
 
         private unsafe void DisposeVars()
         {
@@ -1324,6 +1358,10 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public partial class AudioIndexer : Obratia.Dib.Managed.NativeAudioIndexerBase
     {
+        public unsafe AudioIndexer(Obratia.Dib.Managed.CAudioIndexer* @object) : base(@object)
+        {
+        }
+
         public AudioIndexer()
         {
         }
@@ -1336,6 +1374,15 @@ namespace Obratia.Dib.Managed
     public abstract class NativeSubtitleIndexerBase : Obratia.Dib.Managed.Indexer.MediaIndexer
     {
         protected unsafe Obratia.Dib.Managed.CSubtitleIndexer* @object;
+
+        public unsafe NativeSubtitleIndexerBase(Obratia.Dib.Managed.CSubtitleIndexer* @object) : base((Obratia.Dib.Managed.CMediaIndexer*)@object)
+        {
+            this.@object = @object;
+        }
+
+        public NativeSubtitleIndexerBase()
+        {
+        }
 
         private unsafe void DisposeVars()
         {
@@ -1368,6 +1415,10 @@ namespace Obratia.Dib.Managed.Indexer
 {
     public partial class SubtitleIndexer : Obratia.Dib.Managed.NativeSubtitleIndexerBase
     {
+        public unsafe SubtitleIndexer(Obratia.Dib.Managed.CSubtitleIndexer* @object) : base(@object)
+        {
+        }
+
         public SubtitleIndexer()
         {
         }
@@ -1381,7 +1432,7 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe Obratia.Dib.Managed.CIndexer* @object;
 
-        public unsafe NativeIndexerBase(Obratia.Dib.Managed.CIndexer* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public unsafe NativeIndexerBase(Obratia.Dib.Managed.CIndexer* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1445,6 +1496,10 @@ namespace Obratia.Dib.Managed.Indexer
 
     public partial class Indexer : Obratia.Dib.Managed.NativeIndexerBase
     {
+        public unsafe Indexer(Obratia.Dib.Managed.CIndexer* @object) : base(@object)
+        {
+        }
+
         private Indexer.ProgressDelegate receiveProgressDelegate;
 
         public static unsafe Obratia.Dib.Managed.Indexer.Indexer Create(Obratia.Dib.Managed.Container.ContainerReader reader)
@@ -1468,7 +1523,7 @@ namespace Obratia.Dib.Managed.Indexer
         {
             // A null native result means there is no video track at this index, and the method
             // returns null. Valid index ranges are set by native code.
-            Obratia.Dib.Managed.CVideoProperties* nativeObject = NativeMethods.GetVideoProperties(this.@object, index);
+            Obratia.Dib.CVideoProperties* nativeObject = NativeMethods.GetVideoProperties(this.@object, index);
             if (nativeObject == null)
             {
                 return null;
@@ -1486,7 +1541,7 @@ namespace Obratia.Dib.Managed.Indexer
         {
             // Null means there is no audio track at that index. GetAudioMediaCount gives the count
             // to iterate over.
-            Obratia.Dib.Managed.CAudioProperties* nativeObject = NativeMethods.GetAudioProperties(this.@object, index);
+            Obratia.Dib.CAudioProperties* nativeObject = NativeMethods.GetAudioProperties(this.@object, index);
             if (nativeObject == null)
             {
                 return null;
@@ -1504,7 +1559,7 @@ namespace Obratia.Dib.Managed.Indexer
         {
             // Null means there is no subtitle track at that index. GetSubtitleMediaCount gives the
             // count.
-            Obratia.Dib.Managed.CSubtitleProperties* nativeObject = NativeMethods.GetSubtitleProperties(this.@object, index);
+            Obratia.Dib.CSubtitleProperties* nativeObject = NativeMethods.GetSubtitleProperties(this.@object, index);
             if (nativeObject == null)
             {
                 return null;
@@ -1560,9 +1615,13 @@ namespace Obratia.Dib.Managed
 
     public class NativeRtpFrameBase : BaseObject
     {
-        protected unsafe Obratia.Dib.Managed.CRtpFrame* @object;
+        protected unsafe Obratia.Dib.CRtpFrame* @object;
 
-        public unsafe NativeRtpFrameBase(Obratia.Dib.Managed.CRtpFrame* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public NativeRtpFrameBase()
+        {
+        }
+
+        public unsafe NativeRtpFrameBase(Obratia.Dib.CRtpFrame* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1699,7 +1758,11 @@ namespace Obratia.Dib.Managed
     {
         protected unsafe Obratia.Dib.Managed.CRtpProfile* @object;
 
-        public unsafe NativeRtpProfileBase(Obratia.Dib.Managed.CRtpProfile* @object) : base((Obratia.Dib.Managed.CObject*)(@object))
+        public NativeRtpProfileBase()
+        {
+        }
+
+        public unsafe NativeRtpProfileBase(Obratia.Dib.Managed.CRtpProfile* @object) : base((Obratia.Dib.CObject*)(@object))
         {
             System.Boolean nativeCompletion = false;
             try
@@ -1791,13 +1854,13 @@ namespace Obratia.Dib.Managed.WebCamFramework
     /// </summary>
     public class WebCamFrame : System.Object
     {
-        private unsafe Obratia.Dib.Managed.CRtpFrame* webCamFrame;
+        private unsafe Obratia.Dib.CRtpFrame* webCamFrame;
 
         /// <summary>
         /// The pointer is stored as given, with no null check. A null frame makes every getter
         /// return its empty value.
         /// </summary>
-        internal unsafe WebCamFrame(Obratia.Dib.Managed.CRtpFrame* webCamFrame) : base()
+        internal unsafe WebCamFrame(Obratia.Dib.CRtpFrame* webCamFrame) : base()
         {
             this.webCamFrame = webCamFrame;
         }
@@ -1806,7 +1869,7 @@ namespace Obratia.Dib.Managed.WebCamFramework
         {
             get
             {
-                Obratia.Dib.Managed.CRtpFrame* nativeObject = this.webCamFrame;
+                Obratia.Dib.CRtpFrame* nativeObject = this.webCamFrame;
                 // With no native frame, or after Release, this returns IntPtr.Zero instead of
                 // calling into native code.
                 return nativeObject != null ? (System.IntPtr)(void*)NativeMethods.GetRtpFrameBuffer(nativeObject) : (System.IntPtr)System.IntPtr.Zero;
@@ -1817,7 +1880,7 @@ namespace Obratia.Dib.Managed.WebCamFramework
         {
             get
             {
-                Obratia.Dib.Managed.CRtpFrame* nativeObject = this.webCamFrame;
+                Obratia.Dib.CRtpFrame* nativeObject = this.webCamFrame;
                 // Returns 0 when no native frame is held, which keeps Buffer and Length consistent
                 // after Release.
                 return nativeObject != null ? NativeMethods.GetRtpFrameLength(nativeObject) : 0;
@@ -1828,7 +1891,7 @@ namespace Obratia.Dib.Managed.WebCamFramework
         {
             get
             {
-                Obratia.Dib.Managed.CRtpFrame* nativeObject = this.webCamFrame;
+                Obratia.Dib.CRtpFrame* nativeObject = this.webCamFrame;
                 // Returns 0 when no native frame is held. Zero is not one of the named
                 // WebCamVideoFormat members, so callers must treat it as "no format".
                 return nativeObject != null ? (WebCamFrame.WebCamVideoFormat)(int)NativeMethods.GetRtpFrameVideoFormat(nativeObject) : (WebCamFrame.WebCamVideoFormat)0;
@@ -1841,7 +1904,7 @@ namespace Obratia.Dib.Managed.WebCamFramework
         /// </summary>
         public unsafe void Release()
         {
-            Obratia.Dib.Managed.CRtpFrame* nativeObject = this.webCamFrame;
+            Obratia.Dib.CRtpFrame* nativeObject = this.webCamFrame;
             if (nativeObject != null)
             {
                 NativeMethods.ReleaseRtpFrame(nativeObject);

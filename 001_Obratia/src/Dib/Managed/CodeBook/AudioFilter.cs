@@ -2,9 +2,7 @@
  * A public audio filter type that only subclasses can construct, because both constructors are
  * protected; its pointer constructor forwards to AudioFilterBase, which stores the typed handle.
  */
-using DibNative;
-using DibNative.CodeBook;
-using DibNative.Media;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook
@@ -26,6 +24,45 @@ namespace Obratia.Dib.Managed.CodeBook
 
     protected AudioFilter ()
     {
+    }
+    #endregion
+
+    #region Methods
+    /// <summary>
+    /// The media at the input of the given index, or null while none is known.
+    /// </summary>
+    public unsafe IConstAudioProperties GetInputMedia (int index)
+    {
+      CAudioProperties* properties = AudioFilter_GetInputMedia (AudioHandle, index);
+      return properties == null ? null : new AudioProperties (properties);
+    }
+
+    /// <summary>
+    /// The media at the output of the given index, or null while none is known.
+    /// </summary>
+    public unsafe IConstAudioProperties GetOutputMedia (int index)
+    {
+      CAudioProperties* properties = AudioFilter_GetOutputMedia (AudioHandle, index);
+      return properties == null ? null : new AudioProperties (properties);
+    }
+
+    /// <summary>
+    /// Passes a sample to the input of the given index.
+    /// </summary>
+    public unsafe Result WriteSample (int index, AudioSample sample)
+    {
+      return (ResultCode)AudioFilter_WriteSample (AudioHandle, index, sample == null ? null : sample.op_Implicit ());
+    }
+
+    /// <summary>
+    /// Takes the next sample from the output of the given index; sample is null when none is given.
+    /// </summary>
+    public unsafe Result ReadSample (int index, out AudioSample sample)
+    {
+      CAudioSample* output = null;
+      int result = AudioFilter_ReadSample (AudioHandle, index, &output);
+      sample = AudioSampleBase.WrapAudioSample (output);
+      return (ResultCode)result;
     }
     #endregion
   }

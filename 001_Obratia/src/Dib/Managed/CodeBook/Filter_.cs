@@ -6,9 +6,7 @@
  * reports ready.
  */
 using System;
-using DibNative;
-using DibNative.CodeBook;
-using DibNative.Media;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook
@@ -21,6 +19,14 @@ namespace Obratia.Dib.Managed.CodeBook
   /// the specific filter. The same goes for outputs.</remarks>
   public partial class Filter : VariantConverter5
   {
+    public unsafe Filter (CMediaFilter* @object) : base (@object)
+    {
+    }
+
+    public Filter ()
+    {
+    }
+
     #region Type
     /// <summary>
     /// Types of Filters

@@ -8,9 +8,7 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using DibNative;
-using DibNative.Media;
-using DibNative.CodeBook;
+using static Obratia.Dib.NativeMethods;
 using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib.Managed.CodeBook
@@ -21,6 +19,14 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public partial class MediaFilter : Filter
   {
+    public unsafe MediaFilter (CMediaFilter* @object) : base (@object)
+    {
+    }
+
+    public MediaFilter ()
+    {
+    }
+
     #region Methods
     #region Public Only
     /// <summary>
