@@ -8,6 +8,8 @@ namespace Obratia.Dib.Managed
 {
     public abstract unsafe class AfdMetadataHandle : MetadataElement
     {
+        protected unsafe AfdMetadataHandle(CAfdMetadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+        protected AfdMetadataHandle() { }
         protected CAfdMetadata* @object;
 
         protected override void Dispose(bool disposing)

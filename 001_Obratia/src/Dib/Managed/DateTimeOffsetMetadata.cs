@@ -9,6 +9,8 @@ namespace Obratia.Dib.Managed
 {
    public abstract unsafe class DateTimeOffsetMetadataHandle : MetadataElement
    {
+      protected unsafe DateTimeOffsetMetadataHandle(CDateTimeOffsetMetadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+      protected DateTimeOffsetMetadataHandle() { }
       protected CDateTimeOffsetMetadata* @object;
 
       /// <summary>
@@ -30,6 +32,7 @@ namespace Obratia.Dib.Managed.Media
 {
    unsafe public partial class DateTimeOffsetMetadata : DateTimeOffsetMetadataHandle
    {
+      public unsafe DateTimeOffsetMetadata(CDateTimeOffsetMetadata* @object) : base(@object) { }
       unsafe public static DateTimeOffsetMetadata Create()
       {
          // Size 56 goes to ijv; a null result skips izo and the wrapper then holds null.

@@ -53,6 +53,7 @@ namespace Obratia.Dib.Managed
 
 	public unsafe abstract partial class MetadataBase : MetadataHandle
 	{
+		protected MetadataBase(CMetadata* @object) : base(@object) { }
 		/// <summary>
 		/// A null reference returns 0 and leaves the reference untouched; otherwise the value is
 		/// converted using the runtime type of the current value, and the reference is replaced
@@ -331,12 +332,21 @@ namespace Obratia.Dib.Managed
 			}
 			return result;
 		}
+
+		/// <summary>
+		/// A struct with public fields travels as an object variant holding the boxed value.
+		/// </summary>
+		public CVariant* ToVariant(global::System.Object Object)
+		{
+			return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
+		}
 	}
 }
 namespace Obratia.Dib.Managed.Media
 {
 	public unsafe partial class Metadata : MetadataBase
 	{
+		public unsafe Metadata(CMetadata* @object) : base(@object) { }
 		/// <summary>
 		/// Allocates 64 zeroed bytes and builds an empty native metadata object in place, passing 0
 		/// as its argument.

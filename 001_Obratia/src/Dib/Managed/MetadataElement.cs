@@ -42,6 +42,8 @@ namespace Obratia.Dib.Managed.Media
 {
     public class MetadataElement : MetadataElementHandle
     {
+        public unsafe MetadataElement(CMetadataElement* @object) : base(@object) { }
+        public MetadataElement() { }
         [Obsolete("Deprecated on 11/15/2016. Use Extract")]
         public MetadataElement Element
         {

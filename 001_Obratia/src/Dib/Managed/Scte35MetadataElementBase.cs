@@ -5,6 +5,8 @@ namespace Obratia.Dib.Managed
 {
     public abstract class Scte35MetadataElementBase : Media.MetadataElement
     {
+        protected unsafe Scte35MetadataElementBase(CScte35Metadata* @object) : base((CMetadataElement*)@object) { this.object_ = @object; }
+        protected Scte35MetadataElementBase() { }
         protected unsafe CScte35Metadata* object_;
 
         /// <summary>

@@ -14,6 +14,8 @@ namespace Obratia.Dib.Managed
 {
    public abstract unsafe class Sony9PinMetadataHandle : MetadataElement
    {
+      protected unsafe Sony9PinMetadataHandle(CSony9PinMetadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+      protected Sony9PinMetadataHandle() { }
       protected CSony9PinMetadata* @object;
 
       /// <summary>
@@ -35,6 +37,7 @@ namespace Obratia.Dib.Managed.Media
 {
    unsafe public partial class Sony9PinMetadataElement : Sony9PinMetadataHandle
    {
+      public unsafe Sony9PinMetadataElement(CSony9PinMetadata* @object) : base(@object) { }
       unsafe public static Sony9PinMetadataElement Clone(MetadataElement element)
       {
          // The cast assumes element holds Sony 9-pin metadata; nothing checks it, and a null

@@ -27,6 +27,7 @@ namespace Obratia.Dib.Managed.Stl
 {
    unsafe public partial class StlDocument : DocumentHandle
    {
+      public unsafe StlDocument(CStlDocument* @object) : base(@object) { }
       private unsafe SubtitleInformationHandle * tti;
 
       /// <summary>

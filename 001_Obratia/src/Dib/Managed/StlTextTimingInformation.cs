@@ -39,5 +39,26 @@ namespace Obratia.Dib.Managed.Stl
         {
             return GetOutTimeCode(rate, false, out timeCode);
         }
+
+        public unsafe Result GetInTimeCode(Rational64 rate, bool dropFrame, out TimeCode timeCode)
+        {
+            return GetTimeCode(false, rate, dropFrame, out timeCode);
+        }
+
+        public unsafe Result GetOutTimeCode(Rational64 rate, bool dropFrame, out TimeCode timeCode)
+        {
+            return GetTimeCode(true, rate, dropFrame, out timeCode);
+        }
+
+        /// <summary>
+        /// The timecode is null unless the native call succeeds.
+        /// </summary>
+        unsafe Result GetTimeCode(bool outTime, Rational64 rate, bool dropFrame, out TimeCode timeCode)
+        {
+            CTimeCode value;
+            int code = NativeMethods.StlTextTimingInformationGetTimeCode(@object, outTime, rate, dropFrame, &value);
+            timeCode = code >= 0 ? new TimeCode(&value) : null;
+            return new Result((ResultCode)code);
+        }
     }
 }

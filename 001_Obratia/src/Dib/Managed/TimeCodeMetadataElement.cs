@@ -10,6 +10,8 @@ namespace Obratia.Dib.Managed
 {
     public abstract unsafe class TimeCodeMetadataHandle : MetadataElement
     {
+        protected unsafe TimeCodeMetadataHandle(CTimeCodeMetadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+        protected TimeCodeMetadataHandle() { }
         protected CTimeCodeMetadata* @object;
 
         protected override void Dispose(bool disposing)
@@ -27,6 +29,7 @@ namespace Obratia.Dib.Managed.Media
 {
     unsafe public partial class TimeCodeMetadataElement : TimeCodeMetadataHandle
     {
+        public unsafe TimeCodeMetadataElement(CTimeCodeMetadata* @object) : base(@object) { }
         [Obsolete("Deprecated on 10/13/16. For consistent naming conventions, please use Clone.")]
         unsafe public static TimeCodeMetadataElement Create(MetadataElement sample)
         {

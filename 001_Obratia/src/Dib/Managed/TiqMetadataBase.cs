@@ -5,6 +5,8 @@ namespace Obratia.Dib.Managed
 {
     public abstract class TiqMetadataBase : Media.MetadataElement
     {
+        protected unsafe TiqMetadataBase(CTiqMetadata* @object) : base((CMetadataElement*)@object) { this.object_ = @object; }
+        protected TiqMetadataBase() { }
         protected unsafe CTiqMetadata* object_;
 
         /// <summary>

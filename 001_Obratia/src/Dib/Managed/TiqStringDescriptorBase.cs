@@ -5,6 +5,8 @@ namespace Obratia.Dib.Managed
 {
     public abstract class TiqStringDescriptorBase : Media.TiqDescriptor
     {
+        protected unsafe TiqStringDescriptorBase(CTiqStringDescriptor* @object) : base((CTiqDescriptor*)@object) { NativeStringDescriptor = @object; }
+        protected TiqStringDescriptorBase() { }
 
         protected unsafe CTiqStringDescriptor* NativeStringDescriptor;
 

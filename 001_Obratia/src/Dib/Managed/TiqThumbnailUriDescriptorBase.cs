@@ -5,6 +5,8 @@ namespace Obratia.Dib.Managed
 {
     public abstract class TiqThumbnailUriDescriptorBase : Media.TiqStringDescriptor
     {
+        protected unsafe TiqThumbnailUriDescriptorBase(CTiqThumbnailUriDescriptor* @object) : base((CTiqStringDescriptor*)@object) { this.object_ = @object; }
+        protected TiqThumbnailUriDescriptorBase() { }
 
         protected unsafe CTiqThumbnailUriDescriptor* object_;
 

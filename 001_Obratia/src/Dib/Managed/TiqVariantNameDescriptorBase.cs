@@ -5,6 +5,8 @@ namespace Obratia.Dib.Managed
 {
     public abstract class TiqVariantNameDescriptorBase : Media.TiqStringDescriptor
     {
+        protected unsafe TiqVariantNameDescriptorBase(CTiqVariantNameDescriptor* @object) : base((CTiqStringDescriptor*)@object) { this.object_ = @object; }
+        protected TiqVariantNameDescriptorBase() { }
 
         protected unsafe CTiqVariantNameDescriptor* object_;
 

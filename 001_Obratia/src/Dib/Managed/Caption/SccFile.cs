@@ -11,6 +11,11 @@ namespace Obratia.Dib.Managed.Caption
 {
     public partial class SccFile : NativeSccFileBase
     {
+        public unsafe SccFile(CSccFile* @object, CCiemConfiguration* configuration, CUltCache* cache) : base(@object)
+        {
+            this.configuration = configuration;
+            this.cache = cache;
+        }
         /// <summary>
         /// Shared with the native file, so mode changes made through it reach that file.
         /// </summary>

@@ -14,6 +14,7 @@ namespace Obratia.Dib.Managed.Media
 	/// </summary>
 	public partial class AfdMetadataElement : AfdMetadataHandle
 	{
+		public unsafe AfdMetadataElement(CAfdMetadata* @object) : base(@object) { }
 		/// <summary>
 		/// Create an AfdMetadataElement from another AfdMetadataElement.
 		/// Deprecated on 10/13/16. For consistent naming conventions, please use 

@@ -16,6 +16,7 @@ namespace Obratia.Dib.Managed.Media
 	/// </summary>
 	public partial class C608MetadataElement : C608MetadataBase
 	{
+		public unsafe C608MetadataElement(CC608Metadata* @object) : base(@object) { }
 		/// <summary>
 		/// Create a C608MetadataElement from another C608MetadataElement.
 		/// Deprecated on 10/13/16. For consistent naming conventions, please use 
@@ -115,6 +116,8 @@ namespace Obratia.Dib.Managed
 	/// </summary>
 	public abstract class C608MetadataBase : Media.MetadataElement
 	{
+		protected unsafe C608MetadataBase(CC608Metadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+		protected C608MetadataBase() { }
 		/// <summary>
 		/// Read and written by every derived member, including SetData; it is null after
 		/// Dispose(true).

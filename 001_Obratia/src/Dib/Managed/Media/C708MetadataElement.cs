@@ -16,6 +16,7 @@ namespace Obratia.Dib.Managed.Media
 	/// </summary>
 	public partial class C708MetadataElement : C708MetadataBase
 	{
+		public unsafe C708MetadataElement(CC708Metadata* @object) : base(@object) { }
 		/// <summary>
 		/// Create a C708MetadataElement from another C708MetadataElement.
 		/// Deprecated on 10/13/16. For consistent naming conventions, please use 
@@ -116,6 +117,8 @@ namespace Obratia.Dib.Managed
 	/// </summary>
 	public abstract class C708MetadataBase : Media.MetadataElement
 	{
+		protected unsafe C708MetadataBase(CC708Metadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+		protected C708MetadataBase() { }
 		/// <summary>
 		/// Shared by all of the derived element's queries; it is null after Dispose(true) or when
 		/// Create's allocation returned null.

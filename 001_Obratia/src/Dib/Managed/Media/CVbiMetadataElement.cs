@@ -2,8 +2,9 @@ using Obratia.Dib.Managed.Container;
 
 namespace Obratia.Dib.Managed.Media;
 
-public unsafe partial class CVbiMetadataElement : VbiMetadataElementBase
+public unsafe partial class CVbiMetadataElement : VbiMetadataBase
 {
+  public unsafe CVbiMetadataElement(CVbiMetadata* @object) : base(@object) { }
   /// <summary>
   /// Casts the element's native object to CVbiMetadata without any type check.
   /// </summary>
@@ -17,5 +18,11 @@ public unsafe partial class CVbiMetadataElement : VbiMetadataElementBase
 
   public CVbiMetadataElement()
   {
+  }
+
+  static CVbiMetadata* NewCVbiMetadata()
+  {
+    CVbiMetadata* memory = (CVbiMetadata*)NativeMethods.OperatorNew(56UL);
+    return memory != null ? CVbiMetadata.Construct(memory, null) : null;
   }
 }

@@ -16,6 +16,7 @@ namespace Obratia.Dib.Managed.Media
 	/// </summary>
 	public partial class HintMetadataElement : HintMetadataBase
 	{
+		public unsafe HintMetadataElement(CHintMetadata* @object) : base(@object) { }
 		/// <summary>
 		/// Create a HintMetadataElement from another HintMetadataElement.
 		/// Deprecated on 10/13/16. For consistent naming conventions, please use 
@@ -108,6 +109,8 @@ namespace Obratia.Dib.Managed
 	/// </summary>
 	public abstract class HintMetadataBase : Media.MetadataElement
 	{
+		protected unsafe HintMetadataBase(CHintMetadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+		protected HintMetadataBase() { }
 		/// <summary>
 		/// Typed pointer read by Hint; it is null after Dispose(true).
 		/// </summary>

@@ -15,6 +15,7 @@ namespace Obratia.Dib.Managed.Media
 	/// </summary>
 	public partial class Scte104MetadataElement : Scte104MetadataElementBase
 	{
+		public unsafe Scte104MetadataElement(CScte104Metadata* @object) : base(@object) { }
 		/// <summary>
 		/// Create a Scte104MetadataElement from another Scte104MetadataElement.
 		/// Deprecated on 10/13/16. For consistent naming conventions, please use 
@@ -89,6 +90,8 @@ namespace Obratia.Dib.Managed
 	/// </summary>
 	public abstract class Scte104MetadataElementBase : Media.MetadataElement
 	{
+		protected unsafe Scte104MetadataElementBase(CScte104Metadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+		protected Scte104MetadataElementBase() { }
 		/// <summary>
 		/// Typed pointer for derived members; it is null after Dispose(true).
 		/// </summary>

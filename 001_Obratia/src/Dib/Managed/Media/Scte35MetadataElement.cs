@@ -6,6 +6,7 @@ namespace Obratia.Dib.Managed.Media
 {
     public partial class Scte35MetadataElement : Scte35MetadataElementBase
     {
+        public unsafe Scte35MetadataElement(CScte35Metadata* @object) : base(@object) { }
         /// <summary>
         /// Obsolete alias that forwards to Clone, so both calls return the same kind of wrapper
         /// over the sample's native object.

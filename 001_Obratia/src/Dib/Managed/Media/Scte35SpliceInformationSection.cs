@@ -9,6 +9,7 @@ namespace Obratia.Dib.Managed.Media
     /// </summary>
     public class Scte35SpliceInformationSection : Scte35SpliceInformationSectionBase
     {
+        public unsafe Scte35SpliceInformationSection(CScte35SpliceInformationSection* @object) : base(@object) { }
         public unsafe byte TableId
         {
             get { return ManzanitaApi.CScte35SpliceInformationSection_TableID(object_); }

@@ -5,6 +5,7 @@ namespace Obratia.Dib.Managed.Media
 {
     public partial class TiqMessage : TiqMessageBase
     {
+        public unsafe TiqMessage(CTiqMessage* @object) : base(@object) { }
         /// <summary>
         /// Wraps a newly created native message.
         /// </summary>

@@ -5,6 +5,7 @@ namespace Obratia.Dib.Managed.Media
 {
     public partial class TiqMetadata : TiqMetadataBase
     {
+        public unsafe TiqMetadata(CTiqMetadata* @object) : base(@object) { }
         public static new unsafe TiqMetadata Create()
         {
             return new TiqMetadata(ManzanitaApi.CTiqMetadata_Create());

@@ -15,6 +15,7 @@ namespace Obratia.Dib.Managed.Media
 	/// </summary>
 	public partial class VbiMetadataElement : VbiMetadataBase
 	{
+		public unsafe VbiMetadataElement(CVbiMetadata* @object) : base(@object) { }
 		/// <summary>
 		/// Create a VbiMetadataElement from another VbiMetadataElement.
 		/// Deprecated on 10/13/16. For consistent naming conventions, please use 
@@ -89,6 +90,8 @@ namespace Obratia.Dib.Managed
 	/// </summary>
 	public abstract class VbiMetadataBase : Media.MetadataElement
 	{
+		protected unsafe VbiMetadataBase(CVbiMetadata* @object) : base((CMetadataElement*)@object) { this.@object = @object; }
+		protected VbiMetadataBase() { }
 		/// <summary>
 		/// Typed pointer for derived members; it is null after Dispose(true).
 		/// </summary>
