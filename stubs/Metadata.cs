@@ -2,7 +2,7 @@
  * Stand-in for the native Dib engine: metadata and its elements (CEA-608/708 captions, AFD, hints,
  * VBI, timecode, date/time offset, Sony 9-pin status), SCTE-35 and SCTE-104, TIQ, SCC caption
  * files with their caches and configuration, and STL subtitle documents. Each native object is a
- * reference-counted stand-in object holding its values by name (as the media properties do,
+ * reference-counted stand-in object, of its metadata type where it has one, holding its values by name (as the media properties do,
  * stubs/Properties.cs), so what a caller sets is read back. What only the engine fills in by
  * parsing sections, caption files and subtitle documents (SCTE fields, AFD and hint values, VTR
  * status, 708 caption data, TIQ messages, text timing) is never set here: it reads as 0, false or
@@ -12,21 +12,13 @@ using System;
 
 using Obratia.Dib;
 using Obratia.Dib.Managed;
+using Obratia.Dib.Managed.Media;
 
 namespace Obratia.Dib
 {
 	internal static unsafe partial class NativeMethods
 	{
-		internal const uint MetadataType = 0x6D657461;			// 'meta'
-		internal const uint C608MetadataType = 0x63363038;		// 'c608'
-		internal const uint C708MetadataType = 0x63373038;		// 'c708'
-		internal const uint AfdMetadataType = 0x61666420;		// 'afd '
-		internal const uint HintMetadataType = 0x68696E74;		// 'hint'
-		internal const uint VbiMetadataType = 0x76626920;		// 'vbi '
-		internal const uint TimeCodeMetadataType = 0x74636D64;	// 'tcmd'
-		internal const uint DateTimeOffsetMetadataType = 0x64746F66;	// 'dtof'
-		internal const uint Scte35MetadataType = 0x73333520;	// 's35 '
-		internal const uint Scte104MetadataType = 0x73313034;	// 's104'
+		internal const uint MetadataObjectType = 0x6D657461;	// 'meta'
 		internal const uint TiqMetadataType = 0x7469716D;		// 'tiqm'
 		internal const uint TiqMessageType = 0x74697173;		// 'tiqs'
 		internal const uint SccFileType = 0x73636366;			// 'sccf'
@@ -97,7 +89,7 @@ namespace Obratia.Dib
 
 		internal static CMetadata* CreateMetadata(CMetadata* memory, long source)
 		{
-			return (CMetadata*)ValuesConstruct(memory, 64, MetadataType);
+			return (CMetadata*)ValuesConstruct(memory, 64, MetadataObjectType);
 		}
 
 		/// <summary>
@@ -123,7 +115,7 @@ namespace Obratia.Dib
 
 	public unsafe partial struct CC608Metadata
 	{
-		internal static CC608Metadata* Construct(CC608Metadata* memory, void* source) { return (CC608Metadata*)NativeMethods.ValuesConstruct(memory, 56, NativeMethods.C608MetadataType); }
+		internal static CC608Metadata* Construct(CC608Metadata* memory, void* source) { return (CC608Metadata*)NativeMethods.ValuesConstruct(memory, 56, (uint)MetadataType.C608Metadata); }
 
 		internal static void SetData(CC608Metadata* metadata, byte data1, byte data2)
 		{
@@ -143,32 +135,32 @@ namespace Obratia.Dib
 
 	public unsafe partial struct CC708Metadata
 	{
-		internal static CC708Metadata* Construct(CC708Metadata* memory, void* source) { return (CC708Metadata*)NativeMethods.ValuesConstruct(memory, 64, NativeMethods.C708MetadataType); }
+		internal static CC708Metadata* Construct(CC708Metadata* memory, void* source) { return (CC708Metadata*)NativeMethods.ValuesConstruct(memory, 64, (uint)MetadataType.C708Metadata); }
 		internal static bool HasValid608Captions(CC708Metadata* metadata) { return NativeMethods.PropertiesGetField<bool>(metadata, "Valid608Captions"); }
 		internal static bool HasValid708Captions(CC708Metadata* metadata) { return NativeMethods.PropertiesGetField<bool>(metadata, "Valid708Captions"); }
 	}
 
 	public unsafe partial struct CAfdMetadata
 	{
-		internal static CAfdMetadata* Construct(CAfdMetadata* memory, void* source) { return (CAfdMetadata*)NativeMethods.ValuesConstruct(memory, 56, NativeMethods.AfdMetadataType); }
+		internal static CAfdMetadata* Construct(CAfdMetadata* memory, void* source) { return (CAfdMetadata*)NativeMethods.ValuesConstruct(memory, 56, (uint)MetadataType.AfdMetadata); }
 		internal static byte get_ActiveFormat(CAfdMetadata* metadata) { return NativeMethods.PropertiesGetField<byte>(metadata, "ActiveFormat"); }
 		internal static byte get_AspectRatio(CAfdMetadata* metadata) { return NativeMethods.PropertiesGetField<byte>(metadata, "AspectRatio"); }
 	}
 
 	public unsafe partial struct CHintMetadata
 	{
-		internal static CHintMetadata* Construct(CHintMetadata* memory, void* source) { return (CHintMetadata*)NativeMethods.ValuesConstruct(memory, 48, NativeMethods.HintMetadataType); }
+		internal static CHintMetadata* Construct(CHintMetadata* memory, void* source) { return (CHintMetadata*)NativeMethods.ValuesConstruct(memory, 48, (uint)MetadataType.HintMetadata); }
 		internal static int GetHint(CHintMetadata* metadata) { return NativeMethods.PropertiesGetField<int>(metadata, "Hint"); }
 	}
 
 	public unsafe partial struct CVbiMetadata
 	{
-		internal static CVbiMetadata* Construct(CVbiMetadata* memory, void* source) { return (CVbiMetadata*)NativeMethods.ValuesConstruct(memory, 56, NativeMethods.VbiMetadataType); }
+		internal static CVbiMetadata* Construct(CVbiMetadata* memory, void* source) { return (CVbiMetadata*)NativeMethods.ValuesConstruct(memory, 56, (uint)MetadataType.VbiMetadata); }
 	}
 
 	public unsafe partial struct CScte104Metadata
 	{
-		internal static CScte104Metadata* Construct(CScte104Metadata* memory, void* source) { return (CScte104Metadata*)NativeMethods.ValuesConstruct(memory, 56, NativeMethods.Scte104MetadataType); }
+		internal static CScte104Metadata* Construct(CScte104Metadata* memory, void* source) { return (CScte104Metadata*)NativeMethods.ValuesConstruct(memory, 56, (uint)MetadataType.Scte104Metadata); }
 	}
 
 	public unsafe partial struct CScte104SpliceRequest
@@ -276,7 +268,7 @@ namespace Dib
 	/// </summary>
 	internal static unsafe partial class ManzanitaApi
 	{
-		internal static CScte35Metadata* CScte35Metadata_Create() { return (CScte35Metadata*)NativeMethods.ValuesCreate(NativeMethods.Scte35MetadataType); }
+		internal static CScte35Metadata* CScte35Metadata_Create() { return (CScte35Metadata*)NativeMethods.ValuesCreate((uint)MetadataType.Scte35Metadata); }
 		internal static CScte35SpliceInformationSection* CScte35Metadata_SpliceInformation(CScte35Metadata* metadata) { return NativeMethods.PropertiesGetObject<CScte35SpliceInformationSection>(metadata, "SpliceInformation"); }
 
 		internal static byte CScte35SpliceInformationSection_TableID(CScte35SpliceInformationSection* o) { return NativeMethods.PropertiesGetField<byte>(o, "TableID"); }
@@ -316,15 +308,18 @@ partial class Module1
 		return NativeMethods.OperatorNew(size);
 	}
 
-	static unsafe CTimeCodeMetadata* TimeCodeMetadataConstruct(void* memory) { return (CTimeCodeMetadata*)NativeMethods.ValuesConstruct(memory, 64, NativeMethods.TimeCodeMetadataType); }
+	/// <summary>
+	/// A timecode element of the given kind, with the kind's metadata type as its object type.
+	/// </summary>
+	static unsafe CTimeCodeMetadata* TimeCodeMetadataConstruct(void* memory, MetadataType type) { return (CTimeCodeMetadata*)NativeMethods.ValuesConstruct(memory, 64, (uint)type); }
 
-	internal static unsafe CTimeCodeMetadata* iyj(CTimeCodeMetadata* memory, void* source) { return TimeCodeMetadataConstruct(memory); }
-	internal static unsafe CRs422TimeCodeMetadata* izm(CRs422TimeCodeMetadata* memory, void* source) { return (CRs422TimeCodeMetadata*)TimeCodeMetadataConstruct(memory); }
-	internal static unsafe CLocalTimeCodeMetadata* izr(CLocalTimeCodeMetadata* memory, void* source) { return (CLocalTimeCodeMetadata*)TimeCodeMetadataConstruct(memory); }
-	internal static unsafe CLtcTimeCodeMetadata* jax(CLtcTimeCodeMetadata* memory, void* source) { return (CLtcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory); }
-	internal static unsafe CVitcTimeCodeMetadata* iyi(CVitcTimeCodeMetadata* memory, void* source) { return (CVitcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory); }
-	internal static unsafe CVitc1TimeCodeMetadata* izi(CVitc1TimeCodeMetadata* memory, void* source) { return (CVitc1TimeCodeMetadata*)TimeCodeMetadataConstruct(memory); }
-	internal static unsafe CVitc2TimeCodeMetadata* jbf(CVitc2TimeCodeMetadata* memory, void* source) { return (CVitc2TimeCodeMetadata*)TimeCodeMetadataConstruct(memory); }
+	internal static unsafe CTimeCodeMetadata* iyj(CTimeCodeMetadata* memory, void* source) { return TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataType); }
+	internal static unsafe CRs422TimeCodeMetadata* izm(CRs422TimeCodeMetadata* memory, void* source) { return (CRs422TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataRs422); }
+	internal static unsafe CLocalTimeCodeMetadata* izr(CLocalTimeCodeMetadata* memory, void* source) { return (CLocalTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLocalTime); }
+	internal static unsafe CLtcTimeCodeMetadata* jax(CLtcTimeCodeMetadata* memory, void* source) { return (CLtcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLtc); }
+	internal static unsafe CVitcTimeCodeMetadata* iyi(CVitcTimeCodeMetadata* memory, void* source) { return (CVitcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc); }
+	internal static unsafe CVitc1TimeCodeMetadata* izi(CVitc1TimeCodeMetadata* memory, void* source) { return (CVitc1TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc1); }
+	internal static unsafe CVitc2TimeCodeMetadata* jbf(CVitc2TimeCodeMetadata* memory, void* source) { return (CVitc2TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc2); }
 
 	/// <summary>
 	/// The element keeps a copy of the timecode (rate, drop flag and position).
@@ -349,7 +344,7 @@ partial class Module1
 
 	internal static unsafe CDateTimeOffsetMetadata* izo(CDateTimeOffsetMetadata* memory, void* source)
 	{
-		return (CDateTimeOffsetMetadata*)NativeMethods.ValuesConstruct(memory, 56, NativeMethods.DateTimeOffsetMetadataType);
+		return (CDateTimeOffsetMetadata*)NativeMethods.ValuesConstruct(memory, 56, (uint)MetadataType.DateTimeOffset);
 	}
 
 	// The VTR status flags of Sony 9-pin metadata, as the engine reads them from a device.
