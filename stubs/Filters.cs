@@ -163,6 +163,13 @@ namespace Obratia.Dib
 		internal static CVideoIndexer* GetVideoIndexer(CIndexer* indexer, int index) { return null; }
 		internal static CAudioIndexer* GetAudioIndexer(CIndexer* indexer, int index) { return null; }
 		internal static CSubtitleIndexer* GetSubtitleIndexer(CIndexer* indexer, int index) { return null; }
+
+		/// <summary>
+		/// A SCTE-104 command's fields are filled in by parsing the message, which is not rebuilt.
+		/// </summary>
+		internal static int CScte104CommandGist_get_Command(CScte104CommandGist* gist) { return 0; }
+		internal static uint CScte104CommandGist_get_Duration(CScte104CommandGist* gist) { return 0; }
+		internal static uint CScte104CommandGist_get_PrerollTime(CScte104CommandGist* gist) { return 0; }
 	}
 }
 

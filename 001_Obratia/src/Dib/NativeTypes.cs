@@ -918,6 +918,13 @@ public struct CStlTextTimingInformation
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CScte104CommandGist
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ResultArgumentNull
 {
   private long data;

@@ -1510,6 +1510,7 @@ namespace Obratia.Dib.Managed.Indexer
             return new Obratia.Dib.Managed.Indexer.Indexer(NativeMethods.CreateIndexer(reader.op_Implicit()));
         }
 
+#if CONTAINER_READER_CREATE
         public static unsafe Obratia.Dib.Managed.Indexer.Indexer Create(System.String file)
         {
             // The ContainerReader made from the path is never kept or disposed here. Its only use
@@ -1518,6 +1519,7 @@ namespace Obratia.Dib.Managed.Indexer
             // exists.
             return new Obratia.Dib.Managed.Indexer.Indexer(NativeMethods.CreateIndexer(Obratia.Dib.Managed.Container.ContainerReader.Create(file).op_Implicit()));
         }
+#endif
 
         public unsafe Obratia.Dib.Managed.Media.VideoProperties GetVideoProperties(System.Int32 index)
         {

@@ -17,7 +17,7 @@ namespace Obratia.Dib.Managed.Media
     /// <summary>
     /// Command information from a SCTE-104 message.
     /// </summary>
-    public class Scte104CommandGist : Isegment
+    public unsafe class Scte104CommandGist : Isegment
     {
         /// <summary>
         /// The command.

@@ -12,6 +12,14 @@ namespace Obratia.Dib.Managed.Media
 {
   public abstract partial class VariantConverter5 : MediaFilterHandle
   {
+    public unsafe VariantConverter5 (CMediaFilter* @object) : base (@object)
+    {
+    }
+
+    public VariantConverter5 ()
+    {
+    }
+
 		#region Methods
 		#region Variant Conversion
     /// <summary>

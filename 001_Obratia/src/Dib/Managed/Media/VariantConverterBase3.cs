@@ -14,6 +14,14 @@ namespace Obratia.Dib.Managed.Media
     /// </summary>
     public abstract class VariantConverterBase3 : RtmpServerHandle
     {
+        public unsafe VariantConverterBase3(CRtmpServer* @object) : base(@object)
+        {
+        }
+
+        public VariantConverterBase3()
+        {
+        }
+
         #region TryGet
 
         /// <summary>
