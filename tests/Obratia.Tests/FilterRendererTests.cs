@@ -1,7 +1,12 @@
 using System;
 using Obratia.Dib.Managed;
+using Obratia.Dib.Managed.CodeBook;
+using Obratia.Dib.Managed.Container;
+using Obratia.Dib.Managed.Indexer;
 using Obratia.Dib.Managed.Media;
 using Obratia.Dib.Managed.PipelineFramework;
+using Obratia.Dib.Managed.RtmpServer;
+using Obratia.Dib.Managed.WebCamFramework;
 using Obratia.Dib.Managed.Windows;
 using Xunit;
 using NativeMethods = Obratia.Dib.NativeMethods;
@@ -9,8 +14,57 @@ using NativeMethods = Obratia.Dib.NativeMethods;
 namespace Obratia.Tests
 {
     [Collection("Native objects")]
-    public class FilterRendererTests
+    public unsafe class FilterRendererTests
     {
+        [Fact]
+        public void AMediaFilterIsMadeOfItsTypeAndIdle()
+        {
+            Leaks.Mark(Leaks.ReportLevel.Object, (uint)Filter.Type.H264Compressor);
+            using (var filter = MediaFilter.Create(Filter.Type.H264Compressor))
+            {
+                Assert.Equal((uint)Filter.Type.H264Compressor, filter.ObjectType);
+                Assert.False(filter.IsReady());
+                Assert.False(filter.IsEndOfStream());
+                Assert.False(filter.IsDraining());
+                Assert.False(filter.IsInputMediaReady(0));
+                Assert.Equal(0, filter.GetPendingInputSampleCount(0));
+                Assert.Equal(0, filter.GetPendingOutputSampleCount(0));
+                Assert.False(filter.WaitForOutputMedia(10));
+                Assert.False(filter.WaitForInputMedia(10));
+            }
+            Assert.Equal(0, Leaks.ShowLeaksSinceMark());
+        }
+
+        [Fact]
+        public void ACompressorGivesBackTheMemoryContextSetOnIt()
+        {
+            using (var compressor = VideoCompressor.Create(Filter.Type.H264Compressor))
+            using (var context = HostMemoryContext.Create())
+            {
+                Assert.Null(compressor.MemoryContext);
+                compressor.MemoryContext = context;
+                using (var read = compressor.MemoryContext)
+                {
+                    Assert.True(((BaseObject)read).op_Implicit() == ((BaseObject)context).op_Implicit());
+                }
+                compressor.MemoryContext = null;
+                Assert.Null(compressor.MemoryContext);
+            }
+        }
+
+        [Fact]
+        public void AReaderThatCannotBeIndexedGivesAnIndexerWithNoMedia()
+        {
+            using (var reader = new ContainerReader())
+            using (var indexer = Indexer.Create(reader))
+            {
+                Assert.True(((BaseObject)indexer).op_Implicit() == null);
+                Assert.Equal(0, indexer.GetAudioMediaCount());
+                Assert.Null(indexer.GetVideoProperties(0));
+                Assert.Null(indexer.GetVideoIndexer(0));
+            }
+        }
+
         [Fact]
         public void AnAudioRendererKeepsItsVolumeUntilReleased()
         {
@@ -45,6 +99,23 @@ namespace Obratia.Tests
             Assert.Equal(1, Leaks.ShowLeaksSinceMark());
             pipeline.Destroy();
             pipeline.Destroy();
+            Assert.Equal(0, Leaks.ShowLeaksSinceMark());
+        }
+
+        [Fact]
+        public void AWebCamAndAnRtmpServerLiveUntilReleased()
+        {
+            Leaks.Mark(Leaks.ReportLevel.Object, NativeMethods.WebCamType);
+            var webCam = WebCam.Create("localhost", "live", null);
+            Assert.Equal(1, Leaks.ShowLeaksSinceMark());
+            webCam.Destroy();
+            webCam.Destroy();
+            Assert.Equal(0, Leaks.ShowLeaksSinceMark());
+            Leaks.Mark(Leaks.ReportLevel.Object, Obratia.Dib.RtmpServer_dib_RtmpServer_RtmpServerStar.RtmpServerType);
+            using (var server = RtmpServer.Create(1935))
+            {
+                Assert.Equal(1, Leaks.ShowLeaksSinceMark());
+            }
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());
         }
     }
