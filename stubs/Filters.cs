@@ -8,6 +8,7 @@
  * and an indexer has no media. A renderer is a reference-counted stand-in object built in the
  * memory its wrapper allocates; an audio renderer keeps the volume set on it, which a new one has
  * at 0. Nothing is rendered: buffer setup, rate, pausing, writing and ending leave no trace.
+ * Media analysis is not rebuilt: a SCTE-104 command gist reads 0 in every field.
  */
 using System;
 using System.Collections.Generic;
