@@ -7,7 +7,7 @@ using Obratia.Dib;
 
 namespace Obratia.Dib.Package
 {
-	internal static unsafe class DibCall
+	internal static unsafe partial class DibCall
 	{
 		internal static CPackageContext* Package_getContext(CPackage* package) { return null; }
 		internal static int Package_getVideoMediaCount(CPackage* package) { return 0; }

@@ -257,6 +257,7 @@ public partial struct CVariant
     Bool = 1,
     Char = 2,
     WChar = Char,
+    Int8 = Char,
     UChar = 4,
     UInt8 = UChar,
     Byte = UChar,
@@ -276,6 +277,7 @@ public partial struct CVariant
     Double = 14,
     Pointer = 15,
     IntPtr = Pointer,
+    Ptr = Pointer,
     Object = 16,
   }
 }
@@ -500,6 +502,96 @@ public struct CMpeg4TimedTextProperty
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 public struct CMpeg4TimedTextSample
+{
+  private long data;
+}
+
+/// <summary>
+/// A context over a directory; the older container context allocates 48 bytes for it.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 48)]
+public struct CContainerDirectoryContext
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CContainerMultiDirectoryContext
+{
+  private long data;
+}
+
+/// <summary>
+/// The AAF writer context allocates 96 bytes for it.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 96)]
+public partial struct CAafContainerWriterContext
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPackageEncryption
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPackageEncryptionKey
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPackageProtectionSystem
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPackageMetadata
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSource
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSourceReader
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSourceWriter
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CDeviceMessage
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSony9PinDeviceMessage
 {
   private long data;
 }

@@ -82,6 +82,10 @@ namespace Obratia.Dib.Managed.Container
     /// </summary>
     public partial class AafContainerWriterContext : global::Obratia.Dib.Managed.NativeAafContainerWriterContextBase
     {
+        public unsafe AafContainerWriterContext(CAafContainerWriterContext* @object) : base(@object)
+        {
+        }
+
         /// <summary>
         /// Static factory method used to create AAF container writer contexts.
         /// </summary>

@@ -80,6 +80,15 @@ finally{if(!__alloc){base.Dispose(true);}};
 		// Fields
 		protected unsafe CSony9PinDeviceMessage* @object;
 
+		protected Sony9PinMessageBase()
+		{
+		}
+
+		protected unsafe Sony9PinMessageBase(CSony9PinDeviceMessage* @object) : base((CDeviceMessage*)@object)
+		{
+			this.@object = @object;
+		}
+
 		// Methods
 		[HandleProcessCorruptedStateExceptions]
 		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

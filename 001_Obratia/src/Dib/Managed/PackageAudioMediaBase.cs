@@ -7,7 +7,7 @@ namespace Obratia.Dib.Managed
     /// <summary>
     /// Typed view of the package audio media. This mirrors PackageVideoMediaBase.
     /// </summary>
-    public abstract class PackageAudioMediaBase : Package.PackageMedia
+    public abstract class PackageAudioMediaBase : PackageMediaBase
     {
         protected unsafe CPackageAudioMedia* @object;
 

@@ -1,8 +1,4 @@
-using Dib.Logging;
-using Obratia.Dib.Managed.Colorimetry;
-using Obratia.Dib.Managed.FEC;
 using Obratia.Dib.Managed.Media;
-using Obratia.Dib.Managed.SAP;
 using Obratia.Dib.Managed.Package;
 
 namespace Obratia.Dib.Managed

@@ -1,17 +1,13 @@
-using Dib.Logging;
-using Obratia.Dib.Managed.Colorimetry;
-using Obratia.Dib.Managed.FEC;
 using Obratia.Dib.Managed.Media;
-using Obratia.Dib.Managed.SAP;
 using Obratia.Dib.Managed.Package;
 
 namespace Obratia.Dib.Managed
 {
   /// <summary>
-  /// Base for subtitle media that keeps the typed native pointer alongside whatever PackageMedia
+  /// Base for subtitle media that keeps the typed native pointer alongside whatever PackageMediaBase
   /// holds.
   /// </summary>
-  public abstract class PackageSubtitleMediaBase : PackageMedia
+  public abstract class PackageSubtitleMediaBase : PackageMediaBase
   {
     protected unsafe CPackageSubtitleMedia * mObject;
 

@@ -14,6 +14,15 @@ namespace Obratia.Dib.Managed
 		// Fields
 		protected unsafe CSourceWriter* @object;
 
+		public SourceWriterBase()
+		{
+		}
+
+		public unsafe SourceWriterBase(CSourceWriter* @object) : base((CSource*)@object)
+		{
+			this.@object = @object;
+		}
+
 		// Methods
 		[HandleProcessCorruptedStateExceptions]
 		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -78,6 +78,15 @@ namespace Obratia.Dib.Managed
 		// Fields
 		protected unsafe CSourceReader* @object;
 
+		public SourceReaderBase()
+		{
+		}
+
+		public unsafe SourceReaderBase(CSourceReader* @object) : base((CSource*)@object)
+		{
+			this.@object = @object;
+		}
+
 		// Methods
 		[HandleProcessCorruptedStateExceptions]
 		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -161,6 +161,10 @@ namespace Obratia.Dib.Managed.Container
         {
         }
 
+        public ContainerContext()
+        {
+        }
+
         /// <summary>
         /// Builds a stream context from the stream's native handle and upcasts it to
         /// CContainerContext*. A null stream throws NullReferenceException at op_Implicit.

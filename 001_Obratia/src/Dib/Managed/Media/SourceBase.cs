@@ -11,6 +11,14 @@ namespace Obratia.Dib.Managed.Media
 {
     unsafe abstract public class SourceBase : SourceWrapper
     {
+	public SourceBase()
+	{
+	}
+
+	public SourceBase(CSource* source) : base(source)
+	{
+	}
+
 	/// <summary>
 	/// The current obj only supplies a type: a boxed Int32 makes the variant be read as Int32, and
 	/// obj is replaced with the new boxed result. A null obj returns 0 and stays null, since there
@@ -220,6 +228,14 @@ namespace Obratia.Dib.Managed.Media
 		// recurse into itself.
 		return ToVariant((object) Object);
 	    }
+	}
+
+	/// <summary>
+	/// A struct with public fields travels as an object variant holding the boxed value.
+	/// </summary>
+	public CVariant* ToVariant(object Object)
+	{
+	    return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
 	}
     }
 }

@@ -1,6 +1,6 @@
 /*
  * Converts between boxed .NET primitive values and native CVariant pointers, with the same logic
- * given to two base classes so that classes built on VariantObjectBase and package containers can
+ * given to two base classes so that classes built on EncryptionHandle and package containers can
  * both use it. Reading goes through FromVariant, whose ref form takes its target type from the
  * runtime type of the object it is handed and then calls the typed form. Writing goes through
  * ToVariant, which picks the variant kind from the value's exact type. Both directions return 0
@@ -8,7 +8,7 @@
  */
 namespace Obratia.Dib.Managed.Media
 {
-	public abstract class EncryptionBase : VariantObjectBase
+	public abstract class EncryptionBase : EncryptionHandle
 	{
 		/// <summary>
 		/// The incoming object only supplies the target type. For example, a boxed Int32 of 0 makes
@@ -175,13 +175,21 @@ namespace Obratia.Dib.Managed.Media
 			// are handed over to that overload.
 			return ToVariant((object)Object);
 		}
+
+		/// <summary>
+		/// A struct with public fields travels as an object variant holding the boxed value.
+		/// </summary>
+		unsafe public CVariant* ToVariant (object Object)
+		{
+			return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
+		}
 	}
 
 	/// <summary>
-	/// Repeats EncryptionBase's conversions on top of NativePackageContainer, so package containers
+	/// Repeats EncryptionBase's conversions on top of PackageContainerHandle, so package containers
 	/// get them alongside their native container pointer.
 	/// </summary>
-	public abstract class PackageContainerVariantBase : NativePackageContainer
+	public abstract class PackageContainerVariantBase : PackageContainerHandle
 	{
 		unsafe public int FromVariant(CVariant* variant, ref object @object)
 		{
@@ -319,6 +327,14 @@ namespace Obratia.Dib.Managed.Media
 				return (CVariant*)0;
 			}
 			return ToVariant((object)Object);
+		}
+
+		/// <summary>
+		/// A struct with public fields travels as an object variant holding the boxed value.
+		/// </summary>
+		unsafe public CVariant* ToVariant (object Object)
+		{
+			return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
 		}
 	}
 }

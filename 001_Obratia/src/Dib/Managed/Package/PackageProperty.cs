@@ -1,7 +1,10 @@
 using System;
+using static Module1;
 
 namespace Obratia.Dib.Managed.Package
 {
+	using String = System.String;
+
 	/// <summary>
 	/// Names of package settings, each read from the native engine when its nested class is first
 	/// initialised. The native library must load before any name is used, and a failing getter

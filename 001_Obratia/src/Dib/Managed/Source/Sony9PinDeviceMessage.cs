@@ -27,5 +27,9 @@ namespace Obratia.Dib.Managed.Source
 	protected Sony9PinDeviceMessage()
 	{
 	}
+
+	protected Sony9PinDeviceMessage(CSony9PinDeviceMessage* message) : base(message)
+	{
+	}
     }
 }

@@ -5,6 +5,12 @@ namespace Obratia.Dib.Managed.Source {
     
     public class Source : Obratia.Dib.Managed.Media.SourceBase {
         
+        public Source() {
+        }
+        
+        public unsafe Source(CSource* source) : base(source) {
+        }
+        
         /// <summary>
         /// XmlSerializer writes and reads these as the attribute text, such as "1920x1080", not as
         /// the member name. Any other text fails to deserialise.

@@ -28,5 +28,9 @@ namespace Obratia.Dib.Managed.Source
 	public SourceReader()
 	{
 	}
+
+	public SourceReader(CSourceReader* reader) : base(reader)
+	{
+	}
     }
 }

@@ -23,5 +23,9 @@ namespace Obratia.Dib.Managed.Source
 	public SourceWriter()
 	{
 	}
+
+	public SourceWriter(CSourceWriter* writer) : base(writer)
+	{
+	}
     }
 }
