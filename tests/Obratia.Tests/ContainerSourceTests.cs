@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using NativeMethods = Obratia.Dib.NativeMethods;
 using DibFramework = Obratia.Dib.DibFramework;
 using Obratia.Dib.Managed;
@@ -95,6 +97,29 @@ namespace Obratia.Tests
             Assert.Equal(1, Leaks.ShowLeaksSinceMark());
             copy.Dispose();
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());
+        }
+
+        static string[] Keys(Type type)
+        {
+            return type.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                .Where(field => field.FieldType == typeof(string)).Select(field => (string)field.GetValue(null))
+                .Concat(type.GetNestedTypes().SelectMany(Keys)).ToArray();
+        }
+
+        [Fact]
+        public void EachPropertyHasItsOwnKey()
+        {
+            foreach (var type in new[] { typeof(ContainerProperty), typeof(ContainerWriterProperty), typeof(PackageProperty), typeof(SourceProperty) })
+            {
+                var keys = Keys(type);
+                Assert.DoesNotContain(null, keys);
+                Assert.Equal(keys.Length, keys.Distinct().Count());
+            }
+
+            // Two fields read through one accessor share its key; separate accessors never do.
+            Assert.Equal(ContainerReaderProperty.ImageFrameDuration, ImageContainerReader.FrameDuration);
+            Assert.NotEqual(ContainerReaderProperty.ImageTimeScale, ImageContainerReader.TimeScale);
+            Assert.Equal(ContainerReaderProperty.Mpeg4AncillaryDataType, ContainerWriterProperty.Mpeg4AncillaryDataType);
         }
     }
 }
