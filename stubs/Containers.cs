@@ -1,8 +1,9 @@
 /*
- * Stand-in for the native Dib engine: container contexts, packaging and encryption. Contexts,
- * AAF writer contexts, package metadata, encryption and keys are reference-counted stand-in objects
- * that are created, held and released for real; probing or muxing a container, segmenting or
- * encrypting a package are not rebuilt. The property keys follow the
+ * Stand-in for the native Dib engine: container contexts, packaging and encryption. Directory and
+ * AAF writer contexts are reference-counted stand-in objects that are created, held and released
+ * for real; probing or muxing a container, segmenting or encrypting a package are not rebuilt. The
+ * variant calls of the encryption converters read and write variants as stubs/Variant.cs does. The
+ * property keys follow the
  * "Obratia.Shared.<kind>.<name>" pattern of the keys written in managed code, one for each getter.
  */
 using Obratia.Dib;
