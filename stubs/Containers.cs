@@ -3,8 +3,8 @@
  * AAF writer contexts are reference-counted stand-in objects that are created, held and released
  * for real; probing or muxing a container, segmenting or encrypting a package are not rebuilt. The
  * variant calls of the encryption converters read and write variants as stubs/Variant.cs does. The
- * property keys follow the
- * "Obratia.Shared.<kind>.<name>" pattern of the keys written in managed code, one for each getter.
+ * property keys follow the "Obratia.Shared.<kind>.<name>" pattern of the keys written in managed
+ * code, one for each getter.
  */
 using Obratia.Dib;
 
