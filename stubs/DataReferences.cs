@@ -66,4 +66,13 @@ partial class Module1
 	{
 		return NativeMethods.TimedTextDataReferenceConstruct(memory);
 	}
+
+	/// <summary>
+	/// The sample description an MPEG-4 data reference points at comes from parsing the container,
+	/// which is not rebuilt: none is known (0).
+	/// </summary>
+	internal static unsafe uint CMpeg4ContainerDataReference_GetSampleDescriptionIndex(CMpeg4ContainerDataReference* reference)
+	{
+		return 0;
+	}
 }

@@ -7,7 +7,7 @@ using Obratia.Dib;
 
 namespace Obratia.Dib.Package
 {
-	internal static unsafe class DibCall
+	internal static unsafe partial class DibCall
 	{
 		internal static CPackageContext* Package_getContext(CPackage* package) { return null; }
 		internal static int Package_getVideoMediaCount(CPackage* package) { return 0; }
@@ -39,6 +39,11 @@ namespace Obratia.Dib
 		/// No language is known for package media (0).
 		/// </summary>
 		internal static ushort GetMediaLanguage(CPackageMedia* media) { return 0; }
+
+		/// <summary>
+		/// Opening a file and probing its container format is not rebuilt: no reader is made (null).
+		/// </summary>
+		internal static CContainerReader* CreateContainerReader(string file) { return null; }
 	}
 
 	public partial struct CObject

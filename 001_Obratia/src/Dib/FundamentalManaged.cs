@@ -828,6 +828,10 @@ namespace Obratia.Dib.Managed
 
 		public class DataReference : Obratia.Dib.Managed.DataReferenceBase
 		{
+			public DataReference() { }
+
+			public unsafe DataReference(CDataReference* @object) : base(@object) { }
+
 			/// <summary>
 			/// Flags can be combined, and ReadWrite is the OR of Read and Write, which is 3.
 			/// </summary>

@@ -923,6 +923,103 @@ public struct CScte104CommandGist
   private long data;
 }
 
+/// <summary>
+/// A context over a directory; the older container context allocates 48 bytes for it.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 48)]
+public struct CContainerDirectoryContext
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CContainerMultiDirectoryContext
+{
+  private long data;
+}
+
+/// <summary>
+/// The AAF writer context allocates 96 bytes for it.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 96)]
+public partial struct CAafContainerWriterContext
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPackageEncryption
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPackageEncryptionKey
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPackageProtectionSystem
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CPackageMetadata
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSource
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSourceReader
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSourceWriter
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CDeviceMessage
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CSony9PinDeviceMessage
+{
+  private long data;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CContainerDataReference
+{
+  private long data;
+}
+
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ResultArgumentNull

@@ -17,6 +17,10 @@ namespace Obratia.Dib.Managed
         /// Only the typed pointer is stored here, and the chain of parameterless base constructors
         /// leaves the base CObject pointer unset.
         /// </summary>
+        protected PixelBufferDataReferenceBase()
+        {
+        }
+
         protected unsafe PixelBufferDataReferenceBase(CPixelBufferDataReference* @object)
         {
             this.@object = @object;

@@ -14,6 +14,15 @@ namespace Obratia.Dib.Managed.Container
 		{
 		}
 
+		/// <summary>
+		/// A reader over the container in the given file; null when none can be made.
+		/// </summary>
+		public static unsafe ContainerReader Create(System.String file)
+		{
+			CContainerReader* reader = NativeMethods.CreateContainerReader(file);
+			return (reader != null) ? new ContainerReader(reader) : null;
+		}
+
 		public unsafe uint GetContainerFormat() {
 			return Module1.CContainerReader_GetContainerFormat((CObject*)@object);
 		}

@@ -16,4 +16,8 @@ public unsafe partial class PixelBufferDataReference : PixelBufferDataReferenceB
   {
   }
 
+  public PixelBufferDataReference(CPixelBufferDataReference* @object) : base(@object)
+  {
+  }
+
 }

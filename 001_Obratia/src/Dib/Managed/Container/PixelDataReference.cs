@@ -1,6 +1,6 @@
 namespace Obratia.Dib.Managed.Container;
 
-public unsafe partial class PixelDataReference : DataReference
+public unsafe partial class PixelDataReference : Obratia.Dib.Managed.Media.DataReference
 {
 
   /// <summary>
@@ -9,6 +9,10 @@ public unsafe partial class PixelDataReference : DataReference
   new public static PixelDataReference FromObject(CPixelDataReference* @object) => new PixelDataReference(@object).StrongReference();
 
   public PixelDataReference()
+  {
+  }
+
+  public PixelDataReference(CPixelDataReference* @object) : base((CDataReference*)@object)
   {
   }
 
