@@ -10,6 +10,10 @@ namespace Obratia.Dib.Managed.Pipeline
 
 	public class PipelineAudioMeter : PipelineAudioMeterBase
 	{
+		public unsafe PipelineAudioMeter(CPipelineAudioMeter* @object) : base(@object)
+		{
+		}
+
 		/// <summary>
 		/// View over a native level block. Its first int holds the channel count.
 		/// </summary>

@@ -16,6 +16,10 @@ namespace Obratia.Dib.Managed.Pipeline
 	/// </summary>
 	public class PipelineClip : PipelineClipBase
 	{
+		public unsafe PipelineClip(CPipelineClip* @object) : base(@object)
+		{
+		}
+
 		//
 		// Destructor and IDispose
 		//

@@ -16,6 +16,10 @@ namespace Obratia.Dib.Managed.Pipeline
 	/// </summary>
 	public abstract class PipelineContainer : PipelineContainerBase
 	{
+		protected unsafe PipelineContainer(CPipelineContainer* @object) : base(@object)
+		{
+		}
+
 		//
 		// Destructor and IDispose
 		//

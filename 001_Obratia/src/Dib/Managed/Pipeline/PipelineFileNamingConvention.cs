@@ -10,39 +10,39 @@ namespace Obratia.Dib.Managed.Pipeline
         /// <summary>
         /// This string defines the date token.
         /// </summary>
-        public const String DateToken = @"$Date$";
+        public const string DateToken = @"$Date$";
         /// <summary>
         /// This string defines the time token.
         /// </summary>
-        public const String TimeToken = @"$Time$";
+        public const string TimeToken = @"$Time$";
         /// <summary>
         /// This string defines the mark in token.
         /// </summary>
-        public const String MarkInToken = @"$MarkIn$";
+        public const string MarkInToken = @"$MarkIn$";
         /// <summary>
         /// This string defines the mark out token.
         /// </summary>
-        public const String MarkOutToken = @"$MarkOut$";
+        public const string MarkOutToken = @"$MarkOut$";
         /// <summary>
         /// This string defines the counter token.
         /// </summary>
-        public const String CounterToken = @"$Counter$";
+        public const string CounterToken = @"$Counter$";
         /// <summary>
         /// This string defines the pipeline token.
         /// </summary>
-        public const String PipelineToken = @"$Pipeline$";
+        public const string PipelineToken = @"$Pipeline$";
         /// <summary>
         /// This string defines the tape token.
         /// </summary>
-        public const String TapeToken = @"$Tape$";
+        public const string TapeToken = @"$Tape$";
         /// <summary>
         /// This string defines the codec token.
         /// </summary>
-        public const String CodecToken = @"$Codec$";
+        public const string CodecToken = @"$Codec$";
         /// <summary>
         /// This string defines the frame rate token.
         /// </summary>
-        public const String FrameRateToken = @"$FrameRate$";
+        public const string FrameRateToken = @"$FrameRate$";
 
         /// <summary>
         /// The empty try keeps one pattern for all wrappers; the base release in the finally must

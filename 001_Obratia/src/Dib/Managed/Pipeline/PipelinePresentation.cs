@@ -14,7 +14,7 @@ namespace Obratia.Dib.Managed.Pipeline
         /// <summary>
         /// This property sets the host of the presentation.
         /// </summary>
-        public unsafe String Host
+        public unsafe string Host
         {
             set
             {
@@ -33,12 +33,12 @@ namespace Obratia.Dib.Managed.Pipeline
         /// <summary>
         /// This property gets the time base of the presentation.
         /// </summary>
-        public unsafe PipelineClient.TimeBase TimeBase
+        public unsafe PipelineFramework.Pipeline.PipelineTimeBase TimeBase
         {
             get
             {
                 // The native value is cast straight to the enum, so the two code sets must match.
-                return (PipelineClient.TimeBase)DibManaged.PipelinePresentationTimeBase(@internal);
+                return (PipelineFramework.Pipeline.PipelineTimeBase)DibManaged.PipelinePresentationTimeBase(@internal);
             }
         }
 

@@ -14,6 +14,10 @@ namespace Obratia.Dib.Managed.Pipeline
 	/// </summary>
 	public class PipelineReader : PipelineReaderBase
 	{
+		public unsafe PipelineReader(CPipelineReader* @object) : base(@object)
+		{
+		}
+
 		//
 		// Destructor and IDispose
 		//
