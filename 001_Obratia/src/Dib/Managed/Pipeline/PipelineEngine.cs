@@ -277,7 +277,7 @@ namespace Obratia.Dib.Managed.Pipeline
 
             // With no subscriber, the frame counts as handled with OK, so nothing fails for lack
             // of a listener.
-            return Result.OK;
+            return ResultCode.OK;
         }
 
         /// <summary>

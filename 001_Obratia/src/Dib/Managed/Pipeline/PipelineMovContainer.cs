@@ -16,6 +16,10 @@ namespace Obratia.Dib.Managed.Pipeline
 	/// </summary>
 	public class PipelineMovContainer : PipelineMovContainerBase
 	{
+		public unsafe PipelineMovContainer(CPipelineMovContainer* @object) : base(@object)
+		{
+		}
+
 		//
 		// Destructor and IDispose
 		//

@@ -16,6 +16,10 @@ namespace Obratia.Dib.Managed.Pipeline
 	/// </summary>
 	public class PipelineMxfAtomContainer : PipelineMxfAtomContainerBase
 	{
+		public unsafe PipelineMxfAtomContainer(CPipelineMxfAtomContainer* @object) : base(@object)
+		{
+		}
+
 		//
 		// Destructor and IDispose
 		//

@@ -16,6 +16,10 @@ namespace Obratia.Dib.Managed.Pipeline
 	/// </summary>
 	public class PipelineMxfItemContainer : PipelineMxfItemContainerBase
 	{
+		public unsafe PipelineMxfItemContainer(CPipelineMxfItemContainer* @object) : base(@object)
+		{
+		}
+
 		//
 		// Destructor and IDispose
 		//

@@ -16,6 +16,10 @@ namespace Obratia.Dib.Managed.Pipeline
 	/// </summary>
 	public class PipelineTifoContainer : PipelineTifoContainerBase
 	{
+		public unsafe PipelineTifoContainer(CPipelineTifoContainer* @object) : base(@object)
+		{
+		}
+
 		//
 		// Destructor and IDispose
 		//
