@@ -1153,7 +1153,7 @@ return null == ((object)GetCanvasFromHandle(obj));
 internal static unsafe bool IsGridNull (RootedGrid *obj)
 {
 // True when no Grid is held, including the state right after AllocRootedGrid.
-return null == ((object)GetGrid(obj));
+return null == ((object)GetGrid((vx*)obj));
 }
 
 

@@ -414,19 +414,19 @@ internal static unsafe NativeLayouts.ElementRef* GetFontsFromVideoViewXp(VideoVi
 
 internal static unsafe void ReleaseKyProperty(DesktopInterop.SizeStorage* property)
 {
-    ReleaseProperty((DesktopInterop.DProperty*)property);
+    ReleaseProperty((DesktopInterop.kx*)property);
 }
 
 
 internal static unsafe void ReleaseKzProperty(DesktopInterop.FlagStorage* property)
 {
-    ReleaseProperty((DesktopInterop.DProperty*)property);
+    ReleaseProperty((DesktopInterop.kx*)property);
 }
 
 
 internal static unsafe void ReleaseLbProperty(DesktopInterop.ValueStorage* property)
 {
-    ReleaseProperty((DesktopInterop.DProperty*)property);
+    ReleaseProperty((DesktopInterop.kx*)property);
 }
 
 
@@ -1261,7 +1261,7 @@ internal static unsafe SafeAreaOutline* AllocateOutlineArray(NativeLayouts.Outli
 {
     // The count is read through a pointer and then forwarded by value, so a later change to
     // *_Count has no effect on the allocation.
-    return AllocateBrqArray(_Al, *_Count);
+    return AllocateBrqArray((brq*)_Al, *_Count);
 }
 
 

@@ -217,7 +217,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyLbNode(DesktopInterop.sy* node) {
-        ReleaseLbProperty((DesktopInterop.lb*)node);
+        ReleaseLbProperty((DesktopInterop.ValueStorage*)node);
     }
 
     /// <summary>

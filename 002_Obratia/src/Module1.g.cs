@@ -928,7 +928,7 @@ internal unsafe partial class Module1
 
 	internal static void SwapBls(NativeLayouts.RendaPointerHolder* holder, NativeLayouts.RendaPointerHolder* _Other)
 	{
-		SwapRendaPointers((NativeLayouts.NativeBlock16Slot111*)(holder), (NativeLayouts.NativeBlock16Slot111*) _Other);
+		SwapRendaPointers((Switch.Renda**)(holder), (Switch.Renda**) _Other);
 	}
 
 	internal static WriteableSurfaceSlot* AssignWriteableBitmapSurface(WriteableSurfaceSlot* slot, Switch.WriteableBitmapSurface* pointer)
@@ -1068,7 +1068,7 @@ internal unsafe partial class Module1
 
 	internal static NativeLayouts.TupleEntry* AllocateBov(NativeLayouts.TupleAllocator* _Al, ulong* _Count)
 	{
-		return AllocateBlxArray(_Al, (ulong) (*(long*)(_Count)));
+		return (NativeLayouts.TupleEntry*)AllocateBlxArray((NativeLayouts.EntryAllocator*)_Al, (ulong) (*(long*)(_Count)));
 	}
 
 	internal static NativeLayouts.TupleEntry* GetBlx(NativeLayouts.TupleEntry** _It)
@@ -1252,7 +1252,7 @@ internal unsafe partial class Module1
 
 	internal static LocalTypes.Component* AllocateComponents(NativeLayouts.ComponentAllocator* _Al, ulong* _Count)
 	{
-		return AllocateComponentArray(_Al, (ulong) (*(long*)(_Count)));
+		return (LocalTypes.Component*)AllocateComponentArray(_Al, (ulong) (*(long*)(_Count)));
 	}
 
 	internal static LocalTypes.Component* GetComponentAlt(LocalTypes.Component** _It)

@@ -946,8 +946,11 @@ internal static class ComponentOwner
 {
   internal static class Local2
   {
+    /// <summary>
+    /// Module1 steps through arrays of it at 16 bytes.
+    /// </summary>
     [NativeCppClass]
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct Component
     {
       private long data;
@@ -2199,8 +2202,11 @@ internal struct RootedRequestState
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 40 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 40)]
 internal struct SafeAreaOutline
 {
   private long data;

@@ -413,8 +413,11 @@ internal struct DRadioButton
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 32 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct DRect
 {
   private long data;

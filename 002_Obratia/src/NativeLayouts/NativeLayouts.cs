@@ -314,64 +314,91 @@ internal struct AzuCastSource
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct azv
 {
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct AzwPointer
 {
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct AzxPointer
 {
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct AzzPointer
 {
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct bab
 {
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct bac
 {
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct bad
 {
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct bae
 {
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct baf
 {
   private long data;
@@ -636,8 +663,11 @@ internal struct Block16Item04
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 72 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 72)]
 internal struct Block72Item01
 {
   private long data;
@@ -664,8 +694,11 @@ internal struct Block72Item05
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 72 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 72)]
 internal struct Block72Item13
 {
   private long data;
@@ -1216,8 +1249,11 @@ internal struct ContainerHandle
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ContextSource
 {
   private long data;
@@ -1447,8 +1483,11 @@ internal struct HandlerWrapper
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct hb
 {
   private long data;
@@ -1761,8 +1800,11 @@ internal struct MapWrapper
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct MenuHandle
 {
   private long data;
@@ -1803,8 +1845,11 @@ internal struct ms
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct mt
 {
   private long data;
@@ -2565,6 +2610,9 @@ internal struct RendaPointerHolder
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 8 bytes.
+/// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct ResultEntry
@@ -2687,8 +2735,11 @@ internal struct StreamPair
   private long data;
 }
 
+/// <summary>
+/// Module1 steps through arrays of it at 16 bytes.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct StreamStorage
 {
   private long data;
