@@ -414,7 +414,8 @@ internal struct DRadioButton
 }
 
 /// <summary>
-/// Module1 steps through arrays of it at 32 bytes.
+/// A rectangle of four doubles, 32 bytes: Module1 makes one from four doubles (all zero when empty)
+/// and steps through arrays of it at 32 bytes. The code reads no field by name.
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 32)]
@@ -514,8 +515,12 @@ internal struct DTextField
   private long data;
 }
 
+/// <summary>
+/// A thickness of four doubles, 32 bytes, set from a WPF Thickness in left, top, right, bottom order.
+/// The code reads no field by name.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct DThickness
 {
   private long data;
