@@ -184,13 +184,6 @@ public struct CVideoCompressor
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-public struct CVideoConverter
-{
-  private long data;
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 16)]
 public struct CVideoDecompressor
 {
   private long data;

@@ -41,8 +41,8 @@ internal struct CHdrProperties
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct CVideoConverter
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct CVideoConverter
 {
   private long data;
 }
