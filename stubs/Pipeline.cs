@@ -137,20 +137,22 @@ namespace Obratia.Dib
 	internal static unsafe partial class NativeMethods
 	{
 		/// <summary>
-		/// The values set on each pipeline object, by its address. A value that is an object pointer
-		/// holds a reference to that object. Setting a value first drops the values of objects no
-		/// longer alive (releasing what they held), so an address used again starts empty.
+		/// The values set on each pipeline object, by its address, with the object's serial number
+		/// under "Serial". A value that is an object pointer holds a reference to that object.
+		/// Setting or reading a value first drops the values of objects no longer alive or whose
+		/// address now holds another object (releasing what they held), so an address used again
+		/// starts empty.
 		/// </summary>
 		static readonly Dictionary<IntPtr, Dictionary<string, object>> pipelineValues = new Dictionary<IntPtr, Dictionary<string, object>>();
 
-		internal static void PipelineSetValue(CObject* @object, string name, object value)
+		static void PipelineDropDeadValues()
 		{
 			List<IntPtr> released = new List<IntPtr>();
 			lock (liveObjects)
 			{
 				foreach (IntPtr dead in new List<IntPtr>(pipelineValues.Keys))
 				{
-					if (!liveObjects.Contains(dead))
+					if (!liveObjects.Contains(dead) || (long)pipelineValues[dead]["Serial"] != ((ObjectHeader*)dead)->Serial)
 					{
 						foreach (object held in pipelineValues[dead].Values)
 						{
@@ -160,16 +162,6 @@ namespace Obratia.Dib
 						pipelineValues.Remove(dead);
 					}
 				}
-				Dictionary<string, object> values;
-				if (!pipelineValues.TryGetValue((IntPtr)@object, out values))
-				{
-					values = new Dictionary<string, object>();
-					pipelineValues.Add((IntPtr)@object, values);
-				}
-				object old;
-				if (values.TryGetValue(name, out old) && old is IntPtr)
-					released.Add((IntPtr)old);
-				values[name] = value;
 			}
 			foreach (IntPtr held in released)
 			{
@@ -177,8 +169,29 @@ namespace Obratia.Dib
 			}
 		}
 
+		internal static void PipelineSetValue(CObject* @object, string name, object value)
+		{
+			PipelineDropDeadValues();
+			object old;
+			lock (liveObjects)
+			{
+				Dictionary<string, object> values;
+				if (!pipelineValues.TryGetValue((IntPtr)@object, out values))
+				{
+					values = new Dictionary<string, object>();
+					values.Add("Serial", ((ObjectHeader*)@object)->Serial);
+					pipelineValues.Add((IntPtr)@object, values);
+				}
+				values.TryGetValue(name, out old);
+				values[name] = value;
+			}
+			if (old is IntPtr)
+				Release((CObject*)(IntPtr)old);
+		}
+
 		internal static object PipelineGetValue(CObject* @object, string name)
 		{
+			PipelineDropDeadValues();
 			lock (liveObjects)
 			{
 				Dictionary<string, object> values;
