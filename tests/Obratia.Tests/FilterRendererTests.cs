@@ -103,11 +103,22 @@ namespace Obratia.Tests
         }
 
         [Fact]
-        public void AWebCamAndAnRtmpServerLiveUntilReleased()
+        public void AWebCamHandsItsFramesOnAndWithAnRtmpServerLivesUntilReleased()
         {
             Leaks.Mark(Leaks.ReportLevel.Object, NativeMethods.WebCamType);
-            var webCam = WebCam.Create("localhost", "live", null);
+            var context = new object();
+            var webCam = WebCam.Create("localhost", "live", context);
             Assert.Equal(1, Leaks.ShowLeaksSinceMark());
+            var seen = new System.Collections.Generic.List<object>();
+            webCam.VideoFrameCallback = (c, frame) => { seen.Add(c); return ResultCode.OK; };
+            webCam.AudioFrameCallback = (c, frame) => { seen.Add(frame); return ResultCode.NOT_SUPPORTED; };
+            // The engine raises each frame through the frame function the webcam handed it.
+            var handed = (Delegate)typeof(WebCam).GetField("frameDelegate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(webCam);
+            void* frameFunction = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(handed).ToPointer();
+            Assert.Equal(0, Module1.RaiseWebCamFrame0(frameFunction, null));
+            Assert.Equal((int)ResultCode.NOT_SUPPORTED, Module1.RaiseWebCamFrame1(frameFunction, null));
+            Assert.Same(context, seen[0]);
+            Assert.IsType<WebCamFrame>(seen[1]);
             webCam.Destroy();
             webCam.Destroy();
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());

@@ -17,6 +17,9 @@ namespace Obratia.Dib.Managed.WebCamFramework
         public delegate Result WebCamCallback(object context, WebCamFrame frame);
         private WebCamCallback videoFrameDelegate, audioFrameDelegate;
 
+        public WebCamCallback VideoFrameCallback { set { videoFrameDelegate = value; } }
+        public WebCamCallback AudioFrameCallback { set { audioFrameDelegate = value; } }
+
         private unsafe WebCam(string host, string presentation, object context)
         {
             sbyte* m_PHost = (sbyte*)Marshal.StringToHGlobalAnsi(host);
