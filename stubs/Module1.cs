@@ -60,11 +60,6 @@ partial class Module1
 		return NativeMethods.ObjectType(@object);
 	}
 
-	internal static unsafe void delete(void* pointer, ulong size)
-	{
-		NativeMethods.OperatorDelete(pointer);
-	}
-
 	internal static unsafe void Managed_TimeCodeCreate(CTimeCode* timeCode, double rate, bool drop)
 	{
 		TimeCodeState* state = (TimeCodeState*)timeCode;

@@ -7,9 +7,6 @@ using NativeLayouts;
 
 internal partial class Module1
 {
-  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-  [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void @delete(void* p0, ulong p1);
   internal static unsafe DFilePanel* GetFilePanel(NativeBlock16Slot37* _This)
   {
     DFilePanel* filePanel;

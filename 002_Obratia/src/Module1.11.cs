@@ -9,9 +9,6 @@ using System.Windows;
 
 internal partial class Module1
 {
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig|MethodImplOptions.Unmanaged)]
-    internal static unsafe extern  void delete (  void* p0,   ulong p1);
 internal static unsafe void PushDrawViewSlot (NativeLayouts.ItemList *list, DrawViewSlot *_Val)
 {
 // CanStoreDrawViewSlot always returns true, so this path always appends a node.

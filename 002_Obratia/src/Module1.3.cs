@@ -8,26 +8,18 @@ internal unsafe partial class Module1
     /// This is an unmanaged sized delete taking a pointer and a byte count. The count passed must
     /// match the size that was allocated.
     /// </summary>
-    [MethodImpl(
-        MethodImplOptions.Unmanaged |
-        MethodImplOptions.PreserveSig
-    )]
     [SuppressUnmanagedCodeSecurity]
-    internal extern static void delete(
+    internal static void delete(
         void* p0,
         ulong p1
-    );
+    ) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
     
     /// <summary>
     /// The result is marshalled as a single byte. Any other return size would misread the value.
     /// </summary>
-    [MethodImpl(
-        MethodImplOptions.Unmanaged |
-        MethodImplOptions.PreserveSig
-    )]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal extern static bool QueryGenuineWindows10();
+    internal static bool QueryGenuineWindows10() => DesktopQueryGenuineWindows10();
     
     internal static NativeLayouts.bdp* IdentityPointerBdp(NativeLayouts.bdp* _Arg)
     {

@@ -715,7 +715,7 @@ internal static unsafe GraphicsSurfaceSlot* MoveAssignAzq(GraphicsSurfaceSlot* t
         {
             // The surface currently held is released before it is overwritten, so the slot owns at
             // most one surface at a time.
-            ReleaseGraphicsSurface((void*)current);
+            ReleaseGraphicsSurface(target);
         }
         *(long*)target = *(long*)other;
         *(long*)other = 0L;
@@ -1279,7 +1279,7 @@ internal static unsafe SafeAreaOutline* GetOutlineAt(SafeAreaOutline** _It)
 
 internal static unsafe NativeLayouts.StreamStorage* AllocateBrjArray(NativeLayouts.StreamAllocator* _Al, ulong* _Count)
 {
-    return AllocateBrjArray(_Al, *_Count);
+    return AllocateBrjArray((brv*)_Al, *_Count);
 }
 
 

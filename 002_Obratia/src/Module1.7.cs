@@ -1,11 +1,6 @@
 internal partial class Module1 {
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* pointer, ulong size);
-
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DisableDropXp(DesktopInterop.DBaseViewXp* view);
+    internal static unsafe void DisableDropXp(DesktopInterop.DBaseViewXp* view) => DesktopDisableDrop(view);
 
     internal static System.Windows.Media.Imaging.BitmapSource ResampleBitmapToDpi(System.Windows.Media.Imaging.BitmapSource bitmapSource, double dpi) {
         // Bitmaps already near 144 or 96 DPI are returned unchanged, whatever dpi is asked for.

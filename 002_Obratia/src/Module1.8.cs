@@ -5,10 +5,6 @@ using System.Security;
 
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* pointer, ulong size);
-
     /// <summary>
     /// Returns the DEditorCanvasWpf that native code reaches through this handle. The result is
     /// null while no target has been set.

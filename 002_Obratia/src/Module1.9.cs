@@ -8,10 +8,6 @@ using System.Windows.Input;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* pointer, ulong size);
-
 	/// <summary>
 	/// Treats the handle as a NodeBlock2 and destroys it. The two layouts must share the same
 	/// start.

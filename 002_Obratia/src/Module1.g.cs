@@ -12,19 +12,11 @@ using System.Windows.Media;
 
 internal unsafe partial class Module1
 {
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void delete(void* p0, ulong p1);
+	internal static void RetainObject(CObject* p0) => NativeMethods.AddReference(p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void RetainObject(CObject* p0);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void ReleaseObject(CObject* p0);
+	internal static void ReleaseObject(CObject* p0) => NativeMethods.Release(p0);
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasHandle(HandleSlot2* slot)
