@@ -1,11 +1,91 @@
 /*
- * Stand-in for the native desktop layer (the missing native half of the desktop glue in
- * 002_Obratia/src/Module1*.cs): the functions those files call and nothing defines.
+ * Stand-in for the native desktop layer: the functions that the desktop glue in
+ * 002_Obratia/src/Module1*.cs calls and nothing defines, signatures as the call sites use them.
+ * Memory is real and comes from the one allocator that delete frees (small and large blocks alike);
+ * reference counts and result copies go to the Dib stand-in's objects; the length checks throw.
+ * The framework's own work (views, properties, menus, renderers, DirectX and the slots and
+ * containers it keeps them in) is not rebuilt: it answers null, 0 or false, or does nothing.
+ * The Win32 and C runtime calls are in DesktopRuntime.cs.
  */
 using System;
 
 internal unsafe partial class Module1
 {
+	// Memory: operator new, the large-block and aligned allocators, node allocation, and the sized
+	// frees; placement new returns the place it is given.
+	internal static void* PlacementNew(ulong p0, void* p1) => Obratia.Dib.NativeMethods.OperatorNew(p0);
+	internal static void FreeSized(void* p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
+	internal static void DeallocateBytes(void* p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
+	internal static void* AllocateBytesChecked(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
+	internal static void* twg(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
+	internal static void* @new(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
+	internal static void* @new(ulong p0, void* p1) => p1;
+	internal static void* AllocateAligned(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
+	internal static void* afcq(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
+	internal static void tri(void* p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
+	internal static void tri(long p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete((void*)p0);
+	internal static void* tuf(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
+	internal static void yhc(void* p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
+
+	// A count or capacity past the limit: bad_array_new_length and length_error.
+	internal static void ThrowLengthError() => throw new InvalidOperationException("too long");
+	internal static void szz() => throw new OutOfMemoryException("bad array new length");
+	internal static void wqi() => throw new InvalidOperationException("too long");
+	internal static void uhm() => throw new InvalidOperationException("too long");
+	internal static void wuo() => throw new InvalidOperationException("too long");
+	internal static void wus() => throw new InvalidOperationException("too long");
+	internal static void wuw() => throw new InvalidOperationException("too long");
+	internal static void wva() => throw new InvalidOperationException("too long");
+	internal static void wvd() => throw new InvalidOperationException("too long");
+	internal static void wvh() => throw new InvalidOperationException("too long");
+	internal static void wvl() => throw new InvalidOperationException("too long");
+	internal static void wvp() => throw new InvalidOperationException("too long");
+	internal static void wvt() => throw new InvalidOperationException("too long");
+	internal static void ThrowBadArrayLength() => throw new OutOfMemoryException("bad array new length");
+	internal static void aaip() => throw new InvalidOperationException("too long");
+
+	// Reference counts of the Dib objects (graphics contexts and surfaces) and result copies.
+	internal static void afaw(Obratia.Dib.CGraphicsContext* p0) => Obratia.Dib.NativeMethods.Release((Obratia.Dib.CObject*)p0);
+	internal static void afar(Obratia.Dib.CGraphicsSurface* p0) => Obratia.Dib.NativeMethods.Release((Obratia.Dib.CObject*)p0);
+	internal static void akcr(Obratia.Dib.Result* p0, Obratia.Dib.Result* p1) => Obratia.Dib.NativeMethods.ResultCopy(p0, p1);
+	internal static void aezv(Obratia.Dib.Result* p0) => Obratia.Dib.NativeMethods.ResultDestroy(p0);
+	internal static void aeuj(ulong p0) => Obratia.Dib.NativeMethods.Release((Obratia.Dib.CObject*)p0);
+	internal static void aeui(ulong p0) => Obratia.Dib.NativeMethods.AddReference((Obratia.Dib.CObject*)p0);
+	internal static void AssignResult(Obratia.Dib.Result* p0, Obratia.Dib.Result* p1) => Obratia.Dib.NativeMethods.ResultCopy(p0, p1);
+	internal static void CopyResult(Obratia.Dib.Result* p0, Obratia.Dib.Result* p1) => Obratia.Dib.NativeMethods.ResultCopy(p0, p1);
+
+	// std::string as the C++ runtime lays it out in 32 bytes: the text inline when it fits in 16
+	// bytes with its terminator, else a pointer to it; then the length and the capacity.
+	static ulong StringLength(NativeLayouts.ElementRef* text) => *(ulong*)((byte*)text + 16);
+
+	static byte* StringData(NativeLayouts.ElementRef* text) => *(ulong*)((byte*)text + 24) > 15 ? *(byte**)text : (byte*)text;
+
+	internal static ulong ufl(NativeLayouts.ElementRef* p0) => StringLength(p0);
+	internal static bool vtb(NativeLayouts.ElementRef* p0) => StringLength(p0) == 0;
+	internal static sbyte* ajye(NativeLayouts.ElementRef* p0, ulong p1) => (sbyte*)StringData(p0) + p1;
+
+	// std::forward: the argument itself.
+	internal static NativeLayouts.ContextSource* ForwardContextSource(NativeLayouts.ContextSource* p0) => p0;
+	internal static DrawViewSlot* RelayDrawViewSlot(DrawViewSlot* p0) => p0;
+	internal static NativeLayouts._Zero_then_variadic_args_t* ReturnZeroArgs(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
+	internal static NativeLayouts.ElementRef* uvj(NativeLayouts.ElementRef* p0) => p0;
+	internal static NativeLayouts.ContextSource* tgr(NativeLayouts.ContextSource* p0) => p0;
+	internal static NativeLayouts._Zero_then_variadic_args_t* tqh(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
+
+	// A tidy guard holds the address of the vector it tidies, as an integer.
+	internal static void whh(ulong p0) => whh((NativeLayouts.AzdVector*)p0);
+	internal static void whp(ulong p0) => whp((NativeLayouts.AzbVector*)p0);
+	internal static void wkx(ulong p0) => wkx((NativeLayouts.ByteVectorSlotZ*)p0);
+	internal static void wla(ulong p0) => wla((NativeLayouts.ByteVectorSlotV*)p0);
+	internal static void wld(ulong p0) => wld((NativeLayouts.ByteVectorSlotX*)p0);
+	internal static void wlj(ulong p0) => wlj((NativeLayouts.ByteVectorSlotT*)p0);
+	internal static void wlq(ulong p0) => wlq((NativeLayouts.AzfVector*)p0);
+	internal static void wlt(ulong p0) => wlt((NativeLayouts.AzhVector*)p0);
+	internal static void wlx(ulong p0) => wlx((NativeLayouts.AznVector*)p0);
+	internal static void uhn(ulong p0) => uhn((NativeLayouts.ByteBuffer*)p0);
+	internal static void wgy(ulong p0) => wgy((NativeLayouts.AzuCastSource*)p0);
+
+	// The native desktop framework: not rebuilt.
 	internal static void* GetContentPtr(ContentHandle* p0) => default;
 	internal static void DestroyFilePanelSlot(NativeBlock16Slot37* p0) { }
 	internal static void DestroySentryBase(StreamLayout._Sentry_base* p0) { }
@@ -32,7 +112,6 @@ internal unsafe partial class Module1
 	internal static void SwapImageSetSlots(NativeLayouts.NativeBlock16Slot44* p0, NativeLayouts.NativeBlock16Slot44* p1) { }
 	internal static void InitMenuItemSlot(NativeLayouts.NativeBlock16Slot48* p0) { }
 	internal static void ConstructMenuItemSlot(NativeLayouts.NativeBlock16Slot48* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DMenuItem* p2) { }
-	internal static NativeLayouts.ContextSource* ForwardContextSource(NativeLayouts.ContextSource* p0) => default;
 	internal static void ConstructButtonSlot(NativeBlock16Slot25* p0, NativeLayouts.AnimViewSource* p1, DesktopInterop.DButton* p2) { }
 	internal static void InitListSlot(NativeBlock16Slot40* p0) { }
 	internal static void DestroyListSlot(NativeBlock16Slot40* p0) { }
@@ -53,10 +132,8 @@ internal unsafe partial class Module1
 	internal static void AssignDrawViewBlock(NativeLayouts.NativeBlock16Slot33* p0, NativeLayouts.DrawViewHandle* p1) { }
 	internal static void DestroyPointerObjectA(NativeLayouts.PointerObjectA* p0) { }
 	internal static void DestroyPointerObjectB(NativeLayouts.PointerObjectB* p0) { }
-	internal static void* PlacementNew(ulong p0, void* p1) => default;
 	internal static void AppendNode(NativeLayouts.ItemList* p0, NativeLayouts.AlertNode* p1) { }
 	internal static void* ConstructDrawViewSlotNode(NativeLayouts.DrawViewSlotNode* p0, DrawViewSlot* p1) => default;
-	internal static DrawViewSlot* RelayDrawViewSlot(DrawViewSlot* p0) => default;
 	internal static void* ConstructDrawViewRefSlotNode(NativeLayouts.DrawViewRefSlotNode* p0, DrawViewRefSlot* p1) => default;
 	internal static void* ConstructParentSlotNode(NativeLayouts.ParentSlotNode* p0, ParentSlot* p1) => default;
 	internal static void InitScrollViewPtr(NativeLayouts.NativeBlock16Slot57* p0) { }
@@ -67,7 +144,6 @@ internal unsafe partial class Module1
 	internal static void ReleaseDrawViewPtr(NativeLayouts.NativeBlock16Slot33* p0) { }
 	internal static void CopyNativeSlot(NativeLayouts.NativeBlock16Slot24* p0, NativeLayouts.NativeBlock16Slot24* p1) { }
 	internal static void ResetScrollViewPtr(NativeLayouts.NativeBlock16Slot57* p0, NativeLayouts.IteratorElement* p1, DesktopInterop.DScrollView* p2) { }
-	internal static void FreeSized(void* p0, ulong p1) { }
 	internal static void ResetDrawViewPtr(NativeLayouts.NativeBlock16Slot33* p0, NativeLayouts.AnimViewSource* p1, DesktopInterop.DDrawView* p2) { }
 	internal static void ReleaseParentSlot(ParentSlot* p0) { }
 	internal static void ReleaseDrawViewRefSlot(DrawViewRefSlot* p0) { }
@@ -88,15 +164,11 @@ internal unsafe partial class Module1
 	internal static void SwapHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.NativeBlock16Slot42* p1) { }
 	internal static void MoveHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.NativeBlock16Slot42* p1) { }
 	internal static void ReturnNodeBase(NativeLayouts.InsertValue* p0) { }
-	internal static NativeLayouts._Zero_then_variadic_args_t* ReturnZeroArgs(NativeLayouts._Zero_then_variadic_args_t* p0) => default;
 	internal static void InitListHead(NativeLayouts.ListHead* p0) { }
 	internal static void ResetHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.AnimViewSource* p1, DesktopInterop.DHttpSession* p2) { }
-	internal static void DeallocateBytes(void* p0, ulong p1) { }
 	internal static void InitMapHead(NativeLayouts.MapHead* p0) { }
-	internal static void* AllocateBytesChecked(ulong p0) => default;
 	internal static void ReleaseListValue(NativeLayouts.ListValue* p0) { }
 	internal static void ReleaseElementRef(NativeLayouts.ElementRef* p0) { }
-	internal static void ThrowLengthError() { }
 	internal static ulong ScaleDequeNodeCount(ulong p0) => default;
 	internal static void InitDrawingSlot(NativeLayouts.NativeBlock16Slot34* p0) { }
 	internal static bool HandlerIsEmpty(NativeLayouts.HandlerWrapper* p0) => default;
@@ -137,90 +209,49 @@ internal unsafe partial class Module1
 	internal static void vxk(NativeLayouts.NodeHeader* p0, NativeLayouts.NodeAllocator* p1) { }
 	internal static int vif(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => default;
 	internal static long vyb(NativeLayouts.NodeAllocator* p0) => default;
-	internal static void szz() { }
-	internal static void* twg(ulong p0) => default;
-	internal static void* @new(ulong p0) => default;
-	internal static void* @new(ulong p0, void* p1) => default;
 	internal static void vyu(NativeLayouts.NativeBlock16Slot64* p0) { }
-	internal static long DefWindowProcW(HWND__* p0, uint p1, ulong p2, long p3) => default;
-	internal static void ShowWindow(ulong p0, int p1) { }
 	internal static void wgv(NativeLayouts.TagRectVector* p0) { }
 	internal static void whh(NativeLayouts.AzdVector* p0) { }
-	internal static void whh(ulong p0) { }
 	internal static void whp(NativeLayouts.AzbVector* p0) { }
-	internal static void whp(ulong p0) { }
 	internal static void wkx(NativeLayouts.ByteVectorSlotZ* p0) { }
-	internal static void wkx(ulong p0) { }
 	internal static void wla(NativeLayouts.ByteVectorSlotV* p0) { }
-	internal static void wla(ulong p0) { }
 	internal static void wld(NativeLayouts.ByteVectorSlotX* p0) { }
-	internal static void wld(ulong p0) { }
 	internal static void wlj(NativeLayouts.ByteVectorSlotT* p0) { }
-	internal static void wlj(ulong p0) { }
 	internal static void wlq(NativeLayouts.AzfVector* p0) { }
-	internal static void wlq(ulong p0) { }
 	internal static void wlt(NativeLayouts.AzhVector* p0) { }
-	internal static void wlt(ulong p0) { }
 	internal static void wlx(NativeLayouts.AznVector* p0) { }
-	internal static void wlx(ulong p0) { }
 	internal static tagRECT* wid(tagRECT* p0, ulong p1, tagRECT* p2) => default;
-	internal static bool DesktopQueryGenuineWindows10() => default;
-	internal static void uhn(ulong p0) { }
 	internal static void uhn(NativeLayouts.ByteBuffer* p0) { }
-	internal static void wgy(ulong p0) { }
 	internal static void wgy(NativeLayouts.AzuCastSource* p0) { }
-	internal static void wqi() { }
 	internal static void wqj(NativeLayouts.AzuCastSource* p0, ulong p1) { }
-	internal static void uhm() { }
 	internal static void wsd(NativeLayouts.ByteBuffer* p0, ulong p1) { }
 	internal static void uzh(ulong p0) { }
-	internal static void wuo() { }
 	internal static void wup(NativeLayouts.ByteVectorSlotZ* p0, ulong p1) { }
-	internal static void wus() { }
 	internal static void wut(NativeLayouts.ByteVectorSlotV* p0, ulong p1) { }
-	internal static void wuw() { }
 	internal static void wux(NativeLayouts.ByteVectorSlotX* p0, ulong p1) { }
-	internal static void wva() { }
 	internal static void wvb(NativeLayouts.ByteVectorSlotT* p0, ulong p1) { }
-	internal static void wvd() { }
 	internal static void wve(NativeLayouts.AzdVector* p0, ulong p1) { }
-	internal static void wvh() { }
 	internal static void wvi(NativeLayouts.AzfVector* p0, ulong p1) { }
-	internal static void wvl() { }
 	internal static void wvm(NativeLayouts.AzhVector* p0, ulong p1) { }
-	internal static void wvp() { }
 	internal static void wvq(NativeLayouts.AznVector* p0, ulong p1) { }
-	internal static void wvt() { }
 	internal static void wvu(NativeLayouts.AzbVector* p0, ulong p1) { }
-	internal static int IsEqualGUID(_GUID* p0, _GUID* p1) => default;
 	internal static void xyy(NativeLayouts.bnf* p0) { }
 	internal static int afal(Obratia.Dib.CVideoProperties* p0) => default;
 	internal static int afai(Obratia.Dib.CVideoProperties* p0) => default;
-	internal static void afaw(Obratia.Dib.CGraphicsContext* p0) { }
-	internal static void afar(Obratia.Dib.CGraphicsSurface* p0) { }
 	internal static void wau(Switch.HDRSwapChain* p0) { }
-	internal static void akcr(Obratia.Dib.Result* p0, Obratia.Dib.Result* p1) { }
-	internal static void aezv(Obratia.Dib.Result* p0) { }
 	internal static void* aeuh(Obratia.Dib.CMediaSample* p0, uint p1) => default;
 	internal static void* afbe(Obratia.Dib.CMediaProperties* p0, int p1) => default;
 	internal static NativeLayouts.blx* xuq(NativeLayouts.bmt* p0, int* p1, int* p2) => default;
 	internal static NativeLayouts.blx* xus(NativeLayouts.bmt* p0, int* p1, int* p2) => default;
 	internal static DesktopInterop.DRect* xuu(NativeLayouts.AzuCastSource* p0, double* p1, double* p2, double* p3, double* p4) => default;
-	internal static void aeuj(ulong p0) { }
 	internal static void xva(NativeLayouts.bmw* p0, cm.__l2.Component* p1) { }
 	internal static void xxq(NativeLayouts.bmw* p0) { }
 	internal static void xxu(NativeLayouts.bmt* p0) { }
-	internal static void CoTaskMemFree(ulong p0) { }
 	internal static void xvz(NativeLayouts.TagRectVector* p0, tagRECT* p1) { }
-	internal static void aeui(ulong p0) { }
 	internal static void DestroyResultCopy26(Switch.ResultOwner.Local26.ResultCopy26* p0) { }
 	internal static bool MatchAdapterU(AdapterOwnerL.Local2.AdapterMatchU* p0, IDXGIAdapter* p1) => default;
 	internal static bool MatchAdapterG(AdapterOwnerR.Local2.AdapterMatchG* p0, IDXGIAdapter* p1) => default;
 	internal static bool MatchAdapterE(AdapterOwnerS.Local2.AdapterMatchE* p0, IDXGIAdapter* p1) => default;
-	internal static void ThrowBadArrayLength() { }
-	internal static void* AllocateAligned(ulong p0) => default;
-	internal static void AssignResult(Obratia.Dib.Result* p0, Obratia.Dib.Result* p1) { }
-	internal static void CopyResult(Obratia.Dib.Result* p0, Obratia.Dib.Result* p1) { }
 	internal static bool EqualDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1) => default;
 	internal static bool LessDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1) => default;
 	internal static NativeLayouts.ElementRef* GetFonts() => default;
@@ -247,7 +278,6 @@ internal unsafe partial class Module1
 	internal static void tbz(NativeLayouts.MapHandle* p0) { }
 	internal static void zek(NativeLayouts.NativeBlock16Slot70* p0) { }
 	internal static void aetg(sbyte* p0) { }
-	internal static void* afcq(ulong p0) => default;
 	internal static void urt(NativeBlock16Slot32* p0) { }
 	internal static void zgm(NativeBlock16Slot32* p0, NativeBlock16Slot32* p1) { }
 	internal static void tph(NativeLayouts.NativeBlock16Slot69* p0) { }
@@ -255,16 +285,13 @@ internal unsafe partial class Module1
 	internal static System.IntPtr tim(NativeLayouts.NativeBlock16Slot68* p0) => default;
 	internal static void zgv(NativeBlock16Slot21* p0) { }
 	internal static void zgq(NativeLayouts.ArrayBase2* p0, NativeLayouts.ElementRef* p1) { }
-	internal static NativeLayouts.ElementRef* uvj(NativeLayouts.ElementRef* p0) => default;
 	internal static void zha(NativeLayouts.NativeBlock16Slot70* p0) { }
 	internal static void zgs(NativeLayouts.NativeBlock16Slot70* p0, NativeLayouts.NativeBlock16Slot70* p1) { }
 	internal static void zgt(NativeLayouts.NativeBlock16Slot70* p0, NativeLayouts.tk* p1) { }
-	internal static ulong ufl(NativeLayouts.ElementRef* p0) => default;
 	internal static void zhd(NativeLayouts.ElementRef* p0, ulong p1) { }
 	internal static void ufo(NativeLayouts.ElementRef* p0, ulong p1, sbyte p2) { }
 	internal static void zhr(NativeLayouts.NativeBlock16Slot70* p0, NativeLayouts.NativeBlock16Slot70* p1) { }
 	internal static void zib(NativeBlock16Slot32* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DDocument* p2) { }
-	internal static NativeLayouts.ContextSource* tgr(NativeLayouts.ContextSource* p0) => default;
 	internal static void zic(NativeLayouts.NativeBlock16Slot69* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DWindowController* p2) { }
 	internal static void tbt(NativeLayouts.NativeBlock16Slot49* p0) { }
 	internal static void ziq(NativeLayouts.NativeBlock16Slot49* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DObject* p2) { }
@@ -274,7 +301,6 @@ internal unsafe partial class Module1
 	internal static ulong vhz(NativeLayouts.ArrayBase2* p0) => default;
 	internal static void tfi(NativeLayouts.NativeBlock16Slot58* p0) { }
 	internal static void ziu(NativeLayouts.NativeBlock16Slot58* p0, NativeLayouts.NativeBlock16Slot49* p1) { }
-	internal static int _localtime64_s(tm* p0, long* p1) => default;
 	internal static bool zjd(long p0) => default;
 	internal static void afde(ios_base* p0, int p1, int p2) { }
 	internal static void afdf(ios_base* p0, int p1) { }
@@ -282,8 +308,6 @@ internal unsafe partial class Module1
 	internal static ulong zlv(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1, ulong p2) => default;
 	internal static void zlw(NativeLayouts.ElementRef* p0, ulong p1, ulong p2, NativeLayouts.ElementRef* p3) { }
 	internal static ulong zgh(NativeLayouts.ElementRef* p0) => default;
-	internal static void MessageBeep(uint p0) { }
-	internal static void* __std_search_1(void* p0, void* p1, void* p2, ulong p3) => default;
 	internal static void znp(NativeBlock16Slot46* p0) { }
 	internal static void znf(NativeBlock16Slot46* p0) { }
 	internal static void znm(NativeBlock16Slot46* p0, NativeBlock16Slot46* p1) { }
@@ -299,10 +323,7 @@ internal unsafe partial class Module1
 	internal static void DesktopDisableDrop(DesktopInterop.DBaseViewXp* p0) { }
 	internal static System.Windows.Media.Imaging.BitmapSource zql(DesktopInterop.DImage* p0) => default;
 	internal static bool uzj(NativeLayouts.ElementRef* p0, sbyte* p1) => default;
-	internal static byte* uki(byte* p0, ulong p1, byte* p2) => default;
 	internal static void tdx(NativeLayouts.jw* p0) { }
-	internal static bool vtb(NativeLayouts.ElementRef* p0) => default;
-	internal static char* ajye(NativeLayouts.ElementRef* p0, ulong p1) => default;
 	internal static System.Windows.FrameworkElement zsi(DesktopInterop.DBaseView* p0) => default;
 	internal static void* tio(NativeLayouts.NativeBlock16Slot24* p0) => default;
 	internal static void zuk(NativeLayouts.NativeBlock16Slot49* p0, NativeLayouts.IteratorElement* p1) { }
@@ -321,8 +342,6 @@ internal unsafe partial class Module1
 	internal static void teb(NativeLayouts.NativeBlock16Slot24* p0) { }
 	internal static void zvw(NativeLayouts.NativeBlock16Slot24* p0, NativeLayouts.AnimViewSource* p1, DesktopInterop.DBaseView* p2) { }
 	internal static void zvx(NativeLayouts.NativeBlock16Slot24* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DBaseView* p2) { }
-	internal static void tri(void* p0, ulong p1) { }
-	internal static void tri(long p0, ulong p1) { }
 	internal static void tey(NativeLayouts.ContextSource* p0, NativeLayouts.ContextSource* p1) { }
 	internal static ulong zwm(NativeLayouts.hc* p0) => default;
 	internal static ulong tsw(NativeLayouts.hc* p0) => default;
@@ -368,10 +387,8 @@ internal unsafe partial class Module1
 	internal static void aafv(NativeLayouts.NativeBlock16Slot47* p0, NativeLayouts.NativeBlock16Slot47* p1) { }
 	internal static void tff(NativeLayouts.NativeBlock16Slot28* p0) { }
 	internal static void tqv(NativeLayouts.InsertValue* p0) { }
-	internal static NativeLayouts._Zero_then_variadic_args_t* tqh(NativeLayouts._Zero_then_variadic_args_t* p0) => default;
 	internal static void aaej(long p0) { }
 	internal static ulong aair(NativeLayouts.BufferHolder* p0) => default;
-	internal static void aaip() { }
 	internal static void aaiq(NativeLayouts.BufferHolder* p0, ulong p1) { }
 	internal static void aaik(NativeLayouts.NativeBlock16Slot28* p0, NativeLayouts.NativeBlock16Slot28* p1) { }
 	internal static void aajx(NativeLayouts.NodeHead* p0) { }
@@ -386,7 +403,6 @@ internal unsafe partial class Module1
 	internal static void tdz(NativeLayouts.IteratorElement* p0) { }
 	internal static void aake(NativeLayouts.NativeBlock16Slot58* p0, NativeLayouts.NativeBlock16Slot28* p1) { }
 	internal static void aakf(NativeLayouts.NativeBlock16Slot58* p0, NativeLayouts.NativeBlock16Slot47* p1) { }
-	internal static void* tuf(ulong p0) => default;
 	internal static void aakd(NativeLayouts.BufferBlockHolder* p0) { }
 	internal static void aaky(DesktopInterop.DRelayCommandFunctions* p0) { }
 	internal static void aanx(NativeLayouts.NativeBlock16Slot49* p0, NativeLayouts.NativeBlock16Slot48* p1) { }
@@ -409,7 +425,6 @@ internal unsafe partial class Module1
 	internal static NativeLayouts.NodeBlock2* aaos(NativeLayouts.NodeBlock2* p0) => default;
 	internal static void aaqr(NativeLayouts.NodeBlock2* p0, long p1) { }
 	internal static void aaqt(NativeLayouts.ItemList* p0, NativeLayouts.ItemList* p1) { }
-	internal static void yhc(void* p0, ulong p1) { }
 	internal static void aaqy(NativeLayouts.TokenNode* p0) { }
 	internal static void aaqz(NativeLayouts.RecordNode* p0) { }
 	internal static void aara(NativeLayouts.ItemTriple* p0) { }
@@ -433,20 +448,7 @@ internal unsafe partial class Module1
 	internal static void ugw(NativeLayouts.xn* p0) { }
 	internal static void ugg(NativeLayouts.zs* p0, NativeLayouts.zu* p1) { }
 	internal static void ugp(NativeLayouts.ByteBuffer* p0, byte* p1) { }
-	internal static byte* ukl(byte* p0, byte* p1, byte* p2) => default;
-	internal static byte* ukn(byte* p0, byte* p1, byte* p2) => default;
-	internal static void memmove(void* p0, void* p1, ulong p2) { }
 	internal static NativeLayouts.Block72Item01* uno(NativeLayouts.zu* p0, NativeLayouts.Block72Item01* p1, NativeLayouts.ago* p2) => default;
-	internal static long _time64(long* p0) => default;
-	internal static int _ctime64_s(sbyte* p0, ulong p1, long* p2) => default;
-	internal static int GetObjectW(void* p0, int p1, void* p2) => default;
-	internal static void _com_issue_error(int p0) { }
-	internal static void VariantInit(tagVARIANT* p0) { }
-	internal static int VariantCopy(tagVARIANT* p0, tagVARIANT* p1) => default;
-	internal static int fgetc(_iobuf* p0) => default;
-	internal static int fputc(sbyte p0, _iobuf* p1) => default;
-	internal static int ungetc(byte p0, _iobuf* p1) => default;
-	internal static int isalnum(sbyte p0) => default;
 	internal static void uyi(NativeLayouts.apg* p0) { }
 	internal static void uwk(NativeLayouts.apf* p0, NativeLayouts.apk* p1) { }
 	internal static void uyp(NativeLayouts.apf* p0) { }

@@ -49,7 +49,7 @@ internal struct _iobuf
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
 internal struct _variant_t
 {
   private long data;
@@ -2343,7 +2343,7 @@ internal struct tagRECT
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
 internal struct tagVARIANT
 {
   private long data;
@@ -2364,7 +2364,7 @@ internal struct TimerPointer
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 36)]
 internal struct tm
 {
   private long data;

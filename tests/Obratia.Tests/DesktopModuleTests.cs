@@ -1,0 +1,138 @@
+using System;
+using System.Runtime.InteropServices;
+using NativeMethods = Obratia.Dib.NativeMethods;
+using Obratia.Dib.Managed;
+using Xunit;
+
+namespace Obratia.Tests
+{
+    [Collection("Native objects")]
+    public unsafe class DesktopModuleTests
+    {
+        [Fact]
+        public void ASignalBecomesNitsAndNitsAnSrgbByte()
+        {
+            Assert.Equal(0, Module1.ConvertSignalToNits(0));
+            Assert.Equal(10000, Module1.ConvertSignalToNits(1), 6);
+            Assert.InRange(Module1.ConvertSignalToNits(0.5), 92, 93);
+            // Below zero is clamped; past the curve's pole the peak is reported.
+            Assert.Equal(0, Module1.ConvertSignalToNits(-0.5));
+            Assert.Equal(10000, Module1.ConvertSignalToNits(2));
+
+            Assert.Equal(188, Module1.ConvertNitsToSrgbByte(null, 200));
+            Assert.Equal(255, Module1.ConvertNitsToSrgbByte(null, 1000));
+            Assert.Equal(0, Module1.ConvertNitsToSrgbByte(null, -5));
+            // The linear segment near black: 0.001 * 12.92 * 255 rounds to 3.
+            Assert.Equal(3, Module1.ConvertNitsToSrgbByte(null, 0.4));
+        }
+
+        [Fact]
+        public void StopsBecomeAnExposureWithinEightStops()
+        {
+            Assert.Equal(1.0, Module1.StopsToExposure(0));
+            Assert.Equal(2.0, Module1.StopsToExposure(1));
+            Assert.Equal(0.5, Module1.StopsToExposure(-1));
+            Assert.Equal(256.0, Module1.StopsToExposure(10));
+            Assert.Equal(1 / 256.0, Module1.StopsToExposure(-10));
+            Assert.Equal(-8.0, Module1.ClampStops(-9));
+            Assert.Equal(8.0, Module1.ClampStops(9));
+            Assert.Equal(3.5, Module1.ClampStops(3.5));
+        }
+
+        [Fact]
+        public void WideGamutIsPrimaries10OrTransfer17ButNot11Or12()
+        {
+            Assert.True(Module1.IsWideGamut(10, 1));
+            Assert.True(Module1.IsWideGamut(1, 17));
+            Assert.False(Module1.IsWideGamut(11, 17));
+            Assert.False(Module1.IsWideGamut(12, 17));
+            Assert.False(Module1.IsWideGamut(9, 16));
+        }
+
+        [Fact]
+        public void ReaderFormatsMapToDirectX9SurfaceFormats()
+        {
+            Assert.Equal(1431918169U, Module1.MapReaderFormatDX9(1228157490U));
+            Assert.Equal(1111970369U, Module1.MapReaderFormatDX9(1111970369U));
+            Assert.Equal(1314271538U, Module1.MapReaderFormatDX9(1498820914U));
+            Assert.Equal(1498765654U, Module1.MapReaderFormatDX9(1498820918U));
+            Assert.Equal(0U, Module1.MapReaderFormatDX9(12345U));
+        }
+
+        [Fact]
+        public void OnlyOldDriversOfTheVendorOnWindows10AreFlagged()
+        {
+            Assert.Equal(281483566841860UL, Module1.PackDriverVersion(1, 2, 3, 4));
+            // Drivers up to 10.18.15.4279 of vendor 32902 (0x8086), on Windows 10 only.
+            ulong threshold = Module1.PackDriverVersion(10, 18, 15, 4279);
+            Assert.True(Module1.IsDriverVersionSupported(true, 32902, threshold));
+            Assert.True(Module1.IsDriverVersionSupported(true, 32902, Module1.PackDriverVersion(9, 65535, 0, 0)));
+            Assert.False(Module1.IsDriverVersionSupported(true, 32902, Module1.PackDriverVersion(10, 18, 15, 4280)));
+            Assert.False(Module1.IsDriverVersionSupported(true, 4318, threshold));
+            Assert.False(Module1.IsDriverVersionSupported(false, 32902, threshold));
+        }
+
+        [Fact]
+        public void ModifierBitsAreReordered()
+        {
+            Assert.Equal(3, Module1.ConvertModifiers(5));
+            Assert.Equal(4, Module1.ConvertModifiers(2));
+            Assert.Equal(15, Module1.ConvertModifiers(15));
+            Assert.Equal(0, Module1.ConvertModifiers(16));
+        }
+
+        [Fact]
+        public void FileNameCharactersAreTheOnesOutsideLettersDigitsDotSpaceAndDash()
+        {
+            Assert.False(Module1.IsFilenameChar((sbyte)'a'));
+            Assert.False(Module1.IsFilenameChar((sbyte)'7'));
+            Assert.False(Module1.IsFilenameChar((sbyte)'.'));
+            Assert.False(Module1.IsFilenameChar((sbyte)'-'));
+            Assert.True(Module1.IsFilenameChar((sbyte)'/'));
+            Assert.True(Module1.IsFilenameChar((sbyte)'_'));
+        }
+
+        [Fact]
+        public void BlocksAreAllocatedOnBothSidesOfTheThresholdAndFreed()
+        {
+            // 2 elements are 32 bytes (new), 300 are 4800 bytes (the large-block path).
+            foreach (ulong count in new ulong[] { 2, 300 })
+            {
+                var block = Module1.AllocateTypedBlock(null, count);
+                Assert.True(block != null);
+                ((byte*)block)[count * 16 - 1] = 7;
+                Module1.DeallocateValues(null, (NativeLayouts.SlotHandle*)block, count);
+            }
+            Assert.True(Module1.AllocateTypedBlock(null, 0) == null);
+            Assert.Throws<OutOfMemoryException>(() => { Module1.AllocateTypedBlock(null, 1UL << 60); });
+
+            ulong two = 2;
+            var storage = Module1.AllocateBrjArray((NativeLayouts.StreamAllocator*)null, &two);
+            Assert.True(storage != null);
+            Module1.DeallocateValues(null, (NativeLayouts.SlotHandle*)storage, two);
+        }
+
+        [Fact]
+        public void MovingASurfaceIntoASlotReleasesTheOneItHeld()
+        {
+            const uint type = 0x44534B54;
+            Leaks.Mark(Leaks.ReportLevel.Object, type);
+            long* target = stackalloc long[1];
+            long* other = stackalloc long[1];
+            *target = (long)NativeMethods.CreateObject(type, 0);
+            *other = (long)NativeMethods.CreateObject(type, 0);
+            long moved = *other;
+
+            Module1.MoveAssignAzq((GraphicsSurfaceSlot*)target, (GraphicsSurfaceSlot*)other);
+            Assert.Equal(moved, *target);
+            Assert.Equal(0L, *other);
+            Assert.Equal(1, Leaks.ShowLeaksSinceMark());
+
+            // Moving a slot onto itself keeps what it holds.
+            Module1.MoveAssignAzq((GraphicsSurfaceSlot*)target, (GraphicsSurfaceSlot*)target);
+            Assert.Equal(moved, *target);
+            Module1.ReleaseGraphicsSurface((GraphicsSurfaceSlot*)target);
+            Assert.Equal(0, Leaks.ShowLeaksSinceMark());
+        }
+    }
+}
