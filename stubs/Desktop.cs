@@ -65,11 +65,7 @@ internal unsafe partial class Module1
 	internal static sbyte* ajye(NativeLayouts.ElementRef* p0, ulong p1) => (sbyte*)StringData(p0) + p1;
 
 	// std::forward: the argument itself.
-	internal static NativeLayouts.ContextSource* ForwardContextSource(NativeLayouts.ContextSource* p0) => p0;
-	internal static DrawViewSlot* RelayDrawViewSlot(DrawViewSlot* p0) => p0;
 	internal static NativeLayouts._Zero_then_variadic_args_t* ReturnZeroArgs(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
-	internal static NativeLayouts.ElementRef* uvj(NativeLayouts.ElementRef* p0) => p0;
-	internal static NativeLayouts.ContextSource* tgr(NativeLayouts.ContextSource* p0) => p0;
 	internal static NativeLayouts._Zero_then_variadic_args_t* tqh(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
 
 	// A tidy guard holds the address of the vector it tidies, as an integer.
@@ -120,8 +116,6 @@ internal unsafe partial class Module1
 	internal static void DestroyGraphicsContext(DesktopInterop.DGraphicsContext* p0) { }
 	internal static void HandleDrawViewChange(DesktopInterop.DDrawView* p0) { }
 	internal static void ViewPropertyChanged(DesktopInterop.DView* p0, DesktopInterop.DProperty* p1) { }
-	internal static DesktopInterop.DDrawView* GetDrawViewFromBlock(NativeLayouts.NativeBlock16Slot33* p0) => default;
-	internal static DesktopInterop.DScrollView* GetScrollViewFromBlock(NativeLayouts.NativeBlock16Slot57* p0) => default;
 	internal static void DestroyScrollBlock(NativeLayouts.NativeBlock16Slot57* p0) { }
 	internal static void InitScrollBlock(NativeLayouts.NativeBlock16Slot57* p0) { }
 	internal static void MoveScrollBlock(NativeLayouts.NativeBlock16Slot57* p0, NativeLayouts.NativeBlock16Slot57* p1) { }
@@ -130,8 +124,6 @@ internal unsafe partial class Module1
 	internal static void InitDrawViewBlock(NativeLayouts.NativeBlock16Slot33* p0) { }
 	internal static void MoveDrawViewBlock(NativeLayouts.NativeBlock16Slot33* p0, NativeLayouts.NativeBlock16Slot33* p1) { }
 	internal static void AssignDrawViewBlock(NativeLayouts.NativeBlock16Slot33* p0, NativeLayouts.DrawViewHandle* p1) { }
-	internal static void DestroyPointerObjectA(NativeLayouts.PointerObjectA* p0) { }
-	internal static void DestroyPointerObjectB(NativeLayouts.PointerObjectB* p0) { }
 	internal static void AppendNode(NativeLayouts.ItemList* p0, NativeLayouts.AlertNode* p1) { }
 	internal static void* ConstructDrawViewSlotNode(NativeLayouts.DrawViewSlotNode* p0, DrawViewSlot* p1) => default;
 	internal static void* ConstructDrawViewRefSlotNode(NativeLayouts.DrawViewRefSlotNode* p0, DrawViewRefSlot* p1) => default;
@@ -272,8 +264,6 @@ internal unsafe partial class Module1
 	internal static DesktopInterop.DProperty ToPropertyValue(uint p0) => default;
 	internal static DesktopInterop.DProperty ToPropertyValue(int p0) => default;
 	internal static void CopyBlock43(NativeLayouts.NativeBlock16Slot43* p0, NativeLayouts.NativeBlock16Slot43* p1) { }
-	internal static void DestroyHolderB(HolderOwnerV.Local2.ReleaseHolderB* p0) { }
-	internal static void DestroyHolderC(HolderOwnerK.Local2.ReleaseHolderC* p0) { }
 	internal static void CopyBlock24(NativeLayouts.NativeBlock16Slot24* p0, NativeLayouts.NativeBlock16Slot24* p1) { }
 	internal static void tbz(NativeLayouts.MapHandle* p0) { }
 	internal static void zek(NativeLayouts.NativeBlock16Slot70* p0) { }
@@ -313,7 +303,6 @@ internal unsafe partial class Module1
 	internal static void znm(NativeBlock16Slot46* p0, NativeBlock16Slot46* p1) { }
 	internal static void zno(NativeLayouts.ArrayBase2* p0, NativeLayouts.ElementRef* p1) { }
 	internal static void taf(NativeLayouts._Iterator_base0* p0, void* p1) { }
-	internal static NativeLayouts.ElementRef* uwu(NativeLayouts.ElementRef* p0) => default;
 	internal static void zot(NativeBlock16Slot46* p0, buo* p1, DesktopInterop.DLocale* p2) { }
 	internal static void tcn(DesktopInterop.DObject* p0) { }
 	internal static void zpf(NativeLayouts.NativeBlock16Slot58* p0, NativeBlock16Slot46* p1) { }

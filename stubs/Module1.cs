@@ -1,6 +1,6 @@
 /*
  * Stand-in for the native Dib engine: the Module1 entry points that the managed wrappers call for
- * results, object references, memory and timecode arithmetic. The timecode lives in the 48 bytes
+ * results, object references and timecode arithmetic. The timecode lives in the 48 bytes
  * that TimeCodeHandle allocates: frame rate, modulus (nominal frames a second), drop flag and the
  * position as a total frame count; drop-frame timecode leaves out the first frame numbers of each
  * minute but every tenth (two at 29.97, four at 59.94).

@@ -335,7 +335,7 @@ internal partial class Module1
   internal static unsafe MenuHandle* ConstructMenuHandle(MenuHandle* _This, ContextSource* _Right, DMenuItem* _Px)
   {
     InitMenuItemSlot(((NativeBlock16Slot48*)(_This)));
-    ConstructMenuItemSlot(((NativeBlock16Slot48*)(_This)), ForwardContextSource(_Right), _Px);
+    ConstructMenuItemSlot(((NativeBlock16Slot48*)(_This)), ForwardHd(_Right), _Px);
     return _This;
   }
   internal static unsafe ContentHandle2* ConstructButtonRef(ContentHandle2* _This, AnimViewSource* _Right, DButton* _Px)
@@ -600,13 +600,13 @@ internal partial class Module1
   internal static unsafe DDrawView* GetDrawView(DrawViewHandle* _This)
   {
     DDrawView* result;
-    result = GetDrawViewFromBlock(((NativeBlock16Slot33*)(_This)));
+    result = GetDrawView(((NativeBlock16Slot33*)(_This)));
     return result;
   }
   internal static unsafe DScrollView* GetScrollView(ScrollLink* _This)
   {
     DScrollView* result;
-    result = GetScrollViewFromBlock(((NativeBlock16Slot57*)(_This)));
+    result = GetScrollView(((NativeBlock16Slot57*)(_This)));
     return result;
   }
   [SecuritySafeCritical]
@@ -695,7 +695,7 @@ internal partial class Module1
   internal static unsafe bool HasScrollView(ScrollLink* _This)
   {
     int hasView;
-    if ((GetScrollViewFromBlock(((NativeBlock16Slot57*)(_This))) != null))
+    if ((GetScrollView(((NativeBlock16Slot57*)(_This))) != null))
     {
       hasView = 1;
     }
@@ -980,7 +980,7 @@ internal partial class Module1
   internal static unsafe bool HasDrawView(DrawViewHandle* _This)
   {
     int hasView;
-    if ((GetDrawViewFromBlock(((NativeBlock16Slot33*)(_This))) != null))
+    if ((GetDrawView(((NativeBlock16Slot33*)(_This))) != null))
     {
       hasView = 1;
     }
@@ -1029,7 +1029,7 @@ internal partial class Module1
   }
   internal static unsafe void* DeletePointerObjectA(PointerObjectA* _This, uint flags)
   {
-    DestroyPointerObjectA(_This);
+    ReleasePointerA(_This);
     if ((flags & 0x00000001) != 0)
     {
       // Destroy first, then free the 16-byte block only if bit 0 is set. This follows the scalar
@@ -1047,7 +1047,7 @@ internal partial class Module1
   }
   internal static unsafe void* DeletePointerObjectB(PointerObjectB* _This, uint flags)
   {
-    DestroyPointerObjectB(_This);
+    ReleasePointerB(_This);
     if ((flags & 0x00000001) != 0)
     {
       // Same rule as DeletePointerObjectA: the destructor always runs, and the 16-byte release

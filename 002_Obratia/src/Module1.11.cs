@@ -20,7 +20,7 @@ if (!CanStoreDrawViewSlot(_Val))
 // Node storage comes from PlacementNew with a 16-byte size. DestroyDrawViewSlotNode frees 16
 // bytes, so the two sizes must change together.
 NativeLayouts.DrawViewSlotNode *node = (NativeLayouts.DrawViewSlotNode*)  PlacementNew((ulong)16uL,(void*)list);
-AppendNode(list, (NativeLayouts.AlertNode*)ConstructDrawViewSlotNode(node, RelayDrawViewSlot(_Val)));
+AppendNode(list, (NativeLayouts.AlertNode*)ConstructDrawViewSlotNode(node, ForwardDrawViewSlot(_Val)));
 }
 
 

@@ -1297,7 +1297,7 @@ internal static unsafe HolderOwnerV.Local2.ReleaseHolderB* IdentityBrbPtr(Holder
 
 internal static unsafe void ReleaseBrb(HolderOwnerV.Local2.ReleaseHolderB* _Obj)
 {
-    DestroyHolderB(_Obj);
+    ReleaseBrbBase(_Obj);
 }
 
 
@@ -1315,7 +1315,7 @@ internal static unsafe HolderOwnerK.Local2.ReleaseHolderC* IdentityBrcPtr(Holder
 
 internal static unsafe void ReleaseBrc(HolderOwnerK.Local2.ReleaseHolderC* _Obj)
 {
-    DestroyHolderC(_Obj);
+    ReleaseBrcBase(_Obj);
 }
 
 

@@ -394,7 +394,7 @@ internal unsafe partial class Module1
 
 	internal static void AssignValueToHq(ArrayBase2* array, ElementRef* value)
 	{
-		zgq(array, uvj(value));
+		zgq(array, ForwardFo(value));
 	}
 
 	internal static bool HasXml(tk* xml)
@@ -518,14 +518,14 @@ internal unsafe partial class Module1
 	internal static mu* SetDocument(mu* target, ContextSource* source, DDocument* document)
 	{
 		urt((NativeBlock16Slot32*)target);
-		zib((NativeBlock16Slot32*)target, tgr(source), document);
+		zib((NativeBlock16Slot32*)target, ForwardHd(source), document);
 		return target;
 	}
 
 	internal static mt* SetWindowController(mt* target, ContextSource* source, DWindowController* controller)
 	{
 		tph((NativeBlock16Slot69*)target);
-		zic((NativeBlock16Slot69*)target, tgr(source), controller);
+		zic((NativeBlock16Slot69*)target, ForwardHd(source), controller);
 		return target;
 	}
 
@@ -926,7 +926,7 @@ internal unsafe partial class Module1
 
 	internal static ElementRef* ReadBumCurrent(bum* iterator)
 	{
-		return uwu(*(ElementRef**)iterator);
+		return ForwardFo(*(ElementRef**)iterator);
 	}
 
 	internal static buo* SetLocale(buo* target, buo* source, DLocale* locale)
