@@ -81,6 +81,40 @@ internal unsafe partial class Module1
 	internal static void uhn(ulong p0) => uhn((NativeLayouts.ByteBuffer*)p0);
 	internal static void wgy(ulong p0) => wgy((NativeLayouts.AzuCastSource*)p0);
 
+	// Rectangles and thicknesses: four doubles in the order they are given.
+	static void InitFour(void* p0, double p1, double p2, double p3, double p4)
+	{
+		double* values = (double*)p0;
+		values[0] = p1;
+		values[1] = p2;
+		values[2] = p3;
+		values[3] = p4;
+	}
+
+	internal static void InitThickness(DesktopInterop.DThickness* p0, double p1, double p2, double p3, double p4) => InitFour(p0, p1, p2, p3, p4);
+	internal static void InitRect(DesktopInterop.DRect* p0, double p1, double p2, double p3, double p4) => InitFour(p0, p1, p2, p3, p4);
+	internal static bool EqualDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1)
+	{
+		double* left = (double*)p0, right = (double*)p1;
+		return left[0] == right[0] && left[1] == right[1] && left[2] == right[2] && left[3] == right[3];
+	}
+
+	// The callbacks and handlers (std::function) keep their implementation pointer, null when
+	// empty; the stand-in makes no implementation, so tidying only empties them.
+	internal static void* GetCallbackImpl(NativeLayouts.CallbackStorage* p0) => *(void**)p0;
+	internal static void SetCallbackImpl(NativeLayouts.CallbackStorage* p0, void* p1) => *(void**)p0 = p1;
+	internal static void TidyCallbackStorage(NativeLayouts.CallbackStorage* p0) => *(void**)p0 = null;
+	internal static void SwapCallbackStorage(NativeLayouts.CallbackStorage* p0, NativeLayouts.CallbackStorage* p1)
+	{
+		void* impl = *(void**)p0;
+		*(void**)p0 = *(void**)p1;
+		*(void**)p1 = impl;
+	}
+	internal static void* GetHandlerImpl(NativeLayouts.HandlerStorage* p0) => *(void**)p0;
+	internal static void SetHandlerImpl(NativeLayouts.HandlerStorage* p0, void* p1) => *(void**)p0 = p1;
+	internal static void TidyHandlerStorage(NativeLayouts.HandlerStorage* p0) => *(void**)p0 = null;
+	internal static bool HandlerIsEmpty(NativeLayouts.HandlerWrapper* p0) => *(void**)p0 == null;
+
 	// The native desktop framework: not rebuilt.
 	internal static void* GetContentPtr(ContentHandle* p0) => default;
 	internal static void DestroyFilePanelSlot(NativeBlock16Slot37* p0) { }
@@ -94,8 +128,6 @@ internal unsafe partial class Module1
 	internal static void InitElementBase(ElementRefBase* p0, ulong p1) { }
 	internal static void SetElementOffset(NativeLayouts.ElementRef* p0, ulong p1) { }
 	internal static void AppendChar(NativeLayouts.ElementRef* p0, sbyte p1) { }
-	internal static void InitThickness(DesktopInterop.DThickness* p0, double p1, double p2, double p3, double p4) { }
-	internal static void InitRect(DesktopInterop.DRect* p0, double p1, double p2, double p3, double p4) { }
 	internal static void InitImageSetSlot(NativeLayouts.NativeBlock16Slot44* p0) { }
 	internal static void DestroyLayerStorage(DesktopInterop.LayerStorageBase* p0) { }
 	internal static void* GetButtonPtr(NativeBlock16Slot25* p0) => default;
@@ -141,18 +173,14 @@ internal unsafe partial class Module1
 	internal static void ReleaseDrawViewRefSlot(DrawViewRefSlot* p0) { }
 	internal static void ReleaseDrawViewSlot(DrawViewSlot* p0) { }
 	internal static void InitHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0) { }
-	internal static void TidyCallbackStorage(NativeLayouts.CallbackStorage* p0) { }
 	internal static void FreeListNodeChain(NativeLayouts.ListHead* p0, NativeLayouts.ListAllocator* p1) { }
 	internal static void FreeMapNodeTree(NativeLayouts.MapHead* p0, NativeLayouts.MapAllocator* p1) { }
 	internal static void ReleaseHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0) { }
 	internal static void CopyHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.HttpSessionPtr* p1) { }
-	internal static void* GetCallbackImpl(NativeLayouts.CallbackStorage* p0) => default;
-	internal static void SetCallbackImpl(NativeLayouts.CallbackStorage* p0, void* p1) { }
 	internal static void InitIteratorBase(NativeLayouts._Iterator_base0* p0, void* p1) { }
 	internal static void InitListIteratorBaseEmpty(NativeLayouts.ListIteratorBase* p0) { }
 	internal static void InitMapIteratorBaseEmpty(NativeLayouts.MapIteratorBase* p0) { }
 	internal static NativeLayouts.Block72Item03* FindMapNode(NativeLayouts.MapStorage* p0, NativeLayouts.ElementRef* p1) => default;
-	internal static void SwapCallbackStorage(NativeLayouts.CallbackStorage* p0, NativeLayouts.CallbackStorage* p1) { }
 	internal static void SwapHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.NativeBlock16Slot42* p1) { }
 	internal static void MoveHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.NativeBlock16Slot42* p1) { }
 	internal static void ReturnNodeBase(NativeLayouts.InsertValue* p0) { }
@@ -163,8 +191,6 @@ internal unsafe partial class Module1
 	internal static void ReleaseElementRef(NativeLayouts.ElementRef* p0) { }
 	internal static ulong ScaleDequeNodeCount(ulong p0) => default;
 	internal static void InitDrawingSlot(NativeLayouts.NativeBlock16Slot34* p0) { }
-	internal static bool HandlerIsEmpty(NativeLayouts.HandlerWrapper* p0) => default;
-	internal static void TidyHandlerStorage(NativeLayouts.HandlerStorage* p0) { }
 	internal static void DestroyFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) { }
 	internal static void InitFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) { }
 	internal static void ReleaseFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) { }
@@ -172,8 +198,6 @@ internal unsafe partial class Module1
 	internal static void InitAnimSlot(NativeLayouts.NativeBlock16Slot58* p0) { }
 	internal static void CopyAnimSlot(NativeLayouts.NativeBlock16Slot58* p0, NativeLayouts.DrawingFactoryRef* p1) { }
 	internal static DesktopInterop.DDrawingFactory* GetFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) => default;
-	internal static void* GetHandlerImpl(NativeLayouts.HandlerStorage* p0) => default;
-	internal static void SetHandlerImpl(NativeLayouts.HandlerStorage* p0, void* p1) { }
 	internal static void vvb(DesktopInterop.SizeStorage* p0, DesktopInterop.DSize p1) { }
 	internal static bool uza(DesktopInterop.LcValueSlot* p0, bool p1) => default;
 	internal static bool uza(DesktopInterop.LcValueSlot* p0, DesktopInterop.DProperty p1) => default;
@@ -244,7 +268,6 @@ internal unsafe partial class Module1
 	internal static bool MatchAdapterU(AdapterOwnerL.Local2.AdapterMatchU* p0, IDXGIAdapter* p1) => default;
 	internal static bool MatchAdapterG(AdapterOwnerR.Local2.AdapterMatchG* p0, IDXGIAdapter* p1) => default;
 	internal static bool MatchAdapterE(AdapterOwnerS.Local2.AdapterMatchE* p0, IDXGIAdapter* p1) => default;
-	internal static bool EqualDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1) => default;
 	internal static bool LessDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1) => default;
 	internal static NativeLayouts.ElementRef* GetFonts() => default;
 	internal static void ReleaseSharedPointer(NativeLayouts.SharedPointerBase* p0) { }
