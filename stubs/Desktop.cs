@@ -64,7 +64,8 @@ internal unsafe partial class Module1
 	internal static bool vtb(NativeLayouts.ElementRef* p0) => StringLength(p0) == 0;
 	internal static sbyte* ajye(NativeLayouts.ElementRef* p0, ulong p1) => (sbyte*)StringData(p0) + p1;
 
-	// std::forward: the argument itself.
+	// std::forward and std::addressof: the argument itself.
+	internal static void* uxq(NativeLayouts.ElementRef* p0) => p0;
 	internal static NativeLayouts._Zero_then_variadic_args_t* ReturnZeroArgs(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
 	internal static NativeLayouts._Zero_then_variadic_args_t* tqh(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
 
@@ -309,7 +310,6 @@ internal unsafe partial class Module1
 	internal static void tbt(NativeLayouts.NativeBlock16Slot49* p0) { }
 	internal static void ziq(NativeLayouts.NativeBlock16Slot49* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DObject* p2) { }
 	internal static void ajvy(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) { }
-	internal static void* uxq(NativeLayouts.ElementRef* p0) => default;
 	internal static ulong zit(NativeLayouts.ArrayBase2* p0) => default;
 	internal static ulong vhz(NativeLayouts.ArrayBase2* p0) => default;
 	internal static void tfi(NativeLayouts.NativeBlock16Slot58* p0) { }

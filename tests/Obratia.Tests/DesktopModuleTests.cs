@@ -50,13 +50,25 @@ namespace Obratia.Tests
         }
 
         [Fact]
-        public void ReaderFormatsMapToDirectX9SurfaceFormats()
+        public void FormatsMapToDirectXSurfaceFormats()
         {
             Assert.Equal(1431918169U, Module1.MapReaderFormatDX9(1228157490U));
             Assert.Equal(1111970369U, Module1.MapReaderFormatDX9(1111970369U));
             Assert.Equal(1314271538U, Module1.MapReaderFormatDX9(1498820914U));
             Assert.Equal(1498765654U, Module1.MapReaderFormatDX9(1498820918U));
             Assert.Equal(0U, Module1.MapReaderFormatDX9(12345U));
+
+            const uint bgra = 0x42475241, nv12 = 0x4E563132, yuyv = 0x59555956, uyvy = 0x55595659;
+            Assert.Equal(nv12, Module1.MapReaderFormatDX11(0x49343230));
+            Assert.Equal(yuyv, Module1.MapReaderFormatDX11(uyvy));
+            Assert.Equal(0U, Module1.MapReaderFormatDX11(12345U));
+            Assert.Equal(_D3DFORMAT.D3DFMT_A8R8G8B8, Module1.SurfaceFormatToDX9(bgra, true));
+            Assert.Equal(_D3DFORMAT.D3DFMT_X8R8G8B8, Module1.SurfaceFormatToDX9(bgra, false));
+            Assert.Equal((_D3DFORMAT)0x3231564E, Module1.SurfaceFormatToDX9(nv12, false));
+            Assert.Equal(_D3DFORMAT.D3DFMT_UYVY, Module1.SurfaceFormatToDX9(uyvy, false));
+            Assert.Equal(DXGI_FORMAT.DXGI_FORMAT_B8G8R8A8_UNORM, Module1.SurfaceFormatToDXGI(bgra, true));
+            Assert.Equal(DXGI_FORMAT.DXGI_FORMAT_YUY2, Module1.SurfaceFormatToDXGI(yuyv, false));
+            Assert.Equal(DXGI_FORMAT.DXGI_FORMAT_UNKNOWN, Module1.SurfaceFormatToDXGI(uyvy, false));
         }
 
         [Fact]
