@@ -1,11 +1,13 @@
 /*
  * Stand-in for the native desktop layer: the functions that the desktop glue in
  * 002_Obratia/src/Module1*.cs calls and nothing defines, signatures as the call sites use them.
- * Memory is real and comes from the one allocator that delete frees (small and large blocks alike);
- * reference counts and result copies go to the Dib stand-in's objects; the length checks throw.
- * The framework's own work (views, properties, menus, renderers, DirectX and the slots and
- * containers it keeps them in) is not rebuilt: it answers null, 0 or false, or does nothing.
- * The Win32 and C runtime calls are in DesktopRuntime.cs.
+ * Memory is real and comes from the one allocator that delete frees (small and large blocks
+ * alike); reference counts and result copies go to the Dib stand-in's objects; the length checks
+ * throw. What callers store and read back is kept: a string's length and text, a callback's
+ * implementation pointer, the four values of a rectangle or thickness. The framework's own work
+ * (views, properties, menus, renderers, DirectX and the slots and containers it keeps them in)
+ * is not rebuilt: it answers null, 0 or false, or does nothing. The Win32 and C runtime calls
+ * are in DesktopRuntime.cs.
  */
 using System;
 
@@ -237,7 +239,6 @@ internal unsafe partial class Module1
 	internal static void wlq(NativeLayouts.AzfVector* p0) { }
 	internal static void wlt(NativeLayouts.AzhVector* p0) { }
 	internal static void wlx(NativeLayouts.AznVector* p0) { }
-	internal static tagRECT* wid(tagRECT* p0, ulong p1, tagRECT* p2) => default;
 	internal static void uhn(NativeLayouts.ByteBuffer* p0) { }
 	internal static void wgy(NativeLayouts.AzuCastSource* p0) { }
 	internal static void wqj(NativeLayouts.AzuCastSource* p0, ulong p1) { }

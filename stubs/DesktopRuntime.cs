@@ -1,10 +1,10 @@
 /*
  * Stand-in for the native desktop layer: the Win32 and C runtime calls of the desktop glue in
  * 002_Obratia/src/Module1*.cs, handed on to the framework where it has the same thing (memory
- * moves, searches, time, character classes, GUIDs, COM memory, variants and HRESULT errors). A
- * window, a GDI object or a C runtime FILE has no counterpart here: window calls do nothing,
- * GetObjectW reads nothing (0), the FILE calls answer EOF (-1). Whether Windows is genuine is
- * not asked: the answer is false.
+ * moves and copies, searches, time, character classes, GUIDs, COM memory, variants and HRESULT
+ * errors). A window, a GDI object or a C runtime FILE has no counterpart here: window calls do
+ * nothing, GetObjectW reads nothing (0), the FILE calls answer EOF (-1). Whether Windows is
+ * genuine is not asked: the answer is false.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -26,6 +26,8 @@ internal unsafe partial class Module1
 		Buffer.MemoryCopy(p0, p2, p1, p1);
 		return p2 + p1;
 	}
+
+	internal static tagRECT* wid(tagRECT* p0, ulong p1, tagRECT* p2) => (tagRECT*)uki((byte*)p0, p1 * (ulong)sizeof(tagRECT), (byte*)p2);
 
 	internal static byte* ukl(byte* p0, byte* p1, byte* p2) => uki(p0, (ulong)(p1 - p0), p2);
 
