@@ -1,6 +1,6 @@
 public class DScrollViewWpfEventProxy : System.IDisposable
 {
-	private readonly DesktopInterop.ScrollViewHost mOwner;
+	private readonly DesktopInterop.ScrollViewHost mOwner = new DesktopInterop.ScrollViewHost();
 
 	public void ReleaseManagedState()
 	{

@@ -6,17 +6,8 @@ using System.Security;
 
 internal static partial class Module1
 {
-    /// <summary>
-    /// This is provided by native code. size must match the block being freed, which is 24 or 16 in
-    /// this file.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* pointer, ulong size);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void afhu(DesktopInterop.DVideoPreviewXp* preview, DesktopInterop.DProperty* property);
+    internal static unsafe void afhu(DesktopInterop.DVideoPreviewXp* preview, DesktopInterop.DProperty* property) => DesktopApplyVideoPreviewProperty(preview, property);
 
     /// <summary>
     /// The handle is treated as a PointerObjectA, so its layout must match that type for

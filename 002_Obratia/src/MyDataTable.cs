@@ -1,6 +1,6 @@
 public class MyDataTable : System.Data.DataTable
 {
-	public readonly DesktopInterop.WeakCacheGuard mOwner;
+	public readonly DesktopInterop.WeakCacheGuard mOwner = new DesktopInterop.WeakCacheGuard();
 
 	private void BeforeDestruction()
 	{

@@ -6,7 +6,7 @@ public partial class ShimCanvas : System.Windows.Controls.Canvas, System.IDispos
 	// Create a DependencyProperty for the dynamic DataVersion property
 	public static readonly System.Windows.DependencyProperty DataVersionProperty = System.Windows.DependencyProperty.Register("DataVersion", typeof(string), typeof(ShimCanvas), new System.Windows.PropertyMetadata("", new System.Windows.PropertyChangedCallback(static_ColumnValueVersionChanged)));
 
-	protected readonly DesktopInterop.WeakCanvasView mWeakView;
+	protected readonly DesktopInterop.WeakCanvasView mWeakView = new DesktopInterop.WeakCanvasView();
 
 	private void BeforeDestruction()
 	{

@@ -51,7 +51,7 @@ public class DOSDisclosure : System.Windows.Controls.Expander, System.IDisposabl
 {
 	public bool mHasNineGrid;
 	public System.Windows.Thickness mNineGrid;
-	public readonly WeakTableGuard mOwner;
+	public readonly WeakTableGuard mOwner = new WeakTableGuard();
 
 	public void ReleaseManagedState()
 	{

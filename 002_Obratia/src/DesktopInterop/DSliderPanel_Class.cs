@@ -46,7 +46,7 @@ public class WeakCursorGuard : System.IDisposable
 
 public class DSliderPanel : System.Windows.Controls.Slider, System.IDisposable
 {
-	public readonly WeakCursorGuard mOwner;
+	public readonly WeakCursorGuard mOwner = new WeakCursorGuard();
 
 	public void ReleaseManagedState()
 	{

@@ -46,7 +46,7 @@ public class WeakBufferGuard : System.IDisposable
 
 public class DStepperPanel : System.Windows.Controls.StackPanel, System.IDisposable
 {
-	public readonly WeakBufferGuard mOwner;
+	public readonly WeakBufferGuard mOwner = new WeakBufferGuard();
 
 	public void ReleaseManagedState()
 	{

@@ -50,7 +50,7 @@ public class WeakRefGuard : System.IDisposable
 /// </summary>
 public class DSysCheckbox : System.Windows.Controls.CheckBox, System.IDisposable
 {
-	public readonly WeakRefGuard mOwner;
+	public readonly WeakRefGuard mOwner = new WeakRefGuard();
 
 	public void ReleaseManagedState()
 	{

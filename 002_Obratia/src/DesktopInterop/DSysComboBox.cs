@@ -2,7 +2,7 @@ namespace DesktopInterop;
 
 public class DSysComboBox : System.Windows.Controls.ComboBox, System.IDisposable
 {
-	public readonly WeakNodeGuard mOwner;
+	public readonly WeakNodeGuard mOwner = new WeakNodeGuard();
 
 	public void ReleaseManagedState()
 	{

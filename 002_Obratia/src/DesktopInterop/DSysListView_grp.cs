@@ -2,7 +2,7 @@ namespace DesktopInterop;
 
 public partial class DSysListView : System.Windows.Controls.ListView, System.IDisposable
 {
-	public readonly WeakCacheGuard mOwner;
+	public readonly WeakCacheGuard mOwner = new WeakCacheGuard();
 	public System.Windows.Controls.GridView mGridView;
 	public MyDataTable mData;
 

@@ -2,7 +2,7 @@ namespace DesktopInterop;
 
 public class DSysPathPopup : System.Windows.Controls.ComboBox, System.IDisposable
 {
-	public readonly WeakStreamGuard mOwner;
+	public readonly WeakStreamGuard mOwner = new WeakStreamGuard();
 
 	public void OnDropDownOpened(object sender, System.EventArgs e)
 	{

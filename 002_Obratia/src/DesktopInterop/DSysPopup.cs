@@ -2,7 +2,7 @@ namespace DesktopInterop;
 
 public class DSysPopup : System.Windows.Controls.ComboBox, System.IDisposable
 {
-	public readonly WeakViewGuard mOwner;
+	public readonly WeakViewGuard mOwner = new WeakViewGuard();
 
 	public void ReleaseManagedState()
 	{

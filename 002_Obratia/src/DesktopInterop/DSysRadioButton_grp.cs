@@ -46,7 +46,7 @@ public class WeakHandleGuard : System.IDisposable
 
 public class DSysRadioButton : System.Windows.Controls.RadioButton, System.IDisposable
 {
-	public readonly WeakHandleGuard mOwner;
+	public readonly WeakHandleGuard mOwner = new WeakHandleGuard();
 
 	public void ReleaseManagedState()
 	{

@@ -12,7 +12,7 @@ namespace DesktopInterop
     public class DSysSplitBarView : Canvas, IDisposable
     {
 
-        private readonly SplitBarOwner mOwner;
+        private readonly SplitBarOwner mOwner = new SplitBarOwner();
         private bool mIsVertical;
         private Point mDiff;
 

@@ -203,7 +203,7 @@ internal struct aqe
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 40)]
 internal struct aqz
 {
   private long data;
@@ -1100,7 +1100,7 @@ internal struct cie
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 40)]
 internal struct cif
 {
   private long data;
@@ -1173,7 +1173,7 @@ internal struct CollectionHandle
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ComboBlock
 {
   private long data;
@@ -2283,42 +2283,42 @@ internal struct NativeTile
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct NativeWeakBuffer
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct NativeWeakCell
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct NativeWeakCursor
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct NativeWeakNode
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct NativeWeakSource
 {
   private long data;
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct NativeWeakStream
 {
   private long data;
@@ -2332,7 +2332,7 @@ internal struct NativeWeakTarget
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct NativeWeakView
 {
   private long data;

@@ -7,7 +7,7 @@ namespace k
 {
     internal class DFilePanelProxy : IDisposable
     {
-        private readonly bnh mOwner;
+        private readonly bnh mOwner = new bnh();
 
         private SaveFileDialog mDlg;
         

@@ -43,7 +43,7 @@ namespace m
 			GC.SuppressFinalize(this);
 		}
 
-		private readonly bqk mOwner;
+		private readonly bqk mOwner = new bqk();
 
 		private SaveFileDialog mDlg;
 	}

@@ -6,7 +6,7 @@ namespace std;
 // Native library objects held by pointer only.
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 64)]
 internal struct ec
 {
   private long data;
