@@ -44,7 +44,7 @@ namespace n
             GC.SuppressFinalize(this);
         }
 
-        private readonly DAK.bnz mOwner = new DAK.bnz();
+        private readonly DAK.bnz mOwner;
 
         private SaveFileDialog mDlg;
     }

@@ -7,7 +7,7 @@ namespace n;
 partial class DFilePanelProxy : IDisposable
 {
     /// <summary>このインスタンスの持ち主</summary>
-    readonly NFilePanel mOwner;
+    readonly NFilePanel mOwner = new NFilePanel();
 
     /// <summary>ファイルダイアログ</summary>
     Microsoft.Win32.SaveFileDialog? mDlg;

@@ -1,9 +1,9 @@
-namespace DAK;
+namespace n;
 
 /// <summary>
 /// The owner that n.DFilePanelProxy disposes with itself; it holds nothing of its own to release.
 /// </summary>
-internal class bnz : System.IDisposable
+internal class NFilePanel : System.IDisposable
 {
 	public void Dispose()
 	{
