@@ -64,12 +64,9 @@ internal unsafe partial class Module1
 	internal static bool vtb(NativeLayouts.ElementRef* p0) => StringLength(p0) == 0;
 	internal static sbyte* ajye(NativeLayouts.ElementRef* p0, ulong p1) => (sbyte*)StringData(p0) + p1;
 
-	// std::forward: the argument itself.
-	internal static NativeLayouts.ContextSource* ForwardContextSource(NativeLayouts.ContextSource* p0) => p0;
-	internal static DrawViewSlot* RelayDrawViewSlot(DrawViewSlot* p0) => p0;
+	// std::forward and std::addressof: the argument itself.
+	internal static void* uxq(NativeLayouts.ElementRef* p0) => p0;
 	internal static NativeLayouts._Zero_then_variadic_args_t* ReturnZeroArgs(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
-	internal static NativeLayouts.ElementRef* uvj(NativeLayouts.ElementRef* p0) => p0;
-	internal static NativeLayouts.ContextSource* tgr(NativeLayouts.ContextSource* p0) => p0;
 	internal static NativeLayouts._Zero_then_variadic_args_t* tqh(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
 
 	// A tidy guard holds the address of the vector it tidies, as an integer.
@@ -85,6 +82,40 @@ internal unsafe partial class Module1
 	internal static void uhn(ulong p0) => uhn((NativeLayouts.ByteBuffer*)p0);
 	internal static void wgy(ulong p0) => wgy((NativeLayouts.AzuCastSource*)p0);
 
+	// Rectangles and thicknesses: four doubles in the order they are given.
+	static void InitFour(void* p0, double p1, double p2, double p3, double p4)
+	{
+		double* values = (double*)p0;
+		values[0] = p1;
+		values[1] = p2;
+		values[2] = p3;
+		values[3] = p4;
+	}
+
+	internal static void InitThickness(DesktopInterop.DThickness* p0, double p1, double p2, double p3, double p4) => InitFour(p0, p1, p2, p3, p4);
+	internal static void InitRect(DesktopInterop.DRect* p0, double p1, double p2, double p3, double p4) => InitFour(p0, p1, p2, p3, p4);
+	internal static bool EqualDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1)
+	{
+		double* left = (double*)p0, right = (double*)p1;
+		return left[0] == right[0] && left[1] == right[1] && left[2] == right[2] && left[3] == right[3];
+	}
+
+	// The callbacks and handlers (std::function) keep their implementation pointer, null when
+	// empty; the stand-in makes no implementation, so tidying only empties them.
+	internal static void* GetCallbackImpl(NativeLayouts.CallbackStorage* p0) => *(void**)p0;
+	internal static void SetCallbackImpl(NativeLayouts.CallbackStorage* p0, void* p1) => *(void**)p0 = p1;
+	internal static void TidyCallbackStorage(NativeLayouts.CallbackStorage* p0) => *(void**)p0 = null;
+	internal static void SwapCallbackStorage(NativeLayouts.CallbackStorage* p0, NativeLayouts.CallbackStorage* p1)
+	{
+		void* impl = *(void**)p0;
+		*(void**)p0 = *(void**)p1;
+		*(void**)p1 = impl;
+	}
+	internal static void* GetHandlerImpl(NativeLayouts.HandlerStorage* p0) => *(void**)p0;
+	internal static void SetHandlerImpl(NativeLayouts.HandlerStorage* p0, void* p1) => *(void**)p0 = p1;
+	internal static void TidyHandlerStorage(NativeLayouts.HandlerStorage* p0) => *(void**)p0 = null;
+	internal static bool HandlerIsEmpty(NativeLayouts.HandlerWrapper* p0) => *(void**)p0 == null;
+
 	// The native desktop framework: not rebuilt.
 	internal static void* GetContentPtr(ContentHandle* p0) => default;
 	internal static void DestroyFilePanelSlot(NativeBlock16Slot37* p0) { }
@@ -98,8 +129,6 @@ internal unsafe partial class Module1
 	internal static void InitElementBase(ElementRefBase* p0, ulong p1) { }
 	internal static void SetElementOffset(NativeLayouts.ElementRef* p0, ulong p1) { }
 	internal static void AppendChar(NativeLayouts.ElementRef* p0, sbyte p1) { }
-	internal static void InitThickness(DesktopInterop.DThickness* p0, double p1, double p2, double p3, double p4) { }
-	internal static void InitRect(DesktopInterop.DRect* p0, double p1, double p2, double p3, double p4) { }
 	internal static void InitImageSetSlot(NativeLayouts.NativeBlock16Slot44* p0) { }
 	internal static void DestroyLayerStorage(DesktopInterop.LayerStorageBase* p0) { }
 	internal static void* GetButtonPtr(NativeBlock16Slot25* p0) => default;
@@ -120,8 +149,6 @@ internal unsafe partial class Module1
 	internal static void DestroyGraphicsContext(DesktopInterop.DGraphicsContext* p0) { }
 	internal static void HandleDrawViewChange(DesktopInterop.DDrawView* p0) { }
 	internal static void ViewPropertyChanged(DesktopInterop.DView* p0, DesktopInterop.DProperty* p1) { }
-	internal static DesktopInterop.DDrawView* GetDrawViewFromBlock(NativeLayouts.NativeBlock16Slot33* p0) => default;
-	internal static DesktopInterop.DScrollView* GetScrollViewFromBlock(NativeLayouts.NativeBlock16Slot57* p0) => default;
 	internal static void DestroyScrollBlock(NativeLayouts.NativeBlock16Slot57* p0) { }
 	internal static void InitScrollBlock(NativeLayouts.NativeBlock16Slot57* p0) { }
 	internal static void MoveScrollBlock(NativeLayouts.NativeBlock16Slot57* p0, NativeLayouts.NativeBlock16Slot57* p1) { }
@@ -130,8 +157,6 @@ internal unsafe partial class Module1
 	internal static void InitDrawViewBlock(NativeLayouts.NativeBlock16Slot33* p0) { }
 	internal static void MoveDrawViewBlock(NativeLayouts.NativeBlock16Slot33* p0, NativeLayouts.NativeBlock16Slot33* p1) { }
 	internal static void AssignDrawViewBlock(NativeLayouts.NativeBlock16Slot33* p0, NativeLayouts.DrawViewHandle* p1) { }
-	internal static void DestroyPointerObjectA(NativeLayouts.PointerObjectA* p0) { }
-	internal static void DestroyPointerObjectB(NativeLayouts.PointerObjectB* p0) { }
 	internal static void AppendNode(NativeLayouts.ItemList* p0, NativeLayouts.AlertNode* p1) { }
 	internal static void* ConstructDrawViewSlotNode(NativeLayouts.DrawViewSlotNode* p0, DrawViewSlot* p1) => default;
 	internal static void* ConstructDrawViewRefSlotNode(NativeLayouts.DrawViewRefSlotNode* p0, DrawViewRefSlot* p1) => default;
@@ -149,18 +174,14 @@ internal unsafe partial class Module1
 	internal static void ReleaseDrawViewRefSlot(DrawViewRefSlot* p0) { }
 	internal static void ReleaseDrawViewSlot(DrawViewSlot* p0) { }
 	internal static void InitHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0) { }
-	internal static void TidyCallbackStorage(NativeLayouts.CallbackStorage* p0) { }
 	internal static void FreeListNodeChain(NativeLayouts.ListHead* p0, NativeLayouts.ListAllocator* p1) { }
 	internal static void FreeMapNodeTree(NativeLayouts.MapHead* p0, NativeLayouts.MapAllocator* p1) { }
 	internal static void ReleaseHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0) { }
 	internal static void CopyHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.HttpSessionPtr* p1) { }
-	internal static void* GetCallbackImpl(NativeLayouts.CallbackStorage* p0) => default;
-	internal static void SetCallbackImpl(NativeLayouts.CallbackStorage* p0, void* p1) { }
 	internal static void InitIteratorBase(NativeLayouts._Iterator_base0* p0, void* p1) { }
 	internal static void InitListIteratorBaseEmpty(NativeLayouts.ListIteratorBase* p0) { }
 	internal static void InitMapIteratorBaseEmpty(NativeLayouts.MapIteratorBase* p0) { }
 	internal static NativeLayouts.Block72Item03* FindMapNode(NativeLayouts.MapStorage* p0, NativeLayouts.ElementRef* p1) => default;
-	internal static void SwapCallbackStorage(NativeLayouts.CallbackStorage* p0, NativeLayouts.CallbackStorage* p1) { }
 	internal static void SwapHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.NativeBlock16Slot42* p1) { }
 	internal static void MoveHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.NativeBlock16Slot42* p1) { }
 	internal static void ReturnNodeBase(NativeLayouts.InsertValue* p0) { }
@@ -171,8 +192,6 @@ internal unsafe partial class Module1
 	internal static void ReleaseElementRef(NativeLayouts.ElementRef* p0) { }
 	internal static ulong ScaleDequeNodeCount(ulong p0) => default;
 	internal static void InitDrawingSlot(NativeLayouts.NativeBlock16Slot34* p0) { }
-	internal static bool HandlerIsEmpty(NativeLayouts.HandlerWrapper* p0) => default;
-	internal static void TidyHandlerStorage(NativeLayouts.HandlerStorage* p0) { }
 	internal static void DestroyFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) { }
 	internal static void InitFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) { }
 	internal static void ReleaseFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) { }
@@ -180,8 +199,6 @@ internal unsafe partial class Module1
 	internal static void InitAnimSlot(NativeLayouts.NativeBlock16Slot58* p0) { }
 	internal static void CopyAnimSlot(NativeLayouts.NativeBlock16Slot58* p0, NativeLayouts.DrawingFactoryRef* p1) { }
 	internal static DesktopInterop.DDrawingFactory* GetFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) => default;
-	internal static void* GetHandlerImpl(NativeLayouts.HandlerStorage* p0) => default;
-	internal static void SetHandlerImpl(NativeLayouts.HandlerStorage* p0, void* p1) { }
 	internal static void vvb(DesktopInterop.SizeStorage* p0, DesktopInterop.DSize p1) { }
 	internal static bool uza(DesktopInterop.LcValueSlot* p0, bool p1) => default;
 	internal static bool uza(DesktopInterop.LcValueSlot* p0, DesktopInterop.DProperty p1) => default;
@@ -252,7 +269,6 @@ internal unsafe partial class Module1
 	internal static bool MatchAdapterU(AdapterOwnerL.Local2.AdapterMatchU* p0, IDXGIAdapter* p1) => default;
 	internal static bool MatchAdapterG(AdapterOwnerR.Local2.AdapterMatchG* p0, IDXGIAdapter* p1) => default;
 	internal static bool MatchAdapterE(AdapterOwnerS.Local2.AdapterMatchE* p0, IDXGIAdapter* p1) => default;
-	internal static bool EqualDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1) => default;
 	internal static bool LessDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1) => default;
 	internal static NativeLayouts.ElementRef* GetFonts() => default;
 	internal static void ReleaseSharedPointer(NativeLayouts.SharedPointerBase* p0) { }
@@ -272,8 +288,6 @@ internal unsafe partial class Module1
 	internal static DesktopInterop.DProperty ToPropertyValue(uint p0) => default;
 	internal static DesktopInterop.DProperty ToPropertyValue(int p0) => default;
 	internal static void CopyBlock43(NativeLayouts.NativeBlock16Slot43* p0, NativeLayouts.NativeBlock16Slot43* p1) { }
-	internal static void DestroyHolderB(HolderOwnerV.Local2.ReleaseHolderB* p0) { }
-	internal static void DestroyHolderC(HolderOwnerK.Local2.ReleaseHolderC* p0) { }
 	internal static void CopyBlock24(NativeLayouts.NativeBlock16Slot24* p0, NativeLayouts.NativeBlock16Slot24* p1) { }
 	internal static void tbz(NativeLayouts.MapHandle* p0) { }
 	internal static void zek(NativeLayouts.NativeBlock16Slot70* p0) { }
@@ -296,7 +310,6 @@ internal unsafe partial class Module1
 	internal static void tbt(NativeLayouts.NativeBlock16Slot49* p0) { }
 	internal static void ziq(NativeLayouts.NativeBlock16Slot49* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DObject* p2) { }
 	internal static void ajvy(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) { }
-	internal static void* uxq(NativeLayouts.ElementRef* p0) => default;
 	internal static ulong zit(NativeLayouts.ArrayBase2* p0) => default;
 	internal static ulong vhz(NativeLayouts.ArrayBase2* p0) => default;
 	internal static void tfi(NativeLayouts.NativeBlock16Slot58* p0) { }
@@ -313,7 +326,6 @@ internal unsafe partial class Module1
 	internal static void znm(NativeBlock16Slot46* p0, NativeBlock16Slot46* p1) { }
 	internal static void zno(NativeLayouts.ArrayBase2* p0, NativeLayouts.ElementRef* p1) { }
 	internal static void taf(NativeLayouts._Iterator_base0* p0, void* p1) { }
-	internal static NativeLayouts.ElementRef* uwu(NativeLayouts.ElementRef* p0) => default;
 	internal static void zot(NativeBlock16Slot46* p0, buo* p1, DesktopInterop.DLocale* p2) { }
 	internal static void tcn(DesktopInterop.DObject* p0) { }
 	internal static void zpf(NativeLayouts.NativeBlock16Slot58* p0, NativeBlock16Slot46* p1) { }
