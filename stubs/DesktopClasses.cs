@@ -29,8 +29,15 @@ internal unsafe partial class Module1
 	internal static NativeLayouts.ContextSource** tkn(NativeLayouts.ContextSource** p0) => p0;
 	internal static void* adtb(NativeLayouts.PointerBuffer* p0, DesktopInterop.da.__l2.ObjectHandle* p1) => p0;
 
-	// The byte count of a run of 72-byte list nodes.
-	internal static ulong twl(ulong p0) => p0 * 72UL;
+	// The byte count of a run of 72-byte map nodes; a count whose size would not fit throws.
+	internal static ulong twl(ulong p0)
+	{
+		if (p0 > ulong.MaxValue / 72UL)
+		{
+			ThrowBadArrayLength();
+		}
+		return p0 * 72UL;
+	}
 
 	// Storyboard completion and native actions.
 	internal static bool xsh(NativeLayouts.MapHandle* p0) => false;
@@ -66,10 +73,8 @@ internal unsafe partial class Module1
 	internal static void ador(NativeLayouts.arg* p0, NativeLayouts.cix* p1) { }
 	internal static void adqe(NativeLayouts.arp* p0) { }
 	internal static void acnz(NativeLayouts.xc* p0, NativeLayouts.ContextSource* p1, NativeLayouts._Container_base0* p2) { }
-	internal static void adsd(DesktopInterop.da.__l2.ObjectHandle* p0) { }
 	internal static void adsy(NativeLayouts.NativeBlock16Slot49* p0, NativeLayouts.cak* p1) { }
 	internal static void adtk(NativeLayouts.PointerBuffer* p0) { }
-	internal static void abso(NativeLayouts.PointerObjectA* p0) { }
 
 	// Scroll links and string handles.
 	internal static void abro(NativeLayouts.NativeBlock16Slot57* p0) { }

@@ -752,7 +752,7 @@ unsafe internal partial class Module1
   {
     // aclc resets target before adqp assigns it the node and controller.
     aclc((NativeLayouts.NativeBlock16Slot30*) target);
-    adqp((NativeLayouts.NativeBlock16Slot30*) target, tgr(_Right), _Px);
+    adqp((NativeLayouts.NativeBlock16Slot30*) target, ForwardHd(_Right), _Px);
     return target;
   }
 
@@ -964,7 +964,7 @@ unsafe internal partial class Module1
     return handle;
   }
 
-  internal static unsafe void DisposeStringBase(DesktopInterop.da.__l2.ObjectHandle* handle) => abso((NativeLayouts.PointerObjectA*) handle);
+  internal static unsafe void DisposeStringBase(DesktopInterop.da.__l2.ObjectHandle* handle) => ReleasePointerA((NativeLayouts.PointerObjectA*) handle);
 
   internal static unsafe NativeLayouts.ContextSource* AssignNodeFromOther(NativeLayouts.ContextSource* node, NativeLayouts.cak* _Other)
   {

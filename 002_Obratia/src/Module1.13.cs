@@ -53,7 +53,7 @@ internal static partial class Module1
 
     internal static unsafe void DestroyObjectHandle(DesktopInterop.da.__l2.ObjectHandle* _Obj)
     {
-        adsd(_Obj);
+        DisposeStringBase(_Obj);
     }
 
     /// <summary>
