@@ -2,7 +2,7 @@
  * Stand-in for the native Dib engine: the media properties objects (video, audio, subtitle),
  * whose values are read through variants (stubs/Variant.cs). A properties object is a
  * reference-counted stand-in object, built in the memory its wrapper allocates, with its kind tag ('vide', 'audi', 'subt') as
- * object type. It holds its values by name, so a value set is read back, and a copy starts with the
+ * object type. It holds its values by name, so a value set (by the engine or a setter) is read back, and a copy starts with the
  * values of its source. A value nobody set is absent: its getter answers 0 and GetProperty
  * NOT_FOUND.
  */
@@ -161,6 +161,35 @@ namespace Obratia.Dib
 			*label = labels[index];
 			return (int)ResultCode.OK;
 		}
+	}
+
+	/// <summary>
+	/// The setters: each stores its value under the name its getter reads.
+	/// </summary>
+	public partial struct CVideoProperties
+	{
+		internal unsafe void SetFrameDuration(long value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "FrameDuration", value); }
+		internal unsafe void SetWidth(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "Width", value); }
+		internal unsafe void SetHeight(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "Height", value); }
+		internal unsafe void SetFieldOrder(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "FieldOrder", value); }
+		internal unsafe void SetBitDepth(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "BitDepth", value); }
+		internal unsafe void SetColorPrimaries(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "ColorPrimaries", value); }
+		internal unsafe void SetMatrixCoefficients(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "MatrixCoefficients", value); }
+		internal unsafe void SetTransferCharacteristics(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "TransferCharacteristics", value); }
+		internal unsafe void SetVideoRange(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "VideoRange", value); }
+		internal unsafe void SetSubsampling(int value) { fixed (CVideoProperties* self = &this) NativeMethods.PropertiesSet(self, "Subsampling", value); }
+	}
+
+	/// <summary>
+	/// The setters: each stores its value under the name its getter reads.
+	/// </summary>
+	public partial struct CAudioProperties
+	{
+		internal unsafe void SetSampleRate(int value) { fixed (CAudioProperties* self = &this) NativeMethods.PropertiesSet(self, "SampleRate", value); }
+		internal unsafe void SetChannels(int value) { fixed (CAudioProperties* self = &this) NativeMethods.PropertiesSet(self, "Channels", value); }
+		internal unsafe void SetBitsPerSample(int value) { fixed (CAudioProperties* self = &this) NativeMethods.PropertiesSet(self, "BitsPerSample", value); }
+		internal unsafe void SetFramesPerPacket(int value) { fixed (CAudioProperties* self = &this) NativeMethods.PropertiesSet(self, "FramesPerPacket", value); }
+		internal unsafe void SetBytesPerPacket(int value) { fixed (CAudioProperties* self = &this) NativeMethods.PropertiesSet(self, "BytesPerPacket", value); }
 	}
 }
 

@@ -45,14 +45,14 @@ namespace Obratia.Tests
         {
             using (var video = VideoProperties.Create())
             {
-                Set(video.op_Implicit(), "Width", 1920);
-                Set(video.op_Implicit(), "Height", 1080);
-                Set(video.op_Implicit(), "FrameDuration", 1001L);
+                video.Width = 1920;
+                video.Height = 1080;
+                video.FrameDuration = 1001L;
                 Set(video.op_Implicit(), "TimeScale", 30000L);
                 Set(video.op_Implicit(), "Format", (uint)VideoFormat.AVC);
                 Set(video.op_Implicit(), "PixelAspectRatio", new Rational32(1, 1));
-                Set(video.op_Implicit(), "ColorPrimaries", (int)ColorPrimariesType.ITU_R_709_5);
-                Set(video.op_Implicit(), "Subsampling", (int)SubsamplingType.YUV420);
+                video.ColorPrimaries = ColorPrimariesType.ITU_R_709_5;
+                video.Subsampling = SubsamplingType.YUV420;
                 using (var copy = VideoProperties.Create(video))
                 {
                     Assert.False(copy.op_Implicit() == video.op_Implicit());
@@ -64,6 +64,16 @@ namespace Obratia.Tests
                     Assert.Equal(1, copy.PixelAspectRatio.denominator);
                     Assert.Equal(ColorPrimariesType.ITU_R_709_5, copy.ColorPrimaries);
                     Assert.Equal(SubsamplingType.YUV420, copy.Subsampling);
+                }
+            }
+            using (var audio = AudioProperties.Create())
+            {
+                audio.SampleRate = 48000;
+                audio.Channels = 2;
+                using (var copy = AudioProperties.Create(audio))
+                {
+                    Assert.Equal(48000, copy.SampleRate);
+                    Assert.Equal(2, copy.Channels);
                 }
             }
             Assert.Null(VideoProperties.Create(null));

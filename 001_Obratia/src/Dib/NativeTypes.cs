@@ -112,7 +112,7 @@ public struct CMediaPropertiesExtension
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 232)]
-public struct CVideoProperties
+public partial struct CVideoProperties
 {
   private long data;
 }
@@ -122,7 +122,7 @@ public struct CVideoProperties
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 664)]
-public struct CAudioProperties
+public partial struct CAudioProperties
 {
   private long data;
 }

@@ -123,6 +123,10 @@ namespace Obratia.Dib.Managed.Media
             {
                 return Module1.hxg(@object);
             }
+            set
+            {
+                @object->SetSampleRate(value);
+            }
         }
 
         /// <summary>
@@ -133,6 +137,10 @@ namespace Obratia.Dib.Managed.Media
             get
             {
                 return Module1.hxi(@object);
+            }
+            set
+            {
+                @object->SetChannels(value);
             }
         }
 
@@ -145,6 +153,10 @@ namespace Obratia.Dib.Managed.Media
             {
                 return Module1.hxm(@object);
             }
+            set
+            {
+                @object->SetBitsPerSample(value);
+            }
         }
 
         /// <summary>
@@ -156,6 +168,10 @@ namespace Obratia.Dib.Managed.Media
             {
                 return Module1.hxo(@object);
             }
+            set
+            {
+                @object->SetFramesPerPacket(value);
+            }
         }
 
         /// <summary>
@@ -166,6 +182,10 @@ namespace Obratia.Dib.Managed.Media
             get
             {
                 return Module1.hxq(@object);
+            }
+            set
+            {
+                @object->SetBytesPerPacket(value);
             }
         }
 

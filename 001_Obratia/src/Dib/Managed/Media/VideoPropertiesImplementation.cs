@@ -128,6 +128,10 @@ namespace Obratia.Dib.Managed.Media
                 // after disposal or on a wrapper made from a failed allocation.
                 return Module1.hvx(@object);
             }
+            set
+            {
+                @object->SetFrameDuration(value);
+            }
         }
 
         /// <summary>
@@ -138,6 +142,10 @@ namespace Obratia.Dib.Managed.Media
             get
             {
                 return Module1.hwb(@object);
+            }
+            set
+            {
+                @object->SetWidth(value);
             }
         }
 
@@ -150,6 +158,10 @@ namespace Obratia.Dib.Managed.Media
             {
                 return Module1.hwd(@object);
             }
+            set
+            {
+                @object->SetHeight(value);
+            }
         }
 
         /// <summary>
@@ -160,6 +172,10 @@ namespace Obratia.Dib.Managed.Media
             get
             {
                 return (FieldOrderType)Module1.hvz(@object);
+            }
+            set
+            {
+                @object->SetFieldOrder((int) value);
             }
         }
 
@@ -172,6 +188,10 @@ namespace Obratia.Dib.Managed.Media
             {
                 return Module1.hwp(@object);
             }
+            set
+            {
+                @object->SetBitDepth(value);
+            }
         }
 
         /// <summary>
@@ -183,6 +203,10 @@ namespace Obratia.Dib.Managed.Media
             {
                 return (VideoRangeType)Module1.hwn(@object);
             }
+            set
+            {
+                @object->SetVideoRange((int) value);
+            }
         }
 
         /// <summary>
@@ -193,6 +217,10 @@ namespace Obratia.Dib.Managed.Media
             get
             {
                 return (SubsamplingType)Module1.hwj(@object);
+            }
+            set
+            {
+                @object->SetSubsampling((int) value);
             }
         }
 
@@ -227,6 +255,10 @@ namespace Obratia.Dib.Managed.Media
             {
                 return (ColorPrimariesType)NativeMethods.VideoPropertiesGetColorPrimaries(@object);
             }
+            set
+            {
+                @object->SetColorPrimaries((int) value);
+            }
         }
 
         /// <summary>
@@ -238,6 +270,10 @@ namespace Obratia.Dib.Managed.Media
             {
                 return (MatrixCoefficientsType)NativeMethods.VideoPropertiesGetMatrixCoefficients(@object);
             }
+            set
+            {
+                @object->SetMatrixCoefficients((int) value);
+            }
         }
 
         /// <summary>
@@ -248,6 +284,10 @@ namespace Obratia.Dib.Managed.Media
             get
             {
                 return (TransferCharacteristicsType)NativeMethods.VideoPropertiesGetTransferCharacteristics(@object);
+            }
+            set
+            {
+                @object->SetTransferCharacteristics((int) value);
             }
         }
 
