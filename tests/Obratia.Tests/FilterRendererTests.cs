@@ -92,11 +92,22 @@ namespace Obratia.Tests
         }
 
         [Fact]
-        public void APipelineLivesFromCreateToItsFirstDestroy()
+        public void APipelineHandsItsFramesOnAndLivesFromCreateToItsFirstDestroy()
         {
             Leaks.Mark(Leaks.ReportLevel.Object, NativeMethods.PipelineType);
-            var pipeline = Pipeline.Create("localhost", Pipeline.PipelineTimeBase.InternalClock, new object());
+            var context = new object();
+            var pipeline = Pipeline.Create("localhost", Pipeline.PipelineTimeBase.InternalClock, context);
             Assert.Equal(1, Leaks.ShowLeaksSinceMark());
+            var seen = new System.Collections.Generic.List<object>();
+            pipeline.VideoFrameCallback = (c, frame) => { seen.Add(c); return ResultCode.OK; };
+            pipeline.AudioFrameCallback = (c, frame) => { seen.Add(frame); return ResultCode.NOT_SUPPORTED; };
+            // The engine raises each frame through the frame function the pipeline handed it.
+            var handed = (PipelineFrameDelegate)typeof(Pipeline).GetField("frameDelegate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pipeline);
+            Assert.Equal(ResultCode.OK, handed(PipelineFrameType.Video, null).ResultCode);
+            Assert.Equal(ResultCode.NOT_SUPPORTED, handed(PipelineFrameType.Audio, null).ResultCode);
+            Assert.Equal(ResultCode.UNSPECIFIED_ERROR, handed((PipelineFrameType)2, null).ResultCode);
+            Assert.Same(context, seen[0]);
+            Assert.IsType<PipelineFrame>(seen[1]);
             pipeline.Destroy();
             pipeline.Destroy();
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());

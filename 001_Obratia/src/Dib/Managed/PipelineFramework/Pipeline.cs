@@ -276,5 +276,8 @@ namespace Obratia.Dib.Managed.PipelineFramework
 
 		PipelineCallback videoFrameDelegate;
 		PipelineCallback audioFrameDelegate;
+
+		public PipelineCallback VideoFrameCallback { set { videoFrameDelegate = value; } }
+		public PipelineCallback AudioFrameCallback { set { audioFrameDelegate = value; } }
 	}
 }
