@@ -25,11 +25,21 @@ namespace Obratia.Dib
 	{
 		/// <summary>
 		/// An AAF writer context over the AAF and MXF directory contexts: a new stand-in object
-		/// holding one reference. Writing the AAF file is not rebuilt.
+		/// holding one reference and a reference to each context; none without both contexts.
+		/// Writing the AAF file is not rebuilt.
 		/// </summary>
 		internal static unsafe CAafContainerWriterContext* Create(CContainerDirectoryContext* aafContext, CContainerDirectoryContext* mxfContext)
 		{
-			return (CAafContainerWriterContext*)NativeMethods.CreateObject(NativeMethods.ContainerContextType, 0);
+			if (aafContext == null || mxfContext == null)
+			{
+				return null;
+			}
+			CObject* context = NativeMethods.CreateObject(NativeMethods.ContainerContextType, 0);
+			NativeMethods.AddReference((CObject*)aafContext);
+			NativeMethods.AddReference((CObject*)mxfContext);
+			NativeMethods.Hold(context, (CObject*)aafContext);
+			NativeMethods.Hold(context, (CObject*)mxfContext);
+			return (CAafContainerWriterContext*)context;
 		}
 	}
 

@@ -1,6 +1,7 @@
 /*
  * Stand-in for the native Dib engine: the codec filters, the indexers and the renderers.
- * A filter is a reference-counted stand-in object whose type is its filter type id; it keeps the
+ * A filter is a reference-counted stand-in object whose type is its filter type id (an id that is
+ * no filter type gives none); it keeps the
  * memory context set on it (without holding a reference) and gives it back while that context
  * lives. Nothing is coded or analysed: a filter is never ready, never has media at an input or
  * output, is not at end of stream or draining, and a wait for media ends without any (after the
@@ -45,8 +46,15 @@ namespace Obratia.Dib
 		/// </summary>
 		static readonly Dictionary<IntPtr, IntPtr> filterMemoryContexts = new Dictionary<IntPtr, IntPtr>();
 
+		/// <summary>
+		/// A filter of the given type; none (null) for an id that is no filter type.
+		/// </summary>
 		internal static T* CreateFilter<T>(uint type) where T : unmanaged
 		{
+			if (!Enum.IsDefined(typeof(Obratia.Dib.Managed.CodeBook.Filter.Type), (int)type))
+			{
+				return null;
+			}
 			CObject* filter = CreateObject(type, 0);
 			lock (liveObjects)
 			{

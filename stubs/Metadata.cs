@@ -310,11 +310,13 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// The element keeps the four label bytes as given.
+	/// The element's timecode moves to the label given, keeping its rate and drop flag.
 	/// </summary>
 	internal static unsafe void iyl(CTimeCodeMetadata* metadata, byte hours, byte minutes, byte seconds, byte frames)
 	{
-		NativeMethods.PropertiesSet(metadata, "Time", new byte[] { hours, minutes, seconds, frames });
+		CTimeCode timeCode = NativeMethods.PropertiesGetField<CTimeCode>(metadata, "TimeCode");
+		Managed_TimeCodeFromTime(&timeCode, hours, minutes, seconds, frames);
+		NativeMethods.PropertiesSet(metadata, "TimeCode", timeCode);
 	}
 
 	internal static unsafe void iyn(CTimeCodeMetadata* metadata, byte ug12, byte ug34, byte ug56, byte ug78)
@@ -357,7 +359,7 @@ partial class Module1
 	internal static unsafe bool ixg(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "NearEndOfTape"); }
 
 	// SCC caption files: the configuration and the ULT and MCC caches are built first and handed to
-	// the file, which keeps them.
+	// the file, which keeps them and releases them with its last reference.
 	internal static unsafe CCiemConfiguration* CCiemConfiguration_CCiemConfiguration(CCiemConfiguration* memory) { return (CCiemConfiguration*)NativeMethods.ValuesConstruct(memory, 112, NativeMethods.CaptionSettingsType); }
 	internal static unsafe CUltCache* CUltCache_CUltCache(CUltCache* memory) { return (CUltCache*)NativeMethods.ValuesConstruct(memory, 64, NativeMethods.CaptionSettingsType); }
 	internal static unsafe CMccCache* CMccCache_CMccCache(CMccCache* memory) { return (CMccCache*)NativeMethods.ValuesConstruct(memory, 96, NativeMethods.CaptionSettingsType); }
@@ -368,6 +370,9 @@ partial class Module1
 		NativeMethods.PropertiesSet(file, "Configuration", (IntPtr)configuration);
 		NativeMethods.PropertiesSet(file, "UltCache", (IntPtr)cache);
 		NativeMethods.PropertiesSet(file, "MccCache", (IntPtr)mccCache);
+		NativeMethods.Hold(file, (CObject*)configuration);
+		NativeMethods.Hold(file, (CObject*)cache);
+		NativeMethods.Hold(file, (CObject*)mccCache);
 		return file;
 	}
 
@@ -382,7 +387,9 @@ partial class Module1
 	internal static unsafe CStlDocument* imf(CStlDocument* memory)
 	{
 		CStlDocument* document = (CStlDocument*)NativeMethods.ValuesConstruct(memory, 64, NativeMethods.StlDocumentType);
-		NativeMethods.PropertiesSet(document, "GeneralSubtitleInformation", (IntPtr)NativeMethods.ValuesCreate(NativeMethods.StlGeneralSubtitleInformationType));
+		CObject* information = NativeMethods.ValuesCreate(NativeMethods.StlGeneralSubtitleInformationType);
+		NativeMethods.PropertiesSet(document, "GeneralSubtitleInformation", (IntPtr)information);
+		NativeMethods.Hold(document, information);
 		return document;
 	}
 

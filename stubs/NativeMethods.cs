@@ -25,6 +25,7 @@ namespace Obratia.Dib
 		}
 
 		static readonly HashSet<IntPtr> liveObjects = new HashSet<IntPtr>();
+		static readonly Dictionary<IntPtr, List<IntPtr>> heldObjects = new Dictionary<IntPtr, List<IntPtr>>();
 		static readonly Dictionary<string, IntPtr> constantChars = new Dictionary<string, IntPtr>();
 		static long lastSerial;
 		static Console.LogLevel consoleLevel = Console.LogLevel.Off;
@@ -36,6 +37,7 @@ namespace Obratia.Dib
 
 		internal static void OperatorDelete(void* memory)
 		{
+			Module1.FreeVariantObject(memory);
 			Marshal.FreeHGlobal((IntPtr)memory);
 		}
 
@@ -85,17 +87,45 @@ namespace Obratia.Dib
 		}
 
 		/// <summary>
-		/// Drops one reference; the last one frees the object.
+		/// Makes holder own one reference to held, which holder's last release drops.
+		/// </summary>
+		internal static void Hold(void* holder, CObject* held)
+		{
+			lock (liveObjects)
+			{
+				List<IntPtr> objects;
+				if (!heldObjects.TryGetValue((IntPtr)holder, out objects))
+				{
+					heldObjects[(IntPtr)holder] = objects = new List<IntPtr>();
+				}
+				objects.Add((IntPtr)held);
+			}
+		}
+
+		/// <summary>
+		/// Drops one reference; the last one frees the object and drops the references it holds.
 		/// </summary>
 		internal static void Release(CObject* @object)
 		{
 			if (System.Threading.Interlocked.Decrement(ref ((ObjectHeader*)@object)->References) == 0)
 			{
+				List<IntPtr> held;
 				lock (liveObjects)
 				{
 					liveObjects.Remove((IntPtr)@object);
+					if (heldObjects.TryGetValue((IntPtr)@object, out held))
+					{
+						heldObjects.Remove((IntPtr)@object);
+					}
 				}
 				OperatorDelete(@object);
+				if (held != null)
+				{
+					foreach (IntPtr heldObject in held)
+					{
+						Release((CObject*)heldObject);
+					}
+				}
 			}
 		}
 

@@ -21,8 +21,9 @@ namespace Obratia.Dib
 		/// </summary>
 		internal static CGraphicsContextExtension* CreateGraphicsContextExtension(CGraphicsContextExtension* memory, Obratia.Dib.Managed.Media.GraphicsContext graphics)
 		{
+			CObject* context = graphics.op_Implicit();
 			CObject* extension = InitObject(memory, GraphicsContextExtensionType, sizeof(CGraphicsContextExtension) - sizeof(ObjectHeader));
-			*(CObject**)ObjectData(extension) = graphics.op_Implicit();
+			*(CObject**)ObjectData(extension) = context;
 			return (CGraphicsContextExtension*)extension;
 		}
 	}

@@ -2,8 +2,9 @@
  * Stand-in for the native Dib engine: CVariant, the tagged value that properties travel in, and
  * the C++ allocation entry points the value converters call. A variant is the 48 bytes the
  * converters allocate: its type tag, the value's bits (integers as a long, floating point as a
- * double) and, for an object variant, the GCHandle of the boxed value. Reading converts the held
- * value to the type asked for.
+ * double) and, for an object variant, the GCHandle of the boxed value, freed with the variant's
+ * memory or when another value is built in it. Reading converts the held value to the type asked
+ * for.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -40,6 +41,7 @@ partial class Module1
 
 	static unsafe CVariant* SetVariant(CVariant* variant, CVariant.VariantType type, long bits)
 	{
+		FreeVariantObject(variant);
 		VariantState* state = (VariantState*)variant;
 		state->Type = type;
 		state->Bits = bits;
@@ -60,11 +62,34 @@ partial class Module1
 	internal static unsafe CVariant* CVariant_CVariant(CVariant* variant, double value, CVariant.VariantType type) { return SetVariant(variant, type, BitConverter.DoubleToInt64Bits(value)); }
 	internal static unsafe CVariant* CVariant_CVariant(CVariant* variant, void* value, CVariant.VariantType type) { return SetVariant(variant, type, (long)value); }
 
+	/// <summary>
+	/// The object variants by address, whose handles are freed with their memory.
+	/// </summary>
+	static readonly System.Collections.Generic.HashSet<IntPtr> objectVariants = new System.Collections.Generic.HashSet<IntPtr>();
+
 	internal static unsafe CVariant* CVariant_CVariant(CVariant* variant, object value, CVariant.VariantType type)
 	{
 		SetVariant(variant, type, 0);
 		((VariantState*)variant)->Handle = GCHandle.ToIntPtr(GCHandle.Alloc(value));
+		lock (objectVariants)
+		{
+			objectVariants.Add((IntPtr)variant);
+		}
 		return variant;
+	}
+
+	/// <summary>
+	/// Frees the handle of the object variant at memory, if one is there.
+	/// </summary>
+	internal static unsafe void FreeVariantObject(void* memory)
+	{
+		lock (objectVariants)
+		{
+			if (objectVariants.Remove((IntPtr)memory))
+			{
+				GCHandle.FromIntPtr(((VariantState*)memory)->Handle).Free();
+			}
+		}
 	}
 
 	static unsafe bool IsFloatingPoint(CVariant* variant)

@@ -24,13 +24,17 @@ namespace Obratia.Tests
             Assert.True(aaf.op_Implicit() != null);
             Assert.Equal(2, Leaks.ShowLeaksSinceMark());
 
-            // A missing directory context fails before anything is made.
+            // A missing directory context fails before anything is made; none is made over a
+            // wrapper with no native context.
             Assert.Throws<NullReferenceException>(() => AafContainerWriterContext.Create(null, directory));
+            Assert.True(AafContainerWriterContext.Create(new ContainerDirectoryContext(), directory).op_Implicit() == null);
             Assert.Equal(2, Leaks.ShowLeaksSinceMark());
 
-            aaf.Dispose();
+            // The writer context keeps the directory contexts until it is released.
             directory.Dispose();
             Assert.True(directory.op_Implicit() == null);
+            Assert.Equal(2, Leaks.ShowLeaksSinceMark());
+            aaf.Dispose();
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());
         }
 

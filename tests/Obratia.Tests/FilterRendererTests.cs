@@ -33,6 +33,7 @@ namespace Obratia.Tests
                 Assert.False(filter.WaitForInputMedia(10));
             }
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());
+            Assert.Null(MediaFilter.Create((Filter.Type)0));
         }
 
         [Fact]

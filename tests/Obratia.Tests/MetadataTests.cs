@@ -81,6 +81,14 @@ namespace Obratia.Tests
                     Assert.Equal(1800, back.TotalFrames);
                     Assert.Equal(new byte[] { 0, 1, 0, 2 }, new[] { back.Hours, back.Minutes, back.Seconds, back.Frames });
                 }
+                // A label moves the same timecode.
+                element.SetTimeCode(0, 2, 0, 4);
+                held = NativeMethods.PropertiesGetField<CTimeCode>(element.op_Implicit(), "TimeCode");
+                using (var back = new TimeCode(&held))
+                {
+                    Assert.True(back.IsDropFrame);
+                    Assert.Equal(3600, back.TotalFrames);
+                }
                 Assert.Equal(new byte[] { 0x12, 0x34, 0x56, 0x78 }, NativeMethods.PropertiesGetField<byte[]>(element.op_Implicit(), "UserGroupData"));
             }
         }
@@ -133,6 +141,7 @@ namespace Obratia.Tests
         [Fact]
         public void SccFileCountingModeReachesTheConfigurationItWasBuiltWith()
         {
+            Leaks.Mark(Leaks.ReportLevel.Object, 0);
             using (var scc = SccFile.Create())
             {
                 Assert.Equal(NativeMethods.SccFileType, scc.ObjectType);
@@ -140,11 +149,14 @@ namespace Obratia.Tests
                 var configuration = (void*)NativeMethods.PropertiesGetField<IntPtr>(((BaseObject)scc).op_Implicit(), "Configuration");
                 Assert.Equal((int)TimeCodeCountingMode.DROP, NativeMethods.PropertiesGetField<int>(configuration, "UserMode"));
             }
+            // The file's configuration and caches go with it.
+            Assert.Equal(0, Leaks.ShowLeaksSinceMark());
         }
 
         [Fact]
         public void StlDocumentGivesItsGeneralSubtitleInformation()
         {
+            Leaks.Mark(Leaks.ReportLevel.Object, 0);
             using (var document = StlDocument.Create())
             using (var first = document.GetGeneralSubtitleInformation())
             using (var second = document.GetGeneralSubtitleInformation())
@@ -153,6 +165,7 @@ namespace Obratia.Tests
                 Assert.Equal(NativeMethods.StlGeneralSubtitleInformationType, first.ObjectType);
                 Assert.True(first.op_Implicit() == second.op_Implicit());
             }
+            Assert.Equal(0, Leaks.ShowLeaksSinceMark());
         }
     }
 }

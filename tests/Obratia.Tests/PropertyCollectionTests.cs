@@ -120,6 +120,8 @@ namespace Obratia.Tests
             var graphics = GraphicsContextExtension.Create(new GraphicsContext());
             Assert.Equal(1, Leaks.ShowLeaksSinceMark());
             graphics.Dispose();
+            // With no graphics context nothing is made, and the block is freed.
+            Assert.Throws<NullReferenceException>(() => GraphicsContextExtension.Create(null));
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());
         }
 
