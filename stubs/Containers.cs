@@ -51,6 +51,48 @@ namespace Obratia.Dib
 		internal unsafe bool getBool() { fixed (CVariant* self = &this) return Module1.CVariant_ToBool(self); }
 		internal unsafe byte getByte() { fixed (CVariant* self = &this) return Module1.CVariant_ToByte(self); }
 	}
+
+	/// <summary>
+	/// The variant calls of EncryptionKeyVariantBase: create and delete are the C++ allocation,
+	/// init builds a variant of the value's type in allocated memory.
+	/// </summary>
+	internal static unsafe class DibInterop
+	{
+		internal static void* DibCreateVariant(ulong size) { return Module1.operator_new(size); }
+		internal static void DibDeleteVariant(CVariant* variant) { Module1.operator_delete(variant); }
+
+		internal static CVariant* DibInitVariant<T>(CVariant* variant, T value, CVariant.VariantType type)
+		{
+			switch ((object)value)
+			{
+				case bool v: return Module1.CVariant_CVariant(variant, v, type);
+				case sbyte v: return Module1.CVariant_CVariant(variant, v, type);
+				case byte v: return Module1.CVariant_CVariant(variant, v, type);
+				case short v: return Module1.CVariant_CVariant(variant, v, type);
+				case ushort v: return Module1.CVariant_CVariant(variant, v, type);
+				case int v: return Module1.CVariant_CVariant(variant, v, type);
+				case uint v: return Module1.CVariant_CVariant(variant, v, type);
+				case long v: return Module1.CVariant_CVariant(variant, v, type);
+				case ulong v: return Module1.CVariant_CVariant(variant, v, type);
+				case float v: return Module1.CVariant_CVariant(variant, v, type);
+				case double v: return Module1.CVariant_CVariant(variant, v, type);
+				case System.IntPtr v: return Module1.CVariant_CVariant(variant, (void*)v, type);
+				default: return Module1.CVariant_CVariant(variant, (object)value, type);
+			}
+		}
+
+		internal static short DibVariantToInt16(CVariant* variant) { return Module1.CVariant_ToShort(variant); }
+		internal static ushort DibVariantToUint16(CVariant* variant) { return Module1.CVariant_ToUShort(variant); }
+		internal static int DibVariantToInt32(CVariant* variant) { return Module1.CVariant_ToInt(variant); }
+		internal static uint DibVariantToUint32(CVariant* variant) { return Module1.CVariant_ToUInt(variant); }
+		internal static long DibVariantToInt64(CVariant* variant) { return Module1.CVariant_ToLong(variant); }
+		internal static ulong DibVariantToUint64(CVariant* variant) { return Module1.CVariant_ToULong(variant); }
+		internal static sbyte DibVariantToChar(CVariant* variant) { return Module1.CVariant_ToChar(variant); }
+		internal static double DibVariantToDouble(CVariant* variant) { return Module1.CVariant_ToDouble(variant); }
+		internal static float DibVariantToFloat(CVariant* variant) { return Module1.CVariant_ToFloat(variant); }
+		internal static bool DibVariantToBool(CVariant* variant) { return Module1.CVariant_ToBool(variant); }
+		internal static byte DibVariantToByte(CVariant* variant) { return Module1.CVariant_ToByte(variant); }
+	}
 }
 
 namespace Obratia.Dib.Package

@@ -146,6 +146,41 @@ namespace Obratia.Dib
 	}
 
 	/// <summary>
+	/// The variant calls of VariantConverter4 and KeyVariantConverter: Allocate and Free are the C++
+	/// allocation, ConstructVariant builds a variant in allocated memory.
+	/// </summary>
+	internal static unsafe partial class NativeMethods
+	{
+		internal static void* Allocate(ulong size) { return Module1.operator_new(size); }
+		internal static void Free(void* memory) { Module1.operator_delete(memory); }
+
+		internal static CVariant* ConstructVariant(CVariant* variant, bool value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, sbyte value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, byte value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, short value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, ushort value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, int value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, uint value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, long value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, ulong value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, float value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, double value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+		internal static CVariant* ConstructVariant(CVariant* variant, void* value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+
+		internal static short VariantToInt16(CVariant* variant) { return Module1.CVariant_ToShort(variant); }
+		internal static ushort VariantToUInt16(CVariant* variant) { return Module1.CVariant_ToUShort(variant); }
+		internal static int VariantToInt32(CVariant* variant) { return Module1.CVariant_ToInt(variant); }
+		internal static uint VariantToUInt32(CVariant* variant) { return Module1.CVariant_ToUInt(variant); }
+		internal static long VariantToInt64(CVariant* variant) { return Module1.CVariant_ToLong(variant); }
+		internal static ulong VariantToUInt64(CVariant* variant) { return Module1.CVariant_ToULong(variant); }
+		internal static sbyte VariantToSByte(CVariant* variant) { return Module1.CVariant_ToChar(variant); }
+		internal static double VariantToDouble(CVariant* variant) { return Module1.CVariant_ToDouble(variant); }
+		internal static float VariantToSingle(CVariant* variant) { return Module1.CVariant_ToFloat(variant); }
+		internal static bool VariantToBoolean(CVariant* variant) { return Module1.CVariant_ToBool(variant); }
+		internal static byte VariantToByte(CVariant* variant) { return Module1.CVariant_ToByte(variant); }
+	}
+
+	/// <summary>
 	/// The timecode NativeTimeCode owns: 48 bytes, as TimeCodeHandle allocates.
 	/// </summary>
 	internal static unsafe class TimeCodeExports
@@ -161,4 +196,38 @@ partial class Module1
 	{
 		return (CMpeg4TimedTextProperties*)NativeMethods.PropertiesConstruct(memory, 64uL, NativeMethods.Mpeg4TimedTextPropertiesType, null);
 	}
+}
+
+/// <summary>
+/// The variant calls of VariantConverterBase4: new_object is the C++ allocation, CVariant_Construct
+/// builds a variant in allocated memory.
+/// </summary>
+internal static unsafe class NativeModule
+{
+	internal static void* new_object(ulong size) { return Module1.operator_new(size); }
+
+	internal static CVariant* CVariant_Construct(CVariant* variant, bool value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, sbyte value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, byte value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, short value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, ushort value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, int value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, uint value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, long value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, ulong value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, float value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, double value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+	internal static CVariant* CVariant_Construct(CVariant* variant, void* value, CVariant.VariantType type) { return Module1.CVariant_CVariant(variant, value, type); }
+
+	internal static short CVariant_ToInt16(CVariant* variant) { return Module1.CVariant_ToShort(variant); }
+	internal static ushort CVariant_ToUInt16(CVariant* variant) { return Module1.CVariant_ToUShort(variant); }
+	internal static int CVariant_ToInt32(CVariant* variant) { return Module1.CVariant_ToInt(variant); }
+	internal static uint CVariant_ToUInt32(CVariant* variant) { return Module1.CVariant_ToUInt(variant); }
+	internal static long CVariant_ToInt64(CVariant* variant) { return Module1.CVariant_ToLong(variant); }
+	internal static ulong CVariant_ToUInt64(CVariant* variant) { return Module1.CVariant_ToULong(variant); }
+	internal static sbyte CVariant_ToChar(CVariant* variant) { return Module1.CVariant_ToChar(variant); }
+	internal static double CVariant_ToDouble(CVariant* variant) { return Module1.CVariant_ToDouble(variant); }
+	internal static float CVariant_ToSingle(CVariant* variant) { return Module1.CVariant_ToFloat(variant); }
+	internal static bool CVariant_ToBoolean(CVariant* variant) { return Module1.CVariant_ToBool(variant); }
+	internal static byte CVariant_ToByte(CVariant* variant) { return Module1.CVariant_ToByte(variant); }
 }

@@ -307,6 +307,20 @@ public partial struct CVariant
     Ptr = Pointer,
     PointerType = Pointer,
     VT_PTR = Pointer,
+    SByte = Char,
+    Single = Float,
+    kBool = Bool,
+    kInt8 = Char,
+    kUint8 = UChar,
+    kInt16 = Short,
+    kUint16 = UShort,
+    kInt32 = Int,
+    kUint32 = UInt,
+    kInt64 = Long,
+    kUint64 = ULong,
+    kFloat = Float,
+    kDouble = Double,
+    kPointer = Pointer,
   }
 }
 

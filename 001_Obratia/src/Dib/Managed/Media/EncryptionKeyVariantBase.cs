@@ -1,8 +1,4 @@
 using System;
-using Dib.Logging;
-using Obratia.Dib.Managed.Colorimetry;
-using Obratia.Dib.Managed.FEC;
-using Obratia.Dib.Managed.SAP;
 using Obratia.Dib.Managed.Package;
 using Obratia.Dib.Managed.Media;
 
@@ -366,6 +362,14 @@ namespace Obratia.Dib.Managed.Media
         // Non-primitive structs are passed on, boxed as Object, to the object-based conversion.
         return ToVariant((Object) Object);
       }
+    }
+
+    /// <summary>
+    /// A struct with public fields travels as an object variant holding the boxed value.
+    /// </summary>
+    public unsafe CVariant * ToVariant ( object Object )
+    {
+      return Obratia.Dib.Media.DibCall.Variant_Create ( Object, CVariant.VariantType.Object );
     }
     #endregion
 

@@ -603,6 +603,14 @@ namespace Obratia.Dib.Managed.Media
         }
 
         /// <summary>
+        /// A struct with public fields travels as an object variant holding the boxed value.
+        /// </summary>
+        public CVariant* ToVariant(object Object)
+        {
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
+        }
+
+        /// <summary>
         /// No cleanup of its own: with disposing true, the return still runs the finally, so
         /// base.Dispose(true) runs once and the call below is skipped.
         /// </summary>

@@ -614,6 +614,14 @@ namespace Obratia.Dib.Managed.Media
         }
 
         /// <summary>
+        /// A struct with public fields travels as an object variant holding the boxed value.
+        /// </summary>
+        public CVariant* ToVariant(object Object)
+        {
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
+        }
+
+        /// <summary>
         /// Adds no cleanup of its own. With disposing true, the return inside try still runs the
         /// finally, so base.Dispose(true) runs exactly once and the call below is skipped.
         /// </summary>

@@ -176,6 +176,14 @@ namespace Obratia.Dib.Managed.Media
             return this.ToVariant((object)Object);
         }
 
+        /// <summary>
+        /// A struct with public fields travels as an object variant holding the boxed value.
+        /// </summary>
+        public unsafe CVariant* ToVariant(object Object)
+        {
+            return Obratia.Dib.Media.DibCall.Variant_Create(Object, CVariant.VariantType.Object);
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
