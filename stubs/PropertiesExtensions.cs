@@ -200,6 +200,41 @@ partial class Module1
 }
 
 /// <summary>
+/// The variant calls of VariantConverter2: Managed_Allocate and Managed_Free are the C++
+/// allocation, Managed_VariantConstruct builds a variant in allocated memory.
+/// </summary>
+partial class Module1
+{
+	internal static unsafe void* Managed_Allocate(ulong size) { return operator_new(size); }
+	internal static unsafe void Managed_Free(void* memory) { operator_delete(memory); }
+
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, bool value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, sbyte value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, byte value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, short value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, ushort value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, int value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, uint value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, long value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, ulong value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, float value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, double value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+	internal static unsafe CVariant* Managed_VariantConstruct(CVariant* variant, void* value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
+
+	internal static unsafe short Managed_VariantToInt16(CVariant* variant) { return CVariant_ToShort(variant); }
+	internal static unsafe ushort Managed_VariantToUInt16(CVariant* variant) { return CVariant_ToUShort(variant); }
+	internal static unsafe int Managed_VariantToInt32(CVariant* variant) { return CVariant_ToInt(variant); }
+	internal static unsafe uint Managed_VariantToUInt32(CVariant* variant) { return CVariant_ToUInt(variant); }
+	internal static unsafe long Managed_VariantToInt64(CVariant* variant) { return CVariant_ToLong(variant); }
+	internal static unsafe ulong Managed_VariantToUInt64(CVariant* variant) { return CVariant_ToULong(variant); }
+	internal static unsafe sbyte Managed_VariantToChar(CVariant* variant) { return CVariant_ToChar(variant); }
+	internal static unsafe double Managed_VariantToDouble(CVariant* variant) { return CVariant_ToDouble(variant); }
+	internal static unsafe float Managed_VariantToSingle(CVariant* variant) { return CVariant_ToFloat(variant); }
+	internal static unsafe bool Managed_VariantToBoolean(CVariant* variant) { return CVariant_ToBool(variant); }
+	internal static unsafe byte Managed_VariantToByte(CVariant* variant) { return CVariant_ToByte(variant); }
+}
+
+/// <summary>
 /// The variant calls of VariantConverterBase4: new_object is the C++ allocation, CVariant_Construct
 /// builds a variant in allocated memory.
 /// </summary>

@@ -1,9 +1,5 @@
 using System;
-using Dib.Logging;
-using Obratia.Dib.Managed.Colorimetry;
-using Obratia.Dib.Managed.FEC;
 using Obratia.Dib.Managed.Media;
-using Obratia.Dib.Managed.SAP;
 using Obratia.Dib.Managed.Package;
 
 namespace Obratia.Dib.Managed.Media
@@ -359,6 +355,14 @@ namespace Obratia.Dib.Managed.Media
         // Non-primitive structs are passed on, boxed as Object, to the object-based conversion.
         return ToVariant((Object) Object);
       }
+    }
+
+    /// <summary>
+    /// A struct with public fields travels as an object variant holding the boxed value.
+    /// </summary>
+    public unsafe CVariant * ToVariant ( object Object )
+    {
+      return Obratia.Dib.Media.DibCall.Variant_Create ( Object, CVariant.VariantType.Object );
     }
     #endregion
 

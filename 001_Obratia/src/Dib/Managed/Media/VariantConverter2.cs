@@ -150,6 +150,14 @@ public abstract partial class VariantConverter2 : Obratia.Dib.Managed.MediaSampl
 		return ToVariant ((object) Object);
 	}
 
+	/// <summary>
+	/// A struct with public fields travels as an object variant holding the boxed value.
+	/// </summary>
+	public unsafe CVariant* ToVariant (object Object)
+	{
+		return Obratia.Dib.Media.DibCall.Variant_Create (Object, CVariant.VariantType.Object);
+	}
+
 	private static unsafe CVariant* CreateVariant (VariantConstructor construct)
 	{
 		// A null allocation returns null without calling construct.
