@@ -4,17 +4,20 @@
  * Memory is real and comes from the one allocator that delete frees (small and large blocks
  * alike); reference counts and result copies go to the Dib stand-in's objects; the length checks
  * throw. What callers store and read back is kept: a string's length and text, a callback's
- * implementation pointer, the four values of a rectangle or thickness. The framework's own work
- * (views, properties, menus, renderers, DirectX and the slots and containers it keeps them in)
- * is not rebuilt: it answers null, 0 or false, or does nothing. The Win32 and C runtime calls
- * are in DesktopRuntime.cs.
+ * implementation pointer, the four values of a rectangle or thickness. What callers compute from
+ * it is computed: string search, replace, comparison, copy, assignment and resizing, the order of
+ * two rectangles, the byte size of map nodes, and the video properties' subsampling, read from the
+ * Dib properties. The framework's own work (views, properties, menus, renderers, DirectX and the
+ * slots and containers it keeps them in) is not rebuilt: it answers null, 0 or false, or does
+ * nothing. The Win32 and C runtime calls are in DesktopRuntime.cs.
  */
 using System;
 
 internal unsafe partial class Module1
 {
-	// Memory: operator new, the large-block and aligned allocators, node allocation, and the sized
-	// frees; placement new returns the place it is given.
+	// Memory: operator new, the large-block and aligned allocators, node allocation (PlacementNew
+	// and its list or allocator argument: new storage), and the sized frees; @new with a place
+	// returns the place it is given.
 	internal static void* PlacementNew(ulong p0, void* p1) => Obratia.Dib.NativeMethods.OperatorNew(p0);
 	internal static void FreeSized(void* p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
 	internal static void DeallocateBytes(void* p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
@@ -62,9 +65,100 @@ internal unsafe partial class Module1
 
 	static byte* StringData(NativeLayouts.ElementRef* text) => *(ulong*)((byte*)text + 24) > 15 ? *(byte**)text : (byte*)text;
 
+	// The text as one character a byte (so ordinal order is the bytes' order), and the text set
+	// from it: a text past the capacity moves to a new buffer from the one allocator, freeing the
+	// old one; the terminator follows.
+	static readonly System.Text.Encoding Bytes = System.Text.Encoding.GetEncoding(28591);
+
+	static string StringText(NativeLayouts.ElementRef* text) => new string((sbyte*)StringData(text), 0, (int)StringLength(text), Bytes);
+
+	static void StringSet(NativeLayouts.ElementRef* text, string value)
+	{
+		ulong* fields = (ulong*)text;
+		if ((ulong)value.Length > fields[3])
+		{
+			if (fields[3] > 15)
+			{
+				Obratia.Dib.NativeMethods.OperatorDelete(*(void**)text);
+			}
+			*(void**)text = Obratia.Dib.NativeMethods.OperatorNew((ulong)value.Length + 1);
+			fields[3] = (ulong)value.Length;
+		}
+		byte[] bytes = Bytes.GetBytes(value);
+		System.Runtime.InteropServices.Marshal.Copy(bytes, 0, (IntPtr)StringData(text), bytes.Length);
+		StringData(text)[bytes.Length] = 0;
+		fields[2] = (ulong)bytes.Length;
+	}
+
+	// An empty text inline; tidying frees a buffer of its own first.
+	static void StringInit(NativeLayouts.ElementRef* text)
+	{
+		*(byte*)text = 0;
+		((ulong*)text)[2] = 0;
+		((ulong*)text)[3] = 15;
+	}
+
+	static void StringTidy(NativeLayouts.ElementRef* text)
+	{
+		if (((ulong*)text)[3] > 15)
+		{
+			Obratia.Dib.NativeMethods.OperatorDelete(*(void**)text);
+		}
+		StringInit(text);
+	}
+
 	internal static ulong ufl(NativeLayouts.ElementRef* p0) => StringLength(p0);
+	internal static ulong zgh(NativeLayouts.ElementRef* p0) => StringLength(p0);
 	internal static bool vtb(NativeLayouts.ElementRef* p0) => StringLength(p0) == 0;
 	internal static sbyte* ajye(NativeLayouts.ElementRef* p0, ulong p1) => (sbyte*)StringData(p0) + p1;
+	internal static sbyte* tjs(NativeLayouts.ml* p0) => (sbyte*)StringData((NativeLayouts.ElementRef*)p0);
+	internal static void* ajwg(NativeLayouts.ml* p0) => StringData((NativeLayouts.ElementRef*)p0);
+
+	// find from an offset: the position, or ulong.MaxValue (npos) when absent.
+	internal static ulong zlv(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1, ulong p2)
+	{
+		string text = StringText(p0);
+		int position = p2 > (ulong)text.Length ? -1 : text.IndexOf(StringText(p1), (int)p2, StringComparison.Ordinal);
+		return position < 0 ? ulong.MaxValue : (ulong)position;
+	}
+
+	// replace(position, count, with): count is cut at the end of the text.
+	internal static void zlw(NativeLayouts.ElementRef* p0, ulong p1, ulong p2, NativeLayouts.ElementRef* p3)
+	{
+		string text = StringText(p0);
+		int end = (int)p1 + (int)Math.Min(p2, (ulong)text.Length - p1);
+		StringSet(p0, text.Substring(0, (int)p1) + StringText(p3) + text.Substring(end));
+	}
+
+	// compare, ==, and == against a C string.
+	internal static int vif(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => Math.Sign(string.CompareOrdinal(StringText(p0), StringText(p1)));
+	internal static bool vch(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => StringText(p0) == StringText(p1);
+	internal static bool uzj(NativeLayouts.ElementRef* p0, sbyte* p1)
+	{
+		int length = 0;
+		while (p1[length] != 0)
+		{
+			length++;
+		}
+		return StringText(p0) == new string(p1, 0, length, Bytes);
+	}
+
+	// Cutting to a length, appending copies of a character, and push_back.
+	internal static void zhd(NativeLayouts.ElementRef* p0, ulong p1) => StringSet(p0, StringText(p0).Substring(0, (int)p1));
+	internal static void ufo(NativeLayouts.ElementRef* p0, ulong p1, sbyte p2) => StringSet(p0, StringText(p0) + new string((char)(byte)p2, (int)p1));
+	internal static void AppendChar(NativeLayouts.ElementRef* p0, sbyte p1) => ufo(p0, 1, p1);
+
+	// Construction from another text into raw storage, assignment (copy: the source keeps its
+	// text), and the destructors: tidying frees the buffer (tjv tidies before tjw copies in).
+	internal static void ajvy(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1)
+	{
+		StringInit(p0);
+		StringSet(p0, StringText(p1));
+	}
+	internal static void zpn(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => StringSet(p0, StringText(p1));
+	internal static void tjw(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => StringSet(p0, StringText(p1));
+	internal static void tjv(NativeLayouts.ElementRef* p0) => StringTidy(p0);
+	internal static void ReleaseElementRef(NativeLayouts.ElementRef* p0) => StringTidy(p0);
 
 	// std::forward and std::addressof: the argument itself.
 	internal static void* uxq(NativeLayouts.ElementRef* p0) => p0;
@@ -102,6 +196,25 @@ internal unsafe partial class Module1
 		return left[0] == right[0] && left[1] == right[1] && left[2] == right[2] && left[3] == right[3];
 	}
 
+	// Ordered by the four values in turn.
+	internal static bool LessDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1)
+	{
+		double* left = (double*)p0, right = (double*)p1;
+		for (int i = 0; i < 4; i++)
+		{
+			if (left[i] != right[i])
+			{
+				return left[i] < right[i];
+			}
+		}
+		return false;
+	}
+
+	// The video properties' chroma subsampling (a SubsamplingType) and chroma siting, as the Dib
+	// properties hold them; a siting nobody set reads 0.
+	internal static int afal(Obratia.Dib.CVideoProperties* p0) => hwj(p0);
+	internal static int afai(Obratia.Dib.CVideoProperties* p0) => Obratia.Dib.NativeMethods.PropertiesGetField<int>(p0, "ChromaSiting");
+
 	// The callbacks and handlers (std::function) keep their implementation pointer, null when
 	// empty; the stand-in makes no implementation, so tidying only empties them.
 	internal static void* GetCallbackImpl(NativeLayouts.CallbackStorage* p0) => *(void**)p0;
@@ -130,7 +243,6 @@ internal unsafe partial class Module1
 	internal static void DestroyElementRef(NativeLayouts.ElementRef* p0) { }
 	internal static void InitElementBase(ElementRefBase* p0, ulong p1) { }
 	internal static void SetElementOffset(NativeLayouts.ElementRef* p0, ulong p1) { }
-	internal static void AppendChar(NativeLayouts.ElementRef* p0, sbyte p1) { }
 	internal static void InitImageSetSlot(NativeLayouts.NativeBlock16Slot44* p0) { }
 	internal static void DestroyLayerStorage(DesktopInterop.LayerStorageBase* p0) { }
 	internal static void* GetButtonPtr(NativeBlock16Slot25* p0) => default;
@@ -191,8 +303,7 @@ internal unsafe partial class Module1
 	internal static void ResetHttpSessionRaw(NativeLayouts.NativeBlock16Slot42* p0, NativeLayouts.AnimViewSource* p1, DesktopInterop.DHttpSession* p2) { }
 	internal static void InitMapHead(NativeLayouts.MapHead* p0) { }
 	internal static void ReleaseListValue(NativeLayouts.ListValue* p0) { }
-	internal static void ReleaseElementRef(NativeLayouts.ElementRef* p0) { }
-	internal static ulong ScaleDequeNodeCount(ulong p0) => default;
+	internal static ulong ScaleDequeNodeCount(ulong p0) => twl(p0);
 	internal static void InitDrawingSlot(NativeLayouts.NativeBlock16Slot34* p0) { }
 	internal static void DestroyFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) { }
 	internal static void InitFactorySlot(NativeLayouts.NativeBlock16Slot35* p0) { }
@@ -226,7 +337,6 @@ internal unsafe partial class Module1
 	internal static long vvp(NativeLayouts.TreeLink* p0, NativeLayouts.ElementRef* p1) => default;
 	internal static void ttf(DesktopInterop.DProperty* p0) { }
 	internal static void vxk(NativeLayouts.NodeHeader* p0, NativeLayouts.NodeAllocator* p1) { }
-	internal static int vif(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => default;
 	internal static long vyb(NativeLayouts.NodeAllocator* p0) => default;
 	internal static void vyu(NativeLayouts.NativeBlock16Slot64* p0) { }
 	internal static void wgv(NativeLayouts.TagRectVector* p0) { }
@@ -254,8 +364,6 @@ internal unsafe partial class Module1
 	internal static void wvq(NativeLayouts.AznVector* p0, ulong p1) { }
 	internal static void wvu(NativeLayouts.AzbVector* p0, ulong p1) { }
 	internal static void xyy(NativeLayouts.bnf* p0) { }
-	internal static int afal(Obratia.Dib.CVideoProperties* p0) => default;
-	internal static int afai(Obratia.Dib.CVideoProperties* p0) => default;
 	internal static void wau(Switch.HDRSwapChain* p0) { }
 	internal static void* aeuh(Obratia.Dib.CMediaSample* p0, uint p1) => default;
 	internal static void* afbe(Obratia.Dib.CMediaProperties* p0, int p1) => default;
@@ -270,7 +378,6 @@ internal unsafe partial class Module1
 	internal static bool MatchAdapterU(AdapterOwnerL.Local2.AdapterMatchU* p0, IDXGIAdapter* p1) => default;
 	internal static bool MatchAdapterG(AdapterOwnerR.Local2.AdapterMatchG* p0, IDXGIAdapter* p1) => default;
 	internal static bool MatchAdapterE(AdapterOwnerS.Local2.AdapterMatchE* p0, IDXGIAdapter* p1) => default;
-	internal static bool LessDRect(DesktopInterop.DRect* p0, DesktopInterop.DRect* p1) => default;
 	internal static NativeLayouts.ElementRef* GetFonts() => default;
 	internal static void ReleaseSharedPointer(NativeLayouts.SharedPointerBase* p0) { }
 	internal static void AssignOutline(NativeLayouts.OutlineVector* p0, SafeAreaOutline* p1) { }
@@ -303,14 +410,11 @@ internal unsafe partial class Module1
 	internal static void zha(NativeLayouts.NativeBlock16Slot70* p0) { }
 	internal static void zgs(NativeLayouts.NativeBlock16Slot70* p0, NativeLayouts.NativeBlock16Slot70* p1) { }
 	internal static void zgt(NativeLayouts.NativeBlock16Slot70* p0, NativeLayouts.tk* p1) { }
-	internal static void zhd(NativeLayouts.ElementRef* p0, ulong p1) { }
-	internal static void ufo(NativeLayouts.ElementRef* p0, ulong p1, sbyte p2) { }
 	internal static void zhr(NativeLayouts.NativeBlock16Slot70* p0, NativeLayouts.NativeBlock16Slot70* p1) { }
 	internal static void zib(NativeBlock16Slot32* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DDocument* p2) { }
 	internal static void zic(NativeLayouts.NativeBlock16Slot69* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DWindowController* p2) { }
 	internal static void tbt(NativeLayouts.NativeBlock16Slot49* p0) { }
 	internal static void ziq(NativeLayouts.NativeBlock16Slot49* p0, NativeLayouts.ContextSource* p1, DesktopInterop.DObject* p2) { }
-	internal static void ajvy(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) { }
 	internal static ulong zit(NativeLayouts.ArrayBase2* p0) => default;
 	internal static ulong vhz(NativeLayouts.ArrayBase2* p0) => default;
 	internal static void tfi(NativeLayouts.NativeBlock16Slot58* p0) { }
@@ -319,9 +423,6 @@ internal unsafe partial class Module1
 	internal static void afde(ios_base* p0, int p1, int p2) { }
 	internal static void afdf(ios_base* p0, int p1) { }
 	internal static void zlb(Md5Wrapper.API* p0) { }
-	internal static ulong zlv(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1, ulong p2) => default;
-	internal static void zlw(NativeLayouts.ElementRef* p0, ulong p1, ulong p2, NativeLayouts.ElementRef* p3) { }
-	internal static ulong zgh(NativeLayouts.ElementRef* p0) => default;
 	internal static void znp(NativeBlock16Slot46* p0) { }
 	internal static void znf(NativeBlock16Slot46* p0) { }
 	internal static void znm(NativeBlock16Slot46* p0, NativeBlock16Slot46* p1) { }
@@ -330,12 +431,9 @@ internal unsafe partial class Module1
 	internal static void zot(NativeBlock16Slot46* p0, buo* p1, DesktopInterop.DLocale* p2) { }
 	internal static void tcn(DesktopInterop.DObject* p0) { }
 	internal static void zpf(NativeLayouts.NativeBlock16Slot58* p0, NativeBlock16Slot46* p1) { }
-	internal static bool vch(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => default;
 	internal static NativeLayouts.TextResult* ajwh(NativeLayouts.ElementRef* p0) => default;
-	internal static void zpn(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) { }
 	internal static void DesktopDisableDrop(DesktopInterop.DBaseViewXp* p0) { }
 	internal static System.Windows.Media.Imaging.BitmapSource zql(DesktopInterop.DImage* p0) => default;
-	internal static bool uzj(NativeLayouts.ElementRef* p0, sbyte* p1) => default;
 	internal static void tdx(NativeLayouts.jw* p0) { }
 	internal static System.Windows.FrameworkElement zsi(DesktopInterop.DBaseView* p0) => default;
 	internal static void* tio(NativeLayouts.NativeBlock16Slot24* p0) => default;
@@ -456,7 +554,6 @@ internal unsafe partial class Module1
 	internal static void txo(DesktopInterop.DObservable.Executor* p0) { }
 	internal static void txr(NativeLayouts.ro* p0) { }
 	internal static void aetp(DesktopInterop.DObject* p0) { }
-	internal static sbyte* tjs(NativeLayouts.ml* p0) => default;
 	internal static void ucg(NativeLayouts.NativeBlock16Slot110* p0) { }
 	internal static void ugw(NativeLayouts.xn* p0) { }
 	internal static void ugg(NativeLayouts.zs* p0, NativeLayouts.zu* p1) { }
@@ -466,9 +563,6 @@ internal unsafe partial class Module1
 	internal static void uwk(NativeLayouts.apf* p0, NativeLayouts.apk* p1) { }
 	internal static void uyp(NativeLayouts.apf* p0) { }
 	internal static char* uzd(NativeLayouts.mk* p0) => default;
-	internal static void* ajwg(NativeLayouts.ml* p0) => default;
-	internal static void tjv(NativeLayouts.ElementRef* p0) { }
-	internal static void tjw(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) { }
 	internal static LocalTypes.Component* CopyComponents(LocalTypes.Component* p0, LocalTypes.Component* p1, LocalTypes.Component* p2) => default;
 	internal static void DestroyRenda(Switch.Renda* p0) { }
 	internal static void DestroyDX9Renda(DX9Renda* p0) { }

@@ -1,10 +1,11 @@
 /*
  * Stand-in for the native desktop layer (the missing native half of the desktop classes and of
  * 002_Obratia/src/Module1.12.cs and Module1.13.cs): the functions those files call and nothing
- * defines. Releasing a block frees it when bit 0 of the flags asks for it, and a pointer handed
- * through comes back as it went in; the native WPF layer's own work (the weak view holders, the
- * table and list storage, property writes, animation completion, the invoked actions) is not
- * rebuilt: writes report false, lookups find nothing (null) and the rest does nothing.
+ * defines. Releasing a block frees it when bit 0 of the flags asks for it, a pair's string key
+ * is freed with it, and a pointer handed through comes back as it went in; the native WPF layer's
+ * own work (the weak view holders, the table and list storage, property writes, animation
+ * completion, the invoked actions) is not rebuilt: writes report false, lookups find nothing
+ * (null) and the rest does nothing.
  */
 using System;
 
@@ -64,7 +65,7 @@ internal unsafe partial class Module1
 	internal static void zsy(DesktopInterop.DBaseView* p0, DesktopInterop.DProperty* p1) { }
 
 	// Lists, maps and strings.
-	internal static void tfb(NativeLayouts.ElementRef* p0) { }
+	internal static void tfb(NativeLayouts.ElementRef* p0) => StringTidy(p0);
 	internal static bool tyb(NativeLayouts.hb* p0, NativeLayouts.hb* p1) => false;
 	internal static NativeLayouts.Block72Item04* adjb(NativeLayouts.cia* p0, NativeLayouts.ElementRef* p1) => null;
 	internal static NativeLayouts.Block72Item05* adpx(NativeLayouts.arb* p0, NativeLayouts.ElementRef* p1) => null;

@@ -967,7 +967,7 @@ return result;
 
 internal static unsafe void ConstructListNodePointer (NativeLayouts.Block96Item01 **_Obj, NativeLayouts.Block96Item01 **source)
 {
-*((long*)(PlacementNew((ulong)8uL,(void*)AddressOfListNodePointer(_Obj)))) = *((long*)(ForwardListNodePointer(source)));
+*((long*)(@new((ulong)8uL,(void*)AddressOfListNodePointer(_Obj)))) = *((long*)(ForwardListNodePointer(source)));
 }
 
 
@@ -1036,7 +1036,7 @@ return result;
 
 internal static unsafe void ConstructMapNodePointer (NativeLayouts.Block72Item03 **_Obj, NativeLayouts.Block72Item03 **source)
 {
-*((long*)(PlacementNew((ulong)8uL,(void*)AddressOfMapNodePointer(_Obj)))) = *((long*)(ForwardMapNodePointer(source)));
+*((long*)(@new((ulong)8uL,(void*)AddressOfMapNodePointer(_Obj)))) = *((long*)(ForwardMapNodePointer(source)));
 }
 
 

@@ -1037,7 +1037,7 @@ unsafe internal partial class Module1
     if (!ReturnTrueString(_Val))
       return;
     // The 24 bytes requested here must match the 24 bytes freed in DestroyStringNode.
-    NativeLayouts.PointerBuffer* buffer = (NativeLayouts.PointerBuffer*) @new(24UL, (void*) list);
+    NativeLayouts.PointerBuffer* buffer = (NativeLayouts.PointerBuffer*) PlacementNew(24UL, (void*) list);
     tog(list, (NativeLayouts.AlertNode*) adtb(buffer, ReturnSameStringHandle(_Val)));
   }
 

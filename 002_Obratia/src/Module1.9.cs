@@ -449,7 +449,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		NativeLayouts.ItemTriple* node = (NativeLayouts.ItemTriple*)@new(24ul, self);
+		NativeLayouts.ItemTriple* node = (NativeLayouts.ItemTriple*)PlacementNew(24ul, self);
 		tng(self, (NativeLayouts.NodeStorage*)aapa(node, ReturnCommandArg(_Val)));
 	}
 
@@ -469,7 +469,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		NativeLayouts.ItemPair* node = (NativeLayouts.ItemPair*)@new(16ul, self);
+		NativeLayouts.ItemPair* node = (NativeLayouts.ItemPair*)PlacementNew(16ul, self);
 		tog(self, (NativeLayouts.AlertNode*)aapd(node, ReturnCommandRef(_Val)));
 	}
 
@@ -485,7 +485,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		NativeLayouts.RecordNode* node = (NativeLayouts.RecordNode*)@new(24ul, self);
+		NativeLayouts.RecordNode* node = (NativeLayouts.RecordNode*)PlacementNew(24ul, self);
 		tng(self, (NativeLayouts.NodeStorage*)aapf(node, ReturnRecordArg(_Val)));
 	}
 
@@ -501,7 +501,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		NativeLayouts.ClearedNode* node = (NativeLayouts.ClearedNode*)@new(16ul, self);
+		NativeLayouts.ClearedNode* node = (NativeLayouts.ClearedNode*)PlacementNew(16ul, self);
 		tog(self, (NativeLayouts.AlertNode*)aaph(node, ReturnClearedArg(_Val)));
 	}
 
@@ -517,7 +517,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		NativeLayouts.TokenNode* node = (NativeLayouts.TokenNode*)@new(24ul, self);
+		NativeLayouts.TokenNode* node = (NativeLayouts.TokenNode*)PlacementNew(24ul, self);
 		tog(self, (NativeLayouts.AlertNode*)aapj(node, ReturnTokenArg(_Val)));
 	}
 

@@ -146,5 +146,95 @@ namespace Obratia.Tests
             Module1.ReleaseGraphicsSurface((GraphicsSurfaceSlot*)target);
             Assert.Equal(0, Leaks.ShowLeaksSinceMark());
         }
+
+        // Texts, rectangles and nodes as the desktop layer hands them to Module1.
+
+        // A text's 32 bytes: inline when it fits in 15 bytes, then its length and capacity.
+        static NativeLayouts.ElementRef* Text(byte* storage, string text)
+        {
+            for (int i = 0; i < text.Length; i++)
+            {
+                storage[i] = (byte)text[i];
+            }
+            storage[text.Length] = 0;
+            ((ulong*)storage)[2] = (ulong)text.Length;
+            ((ulong*)storage)[3] = 15;
+            return (NativeLayouts.ElementRef*)storage;
+        }
+
+        static string Read(NativeLayouts.ElementRef* text) => new string(Module1.ajye(text, 0), 0, (int)Module1.ufl(text));
+
+        [Fact]
+        public void TextsAreReplacedResizedAndAppendedTo()
+        {
+            byte* storage = stackalloc byte[32], from = stackalloc byte[32], to = stackalloc byte[32];
+            var text = Text(storage, "hello world");
+            Assert.False(Module1.TryReplaceInString(text, Text(from, "xyz"), Text(to, "abc")));
+            Assert.Equal("hello world", Read(text));
+            // The longer text moves out of line.
+            Assert.True(Module1.TryReplaceInString(text, Text(from, "world"), Text(to, "there, everyone")));
+            Assert.Equal("hello there, everyone", Read(text));
+
+            Module1.ResizeFoWithFill(text, 23, (sbyte)'!');
+            Assert.Equal("hello there, everyone!!", Read(text));
+            Module1.ResizeFoWithFill(text, 5, (sbyte)'!');
+            Module1.AppendCharToElementRef(text, (sbyte)'?');
+            Assert.Equal("hello?", Read(text));
+            Module1.ReleaseMapValue((NativeLayouts.MapValue*)text);
+            Assert.Equal(0UL, Module1.ufl(text));
+        }
+
+        [Fact]
+        public void TextsCompareByTheirCharacters()
+        {
+            byte* left = stackalloc byte[32], right = stackalloc byte[32];
+            var abc = Text(left, "abc");
+            var abd = Text(right, "abd");
+            Assert.True(Module1.IsKeyValueLess(null, abc, abd));
+            Assert.False(Module1.IsKeyValueLess(null, abd, abc));
+            Assert.False(Module1.IsKeyValueLess(null, abc, abc));
+            Assert.False(Module1.CompareFoValues(null, abc, abd));
+            sbyte* chars = stackalloc sbyte[] { (sbyte)'a', (sbyte)'b', (sbyte)'c', 0 };
+            Assert.True(Module1.IsEqualString(abc, chars));
+            Assert.True(Module1.IsNotEqualValue(abd, chars));
+
+            Module1.AssignString(abd, abc);
+            Assert.True(Module1.CompareFoValues(null, abc, abd));
+            Assert.Equal("abc", Read(abc));
+        }
+
+        [Fact]
+        public void RectanglesAreOrderedByTheirValuesInTurn()
+        {
+            double* rects = stackalloc double[8];
+            var small = (DesktopInterop.DRect*)rects;
+            var tall = (DesktopInterop.DRect*)(rects + 4);
+            Module1.InitRect(small, 0, 0, 10, 10);
+            Module1.InitRect(tall, 0, 0, 10, 20);
+            Assert.True(Module1.GreaterDRect(tall, small));
+            Assert.False(Module1.GreaterDRect(small, tall));
+            Assert.False(Module1.GreaterOrEqualDRect(small, tall));
+            Assert.True(Module1.GreaterOrEqualDRect(small, small));
+        }
+
+        [DllImport("libc")]
+        static extern UIntPtr malloc_usable_size(void* block);
+
+        [Fact]
+        public void MapNodeBlocksHold72BytesANode()
+        {
+            var nodes = Module1.AllocateMapNodes(null, 3);
+            Assert.True(malloc_usable_size(nodes).ToUInt64() >= 216);
+            Module1.DeallocateMapNodes(null, nodes, 3);
+        }
+
+        [Fact]
+        public void AListNodePointerIsConstructedIntoItsSlot()
+        {
+            var node = (NativeLayouts.Block96Item01*)0x1000;
+            NativeLayouts.Block96Item01* slot = null;
+            Module1.ConstructListNodePointer(&slot, &node);
+            Assert.True(slot == node);
+        }
     }
 }

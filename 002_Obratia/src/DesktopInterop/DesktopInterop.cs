@@ -675,13 +675,6 @@ internal struct LayerStorageBase
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct lb
-{
-  private long data;
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct LcValueSlot
 {
   private long data;
