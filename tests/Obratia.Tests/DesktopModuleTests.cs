@@ -229,6 +229,17 @@ namespace Obratia.Tests
         }
 
         [Fact]
+        public void DirectXSubsamplingFollowsTheVideoProperties()
+        {
+            using (var properties = Obratia.Dib.Managed.Media.VideoProperties.Create())
+            {
+                Assert.Equal(_DXVA2_VideoChromaSubSampling.DXVA2_VideoChromaSubsampling_Unknown, Module1.DxSubsampling(properties.op_Implicit()));
+                properties.Subsampling = Obratia.Dib.Managed.Media.SubsamplingType.YUV422;
+                Assert.Equal(_DXVA2_VideoChromaSubSampling.DXVA2_VideoChromaSubsampling_Cosited, Module1.DxSubsampling(properties.op_Implicit()));
+            }
+        }
+
+        [Fact]
         public void AListNodePointerIsConstructedIntoItsSlot()
         {
             var node = (NativeLayouts.Block96Item01*)0x1000;
