@@ -1,10 +1,10 @@
 /*
  * Stand-in for the native Dib engine: the media properties objects (video, audio, subtitle),
  * whose values are read through variants (stubs/Variant.cs). A properties object is a
- * reference-counted stand-in object, built in the memory its wrapper allocates, with its kind tag ('vide', 'audi', 'subt') as
- * object type. It holds its values by name, so a value set (by the engine or a setter) is read back, and a copy starts with the
- * values of its source. A value nobody set is absent: its getter answers 0 and GetProperty
- * NOT_FOUND.
+ * reference-counted stand-in object, built in the memory its wrapper allocates, with its kind tag
+ * ('vide', 'audi', 'subt') as object type. It holds its values by name, so a value set (by the
+ * engine or a setter) is read back, and a copy starts with the values of its source. A value
+ * nobody set is absent: its getter answers 0 and GetProperty NOT_FOUND.
  */
 using System;
 using System.Collections.Generic;
