@@ -4,7 +4,7 @@ using MC = Obratia.Dib;
 namespace Obratia.Dib.Managed
 {
 	public partial class ByteArray
-	: h
+	: ByteArrayObject
 	{
 
 		/// <summary>
