@@ -11,12 +11,13 @@ namespace Obratia.Dib.Managed
         protected unsafe CContainerDataReference* @object;
 
         /// <summary>
-        /// Stores the pointer only in this class's own field, not in storageDataReference, so
-        /// Position reads the base field instead.
+        /// Stores the pointer in this class's own field and in storageDataReference, so
+        /// Position reads the base field.
         /// </summary>
         protected unsafe ContainerDataReferenceBase(CContainerDataReference* @object)
         {
             this.@object = @object;
+            this.storageDataReference = (CStorageDataReference*)@object;
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
