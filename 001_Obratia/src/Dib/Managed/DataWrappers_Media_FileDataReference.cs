@@ -11,11 +11,12 @@ namespace Obratia.Dib.Managed
         protected unsafe CFileDataReference* @object;
 
         /// <summary>
-        /// Stores the pointer only in this class's own field; storageDataReference stays unset.
+        /// Stores the pointer in this class's own field and in storageDataReference.
         /// </summary>
         protected unsafe FileDataReferenceBase(CFileDataReference* @object)
         {
             this.@object = @object;
+            this.storageDataReference = (CStorageDataReference*)@object;
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
