@@ -54,15 +54,11 @@ namespace Obratia.Tests
         }
 
         [Fact]
-        public void AReaderThatCannotBeIndexedGivesAnIndexerWithNoMedia()
+        public void AReaderThatCannotBeIndexedGivesNoIndexer()
         {
             using (var reader = new ContainerReader())
-            using (var indexer = Indexer.Create(reader))
             {
-                Assert.True(((BaseObject)indexer).op_Implicit() == null);
-                Assert.Equal(0, indexer.GetAudioMediaCount());
-                Assert.Null(indexer.GetVideoProperties(0));
-                Assert.Null(indexer.GetVideoIndexer(0));
+                Assert.Null(Indexer.Create(reader));
             }
         }
 

@@ -1505,9 +1505,15 @@ namespace Obratia.Dib.Managed.Indexer
         public static unsafe Obratia.Dib.Managed.Indexer.Indexer Create(Obratia.Dib.Managed.Container.ContainerReader reader)
         {
             // The reader passed in is not disposed or stored here, so the caller keeps ownership
-            // of it. There is no null check on the handle that CreateIndexer returns, so a failed
-            // native create still produces a wrapper.
-            return new Obratia.Dib.Managed.Indexer.Indexer(NativeMethods.CreateIndexer(reader.op_Implicit()));
+            // of it. A null handle from CreateIndexer makes the method return null instead of a
+            // wrapper.
+            Obratia.Dib.Managed.CIndexer* nativeObject = NativeMethods.CreateIndexer(reader.op_Implicit());
+            if (nativeObject == null)
+            {
+                return null;
+            }
+
+            return new Obratia.Dib.Managed.Indexer.Indexer(nativeObject);
         }
 
         public static unsafe Obratia.Dib.Managed.Indexer.Indexer Create(System.String file)
@@ -1515,8 +1521,14 @@ namespace Obratia.Dib.Managed.Indexer
             // The ContainerReader made from the path is never kept or disposed here. Its only use
             // is to get the native reader handed to CreateIndexer. If ContainerReader.Create
             // returns null, the op_Implicit call throws NullReferenceException before any indexer
-            // exists.
-            return new Obratia.Dib.Managed.Indexer.Indexer(NativeMethods.CreateIndexer(Obratia.Dib.Managed.Container.ContainerReader.Create(file).op_Implicit()));
+            // exists. A null handle from CreateIndexer gives null, as in Create(reader).
+            Obratia.Dib.Managed.CIndexer* nativeObject = NativeMethods.CreateIndexer(Obratia.Dib.Managed.Container.ContainerReader.Create(file).op_Implicit());
+            if (nativeObject == null)
+            {
+                return null;
+            }
+
+            return new Obratia.Dib.Managed.Indexer.Indexer(nativeObject);
         }
 
         public unsafe Obratia.Dib.Managed.Media.VideoProperties GetVideoProperties(System.Int32 index)
