@@ -547,12 +547,12 @@ namespace Obratia.Dib.Managed.Media
                                                                     CVariant* result;
                                                                     if (memory != null)
                                                                     {
-                                                                        // Unboxing an enum as int succeeds only when its
-                                                                        // underlying type is int; a byte- or long-based enum
-                                                                        // throws InvalidCastException inside the try,
-                                                                        // leaving constructed false so the finally frees the
-                                                                        // block before the exception surfaces.
-                                                                        result = NativeMethods.ConstructVariant(memory, (int) Object, CVariant.VariantType.Int32);
+                                                                        // The enum's numeric value is converted to int whatever
+                                                                        // its underlying type; a value outside the Int32 range
+                                                                        // throws inside the try, leaving constructed false so
+                                                                        // the finally frees the block before the exception
+                                                                        // surfaces.
+                                                                        result = NativeMethods.ConstructVariant(memory, Convert.ToInt32(Object), CVariant.VariantType.Int32);
                                                                     }
                                                                     else
                                                                     {
