@@ -177,7 +177,7 @@ namespace Obratia.Dib.Managed.Media {
         Biplanar420YUV      = 0X4E563132,
         Biplanar420YVU      = 0X4E563231,
         Biplanar422YUV      = 0X4E563136,
-        Biplanar422YVU      = 0X4E563731,
+        Biplanar422YVU      = 0X4E563631,
         PlanarRGB           = 0X38425053,
         ProRes              = 0X61702020,
         ProRes422_SQ        = 0X6170636E,
