@@ -285,9 +285,9 @@ namespace Obratia.Dib.Managed.Media
 				variant = CVariant.Create();
 				try
 				{
-					// Unboxing to int works only for int-backed enums. Others throw
-					// InvalidCastException after the variant exists, so it is disposed below.
-					return (variant == null) ? null : (CVariant.FromInt32(variant, (int)(Object), CVariant.VariantType.Int32));
+					// Values outside the int range throw OverflowException after the variant
+					// exists, so it is disposed below.
+					return (variant == null) ? null : (CVariant.FromInt32(variant, Convert.ToInt32(Object), CVariant.VariantType.Int32));
 				}
 				catch
 				{
