@@ -114,10 +114,9 @@ namespace Obratia.Dib.Managed.Media
         return Variant_Create ((double)Object, CVariant.VariantType.Double);
       if (type == typeof (IntPtr))
         return Variant_Create ((void*)(IntPtr)Object, CVariant.VariantType.Pointer);
-      // Enums are stored with the Int tag; unboxing to int requires the enum's underlying type to
-      // be int.
+      // Enums are stored with the Int tag, whatever their underlying type.
       if (type.IsEnum)
-        return Variant_Create ((int)Object, CVariant.VariantType.Int);
+        return Variant_Create (Convert.ToInt32 (Object), CVariant.VariantType.Int);
       // A struct with no public fields gives null, the same result as a null input.
       if (type.GetFields ().Length == 0)
         return null;
