@@ -51,11 +51,10 @@ namespace Obratia.Dib.Managed.Media {
                                 }
                                 else {
                                     // A char is read through the signed 8-bit accessor, so only
-                                    // one byte survives. A stored -23 becomes char 65513, not 233,
-                                    // because the sign is extended in the default unchecked
-                                    // context.
+                                    // one byte survives. A stored -23 is read back as char 233,
+                                    // because the byte is taken as unsigned before widening.
                                     if ((type == typeof(char))) {
-                                        @object = ((ValueType)(((char)(Module1.__Variant_ToInt8(variant)))));
+                                        @object = ((ValueType)(((char)((byte)(Module1.__Variant_ToInt8(variant))))));
                                     }
                                     else {
                                         if ((type == typeof(double))) {
