@@ -156,7 +156,7 @@ namespace Obratia.Dib.Managed
         {
             get
             {
-                return stackTrace.Symbolicate();
+                return stackTrace == null ? null : stackTrace.Symbolicate();
             }
         }
 
