@@ -116,6 +116,10 @@ namespace Obratia.Dib.Managed.Media
 
         public uint GetSourceTrackNumber() 
         {
+            if (this.@object == null)
+            {
+                throw new System.InvalidOperationException("No native segment data is attached.");
+            }
             return this.@object->source_track_number();
         }
     }
