@@ -60,12 +60,16 @@ public class BaseEnumConverter : EnumConverter
     }
 
     /// <summary>
-    /// Always returns a string and ignores target. A value with no named member makes GetName
-    /// return null, and GetField(null) then throws.
+    /// Always returns a string and ignores target. A value with no single named member is
+    /// formatted with Enum.Format instead.
     /// </summary>
     public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type target)
     {
         string  name = Enum.GetName(EnumType, value);
+        if (name == null)
+        {
+            return Enum.Format(EnumType, value, "G");
+        }
         object[] attrs = EnumType.GetField(name).GetCustomAttributes(typeof(NameAttribute), false);
 
         if (attrs.Length > 0)
