@@ -30,8 +30,10 @@ public enum State {
 #region methods
 unsafe public static Indexer Create(ContainerReader reader)
 {
-    // reader must not be null, since its Pointer is read before the native call.
-    return new Indexer(Marshal.IndexerCreate(reader.Pointer));
+    // reader must not be null, since its Pointer is read before the native call. A null handle
+    // from the native create gives null, not a wrapper.
+    var indexer = Marshal.IndexerCreate(reader.Pointer);
+    return indexer == null ? null : new Indexer(indexer);
 }
 
 unsafe public static Indexer Create(string file)
@@ -39,7 +41,8 @@ unsafe public static Indexer Create(string file)
     // The reader is created here and only its pointer is passed on; no managed reference to it is
     // kept past this call.
     ContainerReader reader = ContainerReader.Create(file);
-    return new Indexer(Marshal.IndexerCreate(reader.Pointer));
+    var indexer = Marshal.IndexerCreate(reader.Pointer);
+    return indexer == null ? null : new Indexer(indexer);
 }
 
 unsafe public Obratia.Managed.Media.VideoProperties GetVideoProperties(int index)
@@ -62,9 +65,15 @@ unsafe public int GetAudioMediaCount()
 
 unsafe public AudioProperties GetAudioProperties(int index)
 {
-    // Unlike GetVideoProperties, a null native pointer is not checked here and is wrapped as it
-    // is.
-    return new AudioProperties(Marshal.IndexerGetAudioProperties(@object, index)); 
+    var properties = Marshal.IndexerGetAudioProperties(@object, index);
+
+    // As with GetVideoProperties, a null native pointer yields null.
+    if (properties == null)
+    {
+        return null;
+    }
+
+    return new AudioProperties(properties);
 }
 
 unsafe public int GetSubtitleMediaCount()
