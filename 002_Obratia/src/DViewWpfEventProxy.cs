@@ -21,6 +21,7 @@ public class DViewWpfEventProxy : IDisposable
 		// With no owner, disposing does nothing.
 		if (owner != null)
 		{
+			mOwner = null;
 			Module1.zwf(owner, 1u);
 		}
 	}
