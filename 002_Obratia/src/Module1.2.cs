@@ -327,7 +327,7 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsForwardIteratorLess(NativeLayouts.ContextSource* _Left, NativeLayouts.ContextSource* _Right)
     {
-        return ((ulong)(*((long*)(_Left))) < (ulong)(*((long*)(_Right))) ? 0 : 1) != 0;
+        return ((ulong)(*((long*)(_Left))) < (ulong)(*((long*)(_Right))) ? 1 : 0) != 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -460,7 +460,7 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsForwardIteratorEqual(NativeLayouts.ContextSource* _Left, NativeLayouts.ContextSource* _Right)
     {
-        return ((*((long*)(_Left)) == *((long*)(_Right)) ? 0 : 1) != 0);
+        return ((*((long*)(_Left)) == *((long*)(_Right)) ? 1 : 0) != 0);
     }
 
     internal static NativeLayouts.TreeNodeHead* PassThroughTreeNodeHead(NativeLayouts.TreeNodeHead* _Val)
