@@ -14,7 +14,7 @@ internal partial class Module1 {
         // width, height and format stay the same, so only the logical size changes.
         int width = bitmapSource.PixelWidth;
         int height = bitmapSource.PixelHeight;
-        int stride = width * bitmapSource.Format.BitsPerPixel;
+        int stride = (width * bitmapSource.Format.BitsPerPixel + 7) / 8;
         byte[] pixels = new byte[stride * height];
         bitmapSource.CopyPixels(pixels, stride, 0);
         return System.Windows.Media.Imaging.BitmapSource.Create(width, height, dpi, dpi, bitmapSource.Format, null, pixels, stride);
