@@ -837,10 +837,10 @@ internal unsafe partial class Module1
   [System.Runtime.CompilerServices.SpecialName]
   internal static _variant_t* AssignVariant(_variant_t* self, _variant_t* varSrc)
   {
-    // The destination is initialized before VariantCopy, so VariantCopy sees a valid empty variant
-    // rather than leftover bytes. Any earlier content of self is not cleared first. A failed copy
-    // is passed to _com_issue_error.
-    Module1.VariantInit((tagVARIANT*) self);
+    // VariantCopy frees any earlier content of self before copying, so the destination must already
+    // hold a valid variant. Self-assignment is skipped. A failed copy is passed to _com_issue_error.
+    if ((IntPtr) self == (IntPtr) varSrc)
+      return self;
     int hr = Module1.VariantCopy((tagVARIANT*) self, (tagVARIANT*) varSrc);
     if (hr < 0)
       Module1._com_issue_error(hr);
