@@ -282,13 +282,12 @@ namespace Obratia.Dib.Managed.Media {
 				}
 			}
 			// Enums reach this test because an enum type never equals typeof(int). They are
-			// unboxed as int and stored as Long, which needs an int-based enum: unboxing a long-
-			// or byte-based enum as int throws InvalidCastException.
+			// converted to int, whatever their underlying type, and stored as Long.
 			if (type.IsEnum) {
 				memory = (CVariant*)NativeMethods.ObjectNew(48ul);
 				constructed = false;
 				try {
-					CVariant* variant = (memory == null) ? null : NativeMethods.VariantConstruct(memory, (int)Object, CVariant.VariantType.Long);
+					CVariant* variant = (memory == null) ? null : NativeMethods.VariantConstruct(memory, System.Convert.ToInt32(Object), CVariant.VariantType.Long);
 					constructed = true;
 					return variant;
 				} finally {

@@ -213,11 +213,12 @@ namespace Obratia.Dib.Managed.Media
 	    // for enumerations
 	    else if(Object.GetType().IsEnum) {
 		CVariant *variant;
+		Int32 enumValue = Convert.ToInt32(Object);
 
 		if((variant = (CVariant*) DibFramework.DibCommonNew(48)) != (CVariant*) 0) {
-		    // Unboxing to Int32 succeeds only for enums whose underlying type is int; enums with
-		    // another base type throw InvalidCastException here.
-		    return DibFramework.Int32ToCVariant(variant, (Int32) Object, CVariant.VariantType.Int32);
+		    // The enum value is converted to Int32 before the block is allocated, whatever its
+		    // underlying type.
+		    return DibFramework.Int32ToCVariant(variant, enumValue, CVariant.VariantType.Int32);
 		}
 		
 		return (CVariant*) 0;

@@ -140,7 +140,7 @@ public abstract partial class VariantConverter2 : Obratia.Dib.Managed.MediaSampl
 		}
 		// Enum values are stored as Int32 variants.
 		if (type.IsEnum) {
-			return CreateVariant (variant => Module1.Managed_VariantConstruct (variant, (int) Object, CVariant.VariantType.Int32));
+			return CreateVariant (variant => Module1.Managed_VariantConstruct (variant, Convert.ToInt32 (Object), CVariant.VariantType.Int32));
 		}
 		// GetFields returns public fields only. A value type with none of them yields null, and
 		// any other value type goes to the object overload.

@@ -555,13 +555,12 @@ namespace Obratia.Dib.Managed.Media
                                                                     CVariant* result;
                                                                     if (memory != null)
                                                                     {
-                                                                        // (int)Object unboxes the enum, which the runtime
-                                                                        // allows only when its underlying type is int; for
-                                                                        // an enum based on byte or long the cast throws
-                                                                        // InvalidCastException inside the try, constructed
-                                                                        // stays false and the finally frees the block before
-                                                                        // the exception propagates.
-                                                                        result = NativeMethods.ConstructVariant(memory, (int) Object, CVariant.VariantType.Int32);
+                                                                        // The enum's value is converted to int whatever its
+                                                                        // underlying type; a value outside the Int32 range
+                                                                        // throws inside the try, constructed stays false and
+                                                                        // the finally frees the block before the exception
+                                                                        // propagates.
+                                                                        result = NativeMethods.ConstructVariant(memory, Convert.ToInt32(Object), CVariant.VariantType.Int32);
                                                                     }
                                                                     else
                                                                     {

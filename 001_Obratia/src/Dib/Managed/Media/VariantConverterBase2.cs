@@ -444,8 +444,7 @@ namespace Obratia.Dib.Managed.Media
                 }
             }
 
-            // Enums are unboxed as int and tagged Int, which matches enums whose underlying type
-            // is int. Reading such a value back through FromVariant needs typeof(int) rather than
+            // Enums are converted to int, whatever their underlying type, and tagged Int. Reading such a value back through FromVariant needs typeof(int) rather than
             // the enum type.
             if (Object.GetType().IsEnum)
             {
@@ -457,7 +456,7 @@ namespace Obratia.Dib.Managed.Media
                 {
                     if (variant13 != null)
                     {
-                        result13 = Module1.CVariant_CVariant(variant13, (int)Object, CVariant.VariantType.Int);
+                        result13 = Module1.CVariant_CVariant(variant13, Convert.ToInt32(Object), CVariant.VariantType.Int);
                         flag13 = true;
                         return result13;
                     }

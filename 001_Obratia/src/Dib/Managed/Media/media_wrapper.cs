@@ -159,10 +159,10 @@ namespace Obratia.Dib.Managed.Media
 				return CVariant.create (((System.IntPtr)Object).ToPointer(), CVariant.VariantType.Pointer);
 			}
 			// Enums never equal the primitive types above, so they reach this check. They are
-			// stored as Int variants through a cast to int.
+			// stored as Int variants of their value converted to int.
 			if (Object.GetType ().IsEnum) 
 			{
-				return CVariant.create ((int)Object, CVariant.VariantType.Int);
+				return CVariant.create (System.Convert.ToInt32 (Object), CVariant.VariantType.Int);
 			}
             // GetFields with no arguments lists only public fields, so a struct whose fields are
             // all private also ends here with a null pointer.
@@ -320,7 +320,7 @@ namespace Obratia.Dib.Managed.Media
 			}
 			if (valueType.IsEnum) 
 			{
-				return CVariant.create ((int)Object, CVariant.VariantType.Int);
+				return CVariant.create (System.Convert.ToInt32 (Object), CVariant.VariantType.Int);
 			}
 			if (valueType.GetFields().Length == 0)
 			{
