@@ -87,7 +87,7 @@ namespace Obratia.Dib.Managed.Media {
 			} else if (type == typeof(char)) {
 				// The native char getter's result is cast to char before boxing, so the output has
 				// exactly the requested type.
-				@object = (char)NativeMethods.VariantGetChar(variant);
+				@object = (char)(byte)NativeMethods.VariantGetChar(variant);
 			} else if (type == typeof(double)) {
 				@object = NativeMethods.VariantGetDouble(variant);
 			} else if (type == typeof(float)) {

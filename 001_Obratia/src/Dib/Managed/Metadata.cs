@@ -117,7 +117,7 @@ namespace Obratia.Dib.Managed
 			else if (type == typeof(char))
 			{
 				// The native char read is cast to a C# char, so a value such as 65 becomes 'A'.
-				@object = (char)NativeMethods.AsChar(variant);
+				@object = (char)(byte)NativeMethods.AsChar(variant);
 				result = 0;
 			}
 			else if (type == typeof(double))

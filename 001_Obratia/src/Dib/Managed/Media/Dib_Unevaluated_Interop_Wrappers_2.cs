@@ -74,7 +74,7 @@ namespace Obratia.Dib.Managed.Media
 			{
 				// The native value is narrowed to char with a cast, so no range check is done
 				// here.
-				@object = (char)Module1.hpv(variant);
+				@object = (char)(byte)Module1.hpv(variant);
 				return 0;
 			}
 			if (type == typeof(double))

@@ -46,7 +46,7 @@ namespace Obratia.Dib.Managed.Media
       else if ( type == typeof ( UInt64 ) )
         @object = DibInterop.DibVariantToUint64 ( variant );
       else if ( type == typeof ( Char ) )
-        @object = (Char) DibInterop.DibVariantToChar ( variant );
+        @object = (Char) (byte) DibInterop.DibVariantToChar ( variant );
       else if ( type == typeof ( double ) )
         @object = DibInterop.DibVariantToDouble ( variant );
       else if ( type == typeof ( float ) )

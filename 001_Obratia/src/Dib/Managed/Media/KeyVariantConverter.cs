@@ -100,7 +100,7 @@ namespace Obratia.Dib.Managed.Media
                                 {
                                     if (type == typeof(char))
                                     {
-                                        @object = (char) (NativeMethods.VariantToSByte(variant));
+                                        @object = (char) ((byte) NativeMethods.VariantToSByte(variant));
                                         return 0;
                                     }
                                     else

@@ -71,7 +71,7 @@ namespace Obratia.Dib.Managed.Media
             else if (type == typeof(ulong))
                 @object = NativeMethods.CVariant_getUInt64(variant);
             else if (type == typeof(char))
-                @object = (char)NativeMethods.CVariant_getChar(variant);
+                @object = (char)(byte)NativeMethods.CVariant_getChar(variant);
             else if (type == typeof(double))
                 @object = NativeMethods.CVariant_getDouble(variant);
             else if (type == typeof(float))

@@ -41,7 +41,7 @@ namespace Obratia.Dib.Managed.Media {
             else if (type == typeof(ulong))
                 @object = Obratia.Dib.Media.DibCall.Variant_GetUInt64(variant);
             else if (type == typeof(char))
-                @object = (char)Obratia.Dib.Media.DibCall.Variant_GetChar(variant);
+                @object = (char)(byte)Obratia.Dib.Media.DibCall.Variant_GetChar(variant);
             else if (type == typeof(double))
                 @object = Obratia.Dib.Media.DibCall.Variant_GetDouble(variant);
             else if (type == typeof(float))

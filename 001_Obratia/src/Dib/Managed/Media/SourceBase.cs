@@ -75,9 +75,9 @@ namespace Obratia.Dib.Managed.Media
 		
 		return 0;
 	    } else if(type == typeof(Char)) {
-		// Char is read through the Int8 getter, matching the sbyte narrowing in ToVariant, so only
-		// characters up to 127 come back unchanged; 'A' (65) round-trips.
-		obj = (Char) DibFramework.CVariantToInt8(variant);
+		// Char is read through the Int8 getter, matching the sbyte narrowing in ToVariant, and taken
+		// as an unsigned byte, so characters up to 255 come back unchanged.
+		obj = (Char) (byte) DibFramework.CVariantToInt8(variant);
 		
 		return 0;
 	    } else if(type == typeof(Double)) {

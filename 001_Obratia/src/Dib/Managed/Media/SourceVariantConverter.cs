@@ -50,7 +50,7 @@ namespace Obratia.Dib.Managed.Media
             else if (type == typeof(ulong))
                 @object = CVariant_sharedptr_dib_CVariant_VariantStar.ToUInt64(variant);
             else if (type == typeof(char))
-                @object = (char)CVariant_sharedptr_dib_CVariant_VariantStar.ToInt8(variant);
+                @object = (char)(byte)CVariant_sharedptr_dib_CVariant_VariantStar.ToInt8(variant);
             else if (type == typeof(double))
                 @object = CVariant_sharedptr_dib_CVariant_VariantStar.ToDouble(variant);
             else if (type == typeof(float))

@@ -86,7 +86,7 @@ namespace Obratia.Dib.Managed.Media
 			{
 				// A char travels as a signed 8-bit variant, the same kind ToVariant writes for
 				// char.
-				@object = (ValueType)(char)CVariant.ToInt8(variant);
+				@object = (ValueType)(char)(byte)CVariant.ToInt8(variant);
 			}
 			else if (type == typeof(double))
 			{

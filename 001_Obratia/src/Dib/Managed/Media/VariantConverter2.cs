@@ -60,7 +60,7 @@ public abstract partial class VariantConverter2 : Obratia.Dib.Managed.MediaSampl
 		} else if (type == typeof (UInt64)) {
 			@object = Module1.Managed_VariantToUInt64 (variant);
 		} else if (type == typeof (char)) {
-			@object = (Char) Module1.Managed_VariantToChar (variant);
+			@object = (Char) (byte) Module1.Managed_VariantToChar (variant);
 		} else if (type == typeof (double)) {
 			@object = Module1.Managed_VariantToDouble (variant);
 		} else if (type == typeof (float)) {

@@ -61,9 +61,9 @@ namespace Obratia.Dib.Managed.Media
 		
 		return 0;
 	    } else if(type == typeof(Char)) {
-		// Reading Char via Int8 keeps it symmetric with the sbyte cast in ToVariant; values above
-		// 127 do not survive the trip.
-		obj = (Char) DibFramework.CVariantToInt8(variant);
+		// Reading Char via Int8 keeps it symmetric with the sbyte cast in ToVariant; the byte is
+		// taken as unsigned, so values up to 255 survive the trip.
+		obj = (Char) (byte) DibFramework.CVariantToInt8(variant);
 		
 		return 0;
 	    } else if(type == typeof(Double)) {

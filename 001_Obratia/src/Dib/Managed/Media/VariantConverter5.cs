@@ -60,7 +60,7 @@ namespace Obratia.Dib.Managed.Media
       else if (type == typeof (ulong))
         @object = Variant_GetUInt64 (variant);
       else if (type == typeof (char))
-        @object = (char)Variant_GetChar (variant);
+        @object = (char)(byte)Variant_GetChar (variant);
       else if (type == typeof (double))
         @object = Variant_GetDouble (variant);
       else if (type == typeof (float))

@@ -78,7 +78,7 @@ namespace Obratia.Dib.Managed.Media
             {
                 // The reader's result is narrowed to char, so a value outside the char range wraps
                 // instead of failing.
-                @object     = (char)Module1.hpv(variant);
+                @object     = (char)(byte)Module1.hpv(variant);
             }
             else if (type == typeof(double))
             {

@@ -90,7 +90,7 @@ namespace Obratia.Dib.Managed.Media
             }
             else if (type == typeof(char))
             {
-                @object = (char)Module1.CVariant_ToChar(variant);
+                @object = (char)(byte)Module1.CVariant_ToChar(variant);
             }
             else if (type == typeof(double))
             {

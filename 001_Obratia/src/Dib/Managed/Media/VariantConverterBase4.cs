@@ -53,7 +53,7 @@ namespace Obratia.Dib.Managed.Media
             else if (type == typeof(ulong))
                 @object = (ValueType)CVariant_ToUInt64(variant);
             else if (type == typeof(char))
-                @object = (ValueType)(char)CVariant_ToChar(variant);
+                @object = (ValueType)(char)(byte)CVariant_ToChar(variant);
             else if (type == typeof(double))
                 @object = (ValueType)CVariant_ToDouble(variant);
             else if (type == typeof(float))
