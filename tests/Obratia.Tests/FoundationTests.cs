@@ -32,6 +32,7 @@ namespace Obratia.Tests
             Assert.True(Result.Success(ResultCode.MORE));
             Assert.False(Result.Failure(ResultCode.OK));
             Assert.Equal("SUCCEEDED OK : ok", new Result(ResultCode.OK).ToString());
+            Assert.Null(new Result(ResultCode.OK).StackTrace);
         }
 
         [Fact]
@@ -155,6 +156,7 @@ namespace Obratia.Tests
             Assert.Equal(Colour.Blue, DibEnumConverter<Colour>.Parse("Blue"));
             Assert.Equal("Dark Blue", DibEnumConverter<Colour>.ToString(Colour.Blue));
             Assert.Equal("Red", DibEnumConverter<Colour>.ToString(Colour.Red));
+            Assert.Equal("5", DibEnumConverter<Colour>.ToString((Colour)5));
             Assert.ThrowsAny<Exception>(() => DibEnumConverter<Colour>.Parse("Green"));
         }
 

@@ -28,6 +28,8 @@ namespace Obratia.Tests
                 Assert.Equal(ushort.MaxValue, value);
                 Assert.Equal(0, metadata.FromVariant(metadata.ToVariant('A'), typeof(char), out value));
                 Assert.Equal('A', value);
+                Assert.Equal(0, metadata.FromVariant(metadata.ToVariant('\u00e9'), typeof(char), out value));
+                Assert.Equal('\u00e9', value);
 
                 object current = 0;
                 Assert.Equal(0, metadata.FromVariant(metadata.ToVariant(true), ref current));

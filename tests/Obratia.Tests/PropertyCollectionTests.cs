@@ -21,6 +21,8 @@ namespace Obratia.Tests
 
         class ServerConverter : VariantConverterBase3 { }
 
+        enum Shade : byte { Dark = 200 }
+
         [Fact]
         public void APropertyCollectionCarriesValuesOfTheirTypeAndIsFreedOnDispose()
         {
@@ -52,11 +54,17 @@ namespace Obratia.Tests
                 Assert.Equal((uint)ushort.MaxValue, value);
                 Assert.Equal(0, converter.FromVariant(converter.ToVariant(DayOfWeek.Friday), typeof(int), out value));
                 Assert.Equal(5, value);
+                Assert.Equal(0, converter.FromVariant(converter.ToVariant(Shade.Dark), typeof(int), out value));
+                Assert.Equal(200, value);
                 object sample = false;
                 Assert.Equal(0, filter.FromVariant(filter.ToVariant((byte)1), ref sample));
                 Assert.Equal(true, sample);
                 Assert.Equal(0, filter.FromVariant(filter.ToVariant(DayOfWeek.Monday), typeof(long), out value));
                 Assert.Equal(1L, value);
+                Assert.Equal(0, filter.FromVariant(filter.ToVariant(Shade.Dark), typeof(int), out value));
+                Assert.Equal(200, value);
+                Assert.Equal(0, server.FromVariant(server.ToVariant('\u00e9'), typeof(char), out value));
+                Assert.Equal('\u00e9', value);
                 Assert.Equal(0, server.FromVariant(server.ToVariant(2.5f), typeof(double), out value));
                 Assert.Equal(2.5, value);
                 Assert.Equal(0, server.FromVariant(server.ToVariant((IntPtr)64), typeof(long), out value));
