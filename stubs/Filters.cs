@@ -211,11 +211,6 @@ partial class Module1
 	internal static unsafe CAudioDecompressor* gsm(uint type) { return NativeMethods.CreateFilter<CAudioDecompressor>(type); }
 	internal static unsafe CAudioConverter* gta(uint type) { return NativeMethods.CreateFilter<CAudioConverter>(type); }
 
-	internal static unsafe bool igi(CMediaFilter* filter, int index) { return NativeMethods.MediaFilter_IsOutputMediaReady(filter, index); }
-	internal static unsafe bool ihz(CMediaFilter* filter, int index) { return NativeMethods.MediaFilter_IsInputMediaReady(filter, index); }
-	internal static unsafe int iia(CMediaFilter* filter, int index) { return NativeMethods.MediaFilter_GetInputCount(filter, index); }
-	internal static unsafe int iib(CMediaFilter* filter, int index) { return NativeMethods.MediaFilter_GetOutputCount(filter, index); }
-
 	/// <summary>
 	/// The input and output formats of a filter: none is known until media has passed through it.
 	/// </summary>

@@ -113,23 +113,23 @@ namespace Obratia.Dib.Managed.CodeBook
   public unsafe bool IsOutputMediaReady()
   {
    // Forwards the handle unchecked; after Dispose it is null.
-   bool result=Module1.igi((CMediaFilter*)NativeHandle,0);
+   bool result=NativeMethods.MediaFilter_IsOutputMediaReady((CMediaFilter*)NativeHandle,0);
    return result;
   } // public unsafe bool IsOutputMediaReady()
   [return: MarshalAs(UnmanagedType.U1)]
   public unsafe bool IsInputMediaReady()
   {
-   bool result=Module1.ihz((CMediaFilter*)NativeHandle,0);
+   bool result=NativeMethods.MediaFilter_IsInputMediaReady((CMediaFilter*)NativeHandle,0);
    return result;
   } // public unsafe bool IsInputMediaReady()
   public unsafe int GetPendingInputSampleCount()
   {
-   int result=Module1.iia((CMediaFilter*)NativeHandle,0);
+   int result=NativeMethods.MediaFilter_GetInputCount((CMediaFilter*)NativeHandle,0);
    return result;
   } // public unsafe int GetPendingInputSampleCount()
   public unsafe int GetPendingOutputSampleCount()
   {
-   int result=Module1.iib((CMediaFilter*)NativeHandle,0);
+   int result=NativeMethods.MediaFilter_GetOutputCount((CMediaFilter*)NativeHandle,0);
    return result;
   } // public unsafe int GetPendingOutputSampleCount()
   #endregion

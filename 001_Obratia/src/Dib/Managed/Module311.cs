@@ -105,12 +105,12 @@ namespace Obratia.Dib.Managed.CodeBook
   public unsafe bool IsOutputMediaReady()
   {
    // Uses the fan-in pointer, which is null after Dispose or after the parameterless constructor.
-   bool result=Module1.igi((CMediaFilter*)@object,0);
+   bool result=NativeMethods.MediaFilter_IsOutputMediaReady((CMediaFilter*)@object,0);
    return result;
   } // public unsafe bool IsOutputMediaReady()
   public unsafe int GetPendingOutputSampleCount()
   {
-   int result=Module1.iib((CMediaFilter*)@object,0);
+   int result=NativeMethods.MediaFilter_GetOutputCount((CMediaFilter*)@object,0);
    return result;
   } // public unsafe int GetPendingOutputSampleCount()
   #endregion

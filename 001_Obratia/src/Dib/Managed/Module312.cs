@@ -105,12 +105,12 @@ namespace Obratia.Dib.Managed.CodeBook
   public unsafe bool IsInputMediaReady()
   {
    // Uses the fan-out pointer, which is null after Dispose or after the parameterless constructor.
-   bool result=Module1.ihz((CMediaFilter*)@object,0);
+   bool result=NativeMethods.MediaFilter_IsInputMediaReady((CMediaFilter*)@object,0);
    return result;
   } // public unsafe bool IsInputMediaReady()
   public unsafe int GetPendingInputSampleCount()
   {
-   int result=Module1.iia((CMediaFilter*)@object,0);
+   int result=NativeMethods.MediaFilter_GetInputCount((CMediaFilter*)@object,0);
    return result;
   } // public unsafe int GetPendingInputSampleCount()
   #endregion

@@ -85,13 +85,13 @@ namespace Obratia.Dib.Managed.CodeBook
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool IsOutputMediaReady(int index)
 		{
-			return Module1.igi(this.NativeFilter, index);
+			return NativeMethods.MediaFilter_IsOutputMediaReady(this.NativeFilter, index);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool IsInputMediaReady(int index)
 		{
-			return Module1.ihz(this.NativeFilter, index);
+			return NativeMethods.MediaFilter_IsInputMediaReady(this.NativeFilter, index);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -114,12 +114,12 @@ namespace Obratia.Dib.Managed.CodeBook
 
 		unsafe public int GetPendingInputSampleCount(int index)
 		{
-			return Module1.iia(this.NativeFilter, index);
+			return NativeMethods.MediaFilter_GetInputCount(this.NativeFilter, index);
 		}
 
 		unsafe public int GetPendingOutputSampleCount(int index)
 		{
-			return Module1.iib(this.NativeFilter, index);
+			return NativeMethods.MediaFilter_GetOutputCount(this.NativeFilter, index);
 		}
 	}
 }

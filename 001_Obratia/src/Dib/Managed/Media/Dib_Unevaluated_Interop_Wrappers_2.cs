@@ -361,13 +361,13 @@ namespace Obratia.Dib.Managed.CodeBook
 		{
 			// This blocks until output 0 is ready, with no timeout, and calls the output wait each
 			// time round.
-			if (!Module1.igi(this.NativeFilter, 0))
+			if (!NativeMethods.MediaFilter_IsOutputMediaReady(this.NativeFilter, 0))
 			{
 				do
 				{
 					Module1.igh(this.NativeFilter);
 				}
-				while (!Module1.igi(this.NativeFilter, 0));
+				while (!NativeMethods.MediaFilter_IsOutputMediaReady(this.NativeFilter, 0));
 			}
 		}
 
