@@ -184,14 +184,6 @@ namespace Obratia.Dib
 
 partial class Module1
 {
-	/// <summary>
-	/// operator new: memory for an object of the given size.
-	/// </summary>
-	internal static unsafe void* ijv(ulong size)
-	{
-		return NativeMethods.OperatorNew(size);
-	}
-
 	internal static unsafe CVideoRenderer* ion(CVideoRenderer* memory, CVideoProperties* properties, void* context)
 	{
 		return (CVideoRenderer*)NativeMethods.ConstructInPlace(memory, (ulong)sizeof(CVideoRenderer), NativeMethods.VideoRendererType);
@@ -201,15 +193,6 @@ partial class Module1
 	{
 		return (CAudioRenderer*)NativeMethods.ConstructInPlace(memory, (ulong)sizeof(CAudioRenderer), NativeMethods.AudioRendererType);
 	}
-
-	internal static unsafe CVideoCompressor* gtk(uint type) { return NativeMethods.CreateFilter<CVideoCompressor>(type); }
-	internal static unsafe CVideoDecompressor* gtg(uint type) { return NativeMethods.CreateFilter<CVideoDecompressor>(type); }
-	internal static unsafe CVideoConverter* gtc(uint type) { return NativeMethods.CreateFilter<CVideoConverter>(type); }
-	internal static unsafe CVideoAnalyzer* gsg(uint type) { return NativeMethods.CreateFilter<CVideoAnalyzer>(type); }
-	internal static unsafe CVideoFanOutCompressor* gti(uint type) { return NativeMethods.CreateFilter<CVideoFanOutCompressor>(type); }
-	internal static unsafe CAudioCompressor* gsi(uint type) { return NativeMethods.CreateFilter<CAudioCompressor>(type); }
-	internal static unsafe CAudioDecompressor* gsm(uint type) { return NativeMethods.CreateFilter<CAudioDecompressor>(type); }
-	internal static unsafe CAudioConverter* gta(uint type) { return NativeMethods.CreateFilter<CAudioConverter>(type); }
 
 	/// <summary>
 	/// The input and output formats of a filter: none is known until media has passed through it.

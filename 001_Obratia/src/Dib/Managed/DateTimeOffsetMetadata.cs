@@ -35,8 +35,8 @@ namespace Obratia.Dib.Managed.Media
       public unsafe DateTimeOffsetMetadata(CDateTimeOffsetMetadata* @object) : base(@object) { }
       unsafe public static DateTimeOffsetMetadata Create()
       {
-         // Size 56 goes to ijv; a null result skips izo and the wrapper then holds null.
-         CDateTimeOffsetMetadata* memory = (CDateTimeOffsetMetadata*)Module1.ijv(56ul);
+         // Size 56 goes to OperatorNew; a null result skips izo and the wrapper then holds null.
+         CDateTimeOffsetMetadata* memory = (CDateTimeOffsetMetadata*)NativeMethods.OperatorNew(56ul);
          CDateTimeOffsetMetadata* dateTimeOffsetMetadata = memory != null ? Module1.izo(memory, null) : null;
          return new DateTimeOffsetMetadata(dateTimeOffsetMetadata);
       }

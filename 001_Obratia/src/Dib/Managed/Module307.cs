@@ -110,7 +110,7 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public static unsafe VideoCompressor Create(Filter.Type type)
   {
-   CVideoCompressor*value=Module1.gtk((UInt32)type);
+   CVideoCompressor*value=NativeMethods.CreateFilter<CVideoCompressor>((UInt32)type);
    VideoCompressor result=value!=null?new VideoCompressor((CVideoFilter*)value):null;
    return result;
   } // public static unsafe VideoCompressor Create(Filter::Type^ type)

@@ -100,7 +100,7 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public static unsafe VideoDecompressor Create(Filter.Type type)
   {
-   CVideoDecompressor*value=Module1.gtg((UInt32)type);
+   CVideoDecompressor*value=NativeMethods.CreateFilter<CVideoDecompressor>((UInt32)type);
    VideoDecompressor result=value!=null?new VideoDecompressor(value):null;
    return result;
   } // public static unsafe VideoDecompressor Create(Filter::Type type)

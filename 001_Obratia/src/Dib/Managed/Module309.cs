@@ -100,7 +100,7 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public static unsafe VideoConverter Create(Filter.Type type)
   {
-   CVideoConverter*value=Module1.gtc((UInt32)type);
+   CVideoConverter*value=NativeMethods.CreateFilter<CVideoConverter>((UInt32)type);
    VideoConverter result=value!=null?new VideoConverter(value):null;
    return result;
   } // public static unsafe VideoConverter Create(Filter::Type type)

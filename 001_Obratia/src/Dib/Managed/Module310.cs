@@ -101,7 +101,7 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public static unsafe VideoAnalyzer Create(Filter.Type type)
   {
-   CVideoAnalyzer*value=Module1.gsg((UInt32)type);
+   CVideoAnalyzer*value=NativeMethods.CreateFilter<CVideoAnalyzer>((UInt32)type);
    VideoAnalyzer result=value!=null?new VideoAnalyzer(value):null;
    return result;
   } // public static unsafe VideoAnalyzer Create(Filter::Type type)

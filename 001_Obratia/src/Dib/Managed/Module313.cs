@@ -98,7 +98,7 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public static unsafe VideoFanOutCompressor Create(Filter.Type type)
   {
-   CVideoFanOutCompressor*value=Module1.gti((UInt32)type);
+   CVideoFanOutCompressor*value=NativeMethods.CreateFilter<CVideoFanOutCompressor>((UInt32)type);
    VideoFanOutCompressor result=value!=null?new VideoFanOutCompressor(value):null;
    return result;
   } // public static unsafe VideoFanOutCompressor Create(Filter::Type type)

@@ -102,7 +102,7 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public static unsafe AudioCompressor Create(Filter.Type type)
   {
-   CAudioCompressor*value=Module1.gsi((UInt32)type);
+   CAudioCompressor*value=NativeMethods.CreateFilter<CAudioCompressor>((UInt32)type);
    AudioCompressor result=value!=null?new AudioCompressor(value):null;
    return result;
   } // public static unsafe AudioCompressor Create(Filter::Type type)

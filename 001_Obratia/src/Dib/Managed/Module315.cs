@@ -101,7 +101,7 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public static unsafe AudioDecompressor Create(Filter.Type type)
   {
-   CAudioDecompressor*value=Module1.gsm((UInt32)type);
+   CAudioDecompressor*value=NativeMethods.CreateFilter<CAudioDecompressor>((UInt32)type);
    AudioDecompressor result=value!=null?new AudioDecompressor(value):null;
    return result;
   } // public static unsafe AudioDecompressor Create(Filter::Type type)

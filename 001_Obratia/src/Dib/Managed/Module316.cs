@@ -109,7 +109,7 @@ namespace Obratia.Dib.Managed.CodeBook
   /// </summary>
   public static unsafe AudioConverter Create(Filter.Type type)
   {
-   CAudioConverter*value=Module1.gta((UInt32)type);
+   CAudioConverter*value=NativeMethods.CreateFilter<CAudioConverter>((UInt32)type);
    AudioConverter result=value!=null?new AudioConverter((CAudioFilter*)value):null;
    return result;
   } // public static unsafe AudioConverter Create(Filter::Type type)

@@ -45,9 +45,9 @@ namespace Obratia.Dib.Managed.Stl
 
       unsafe static public StlDocument Create()
       {
-         // Module1.ijv is given 64; only a non-null result goes on to imf, and the pointer imf
+         // NativeMethods.OperatorNew is given 64; only a non-null result goes on to imf, and the pointer imf
          // returns is what the wrapper holds.
-         CStlDocument* memory = (CStlDocument*)Module1.ijv(64ul);
+         CStlDocument* memory = (CStlDocument*)NativeMethods.OperatorNew(64ul);
          CStlDocument* stlDocument = memory != null ? Module1.imf(memory) : null;
          return new StlDocument(stlDocument);
       }

@@ -39,57 +39,57 @@ namespace Obratia.Dib.Managed.Media
 
         unsafe public static TimeCodeMetadataElement Create(MetadataType type)
         {
-            // Each case hands ijv a size of 64, passes a non-null result with null to that type's
+            // Each case hands OperatorNew a size of 64, passes a non-null result with null to that type's
             // Module1 function, and casts the derived pointer to CTimeCodeMetadata*; for example
-            // TimeCodeMetadataLtc goes ijv(64), then jax, then the wrapper.
+            // TimeCodeMetadataLtc goes OperatorNew(64), then jax, then the wrapper.
             switch (type)
             {
                 case MetadataType.TimeCodeMetadataType:
                     {
-                        CTimeCodeMetadata* memory = (CTimeCodeMetadata*)Module1.ijv(64ul);
+                        CTimeCodeMetadata* memory = (CTimeCodeMetadata*)NativeMethods.OperatorNew(64ul);
                         CTimeCodeMetadata* pMetadata = memory != null ? Module1.iyj(memory, null) : null;
-                        // If ijv yields null a wrapper around null comes back, so a null return
+                        // If OperatorNew yields null a wrapper around null comes back, so a null return
                         // means only that the type matched no case.
                         return new TimeCodeMetadataElement(pMetadata);
                     }
                 case MetadataType.TimeCodeMetadataRs422:
                     {
-                        CRs422TimeCodeMetadata* memory = (CRs422TimeCodeMetadata*)Module1.ijv(64ul);
+                        CRs422TimeCodeMetadata* memory = (CRs422TimeCodeMetadata*)NativeMethods.OperatorNew(64ul);
                         CRs422TimeCodeMetadata* pMetadata = memory != null ? Module1.izm(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataLocalTime:
                     {
-                        CLocalTimeCodeMetadata* memory = (CLocalTimeCodeMetadata*)Module1.ijv(64ul);
+                        CLocalTimeCodeMetadata* memory = (CLocalTimeCodeMetadata*)NativeMethods.OperatorNew(64ul);
                         CLocalTimeCodeMetadata* pMetadata = memory != null ? Module1.izr(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataLtc:
                     {
-                        CLtcTimeCodeMetadata* memory = (CLtcTimeCodeMetadata*)Module1.ijv(64ul);
+                        CLtcTimeCodeMetadata* memory = (CLtcTimeCodeMetadata*)NativeMethods.OperatorNew(64ul);
                         CLtcTimeCodeMetadata* pMetadata = memory != null ? Module1.jax(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataVitc:
                     {
-                        CVitcTimeCodeMetadata* memory = (CVitcTimeCodeMetadata*)Module1.ijv(64ul);
+                        CVitcTimeCodeMetadata* memory = (CVitcTimeCodeMetadata*)NativeMethods.OperatorNew(64ul);
                         CVitcTimeCodeMetadata* pMetadata = memory != null ? Module1.iyi(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataVitc1:
                     {
-                        CVitc1TimeCodeMetadata* memory = (CVitc1TimeCodeMetadata*)Module1.ijv(64ul);
+                        CVitc1TimeCodeMetadata* memory = (CVitc1TimeCodeMetadata*)NativeMethods.OperatorNew(64ul);
                         CVitc1TimeCodeMetadata* pMetadata = memory != null ? Module1.izi(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataVitc2:
                     {
-                        CVitc2TimeCodeMetadata* memory = (CVitc2TimeCodeMetadata*)Module1.ijv(64ul);
+                        CVitc2TimeCodeMetadata* memory = (CVitc2TimeCodeMetadata*)NativeMethods.OperatorNew(64ul);
                         CVitc2TimeCodeMetadata* pMetadata = memory != null ? Module1.jbf(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }

@@ -32,8 +32,8 @@ namespace Obratia.Dib.Managed.Windows
 
         public static unsafe VideoRenderer Create(VideoProperties properties)
         {
-            CVideoRenderer* memory = (CVideoRenderer*)Module1.ijv(96ul);
-            // properties.op_Implicit() is evaluated only when ijv returns non-null, so a null
+            CVideoRenderer* memory = (CVideoRenderer*)NativeMethods.OperatorNew(96ul);
+            // properties.op_Implicit() is evaluated only when OperatorNew returns non-null, so a null
             // there returns null without touching properties; otherwise a null properties throws
             // NullReferenceException.
             CVideoRenderer* pRenderer = memory != null ? Module1.ion(memory, properties.op_Implicit(), null) : null;

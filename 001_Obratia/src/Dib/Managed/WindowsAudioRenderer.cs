@@ -42,8 +42,8 @@ namespace Obratia.Dib.Managed.Windows
 
         public static unsafe AudioRenderer Create()
         {
-            // Returns null rather than a wrapper when either ijv(1920) or inz yields null.
-            CAudioRenderer* memory = (CAudioRenderer*)Module1.ijv(1920ul);
+            // Returns null rather than a wrapper when either OperatorNew(1920) or inz yields null.
+            CAudioRenderer* memory = (CAudioRenderer*)NativeMethods.OperatorNew(1920ul);
             CAudioRenderer* audioRendererPtr = memory != null ? Module1.inz(memory) : null;
 
             if (audioRendererPtr == null)
