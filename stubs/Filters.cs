@@ -184,12 +184,12 @@ namespace Obratia.Dib
 
 partial class Module1
 {
-	internal static unsafe CVideoRenderer* ion(CVideoRenderer* memory, CVideoProperties* properties, void* context)
+	internal static unsafe CVideoRenderer* VideoRenderer_Construct(CVideoRenderer* memory, CVideoProperties* properties, void* context)
 	{
 		return (CVideoRenderer*)NativeMethods.ConstructInPlace(memory, (ulong)sizeof(CVideoRenderer), NativeMethods.VideoRendererType);
 	}
 
-	internal static unsafe CAudioRenderer* inz(CAudioRenderer* memory)
+	internal static unsafe CAudioRenderer* AudioRenderer_Construct(CAudioRenderer* memory)
 	{
 		return (CAudioRenderer*)NativeMethods.ConstructInPlace(memory, (ulong)sizeof(CAudioRenderer), NativeMethods.AudioRendererType);
 	}
@@ -197,24 +197,24 @@ partial class Module1
 	/// <summary>
 	/// The input and output formats of a filter: none is known until media has passed through it.
 	/// </summary>
-	internal static unsafe uint iif(CMediaFilter* filter, int index) { return 0; }
-	internal static unsafe uint iig(CMediaFilter* filter, int index) { return 0; }
+	internal static unsafe uint MediaFilter_GetInputFormat(CMediaFilter* filter, int index) { return 0; }
+	internal static unsafe uint MediaFilter_GetOutputFormat(CMediaFilter* filter, int index) { return 0; }
 
-	internal static unsafe void ioa(CAudioRenderer* renderer, int numBuffers, int bufSize) { }
-	internal static unsafe void ioe(CAudioRenderer* renderer, double rate) { }
-	internal static unsafe void iof(CAudioRenderer* renderer) { }
-	internal static unsafe void iog(CAudioRenderer* renderer) { }
-	internal static unsafe void ioh(CAudioRenderer* renderer) { }
-	internal static unsafe void ioi(CAudioRenderer* renderer) { }
-	internal static unsafe void ioj(CAudioRenderer* renderer) { }
-	internal static unsafe void iok(CAudioRenderer* renderer) { }
+	internal static unsafe void AudioRenderer_Initialize(CAudioRenderer* renderer, int numBuffers, int bufSize) { }
+	internal static unsafe void AudioRenderer_SetPlaybackRate(CAudioRenderer* renderer, double rate) { }
+	internal static unsafe void AudioRenderer_Reset(CAudioRenderer* renderer) { }
+	internal static unsafe void AudioRenderer_End(CAudioRenderer* renderer) { }
+	internal static unsafe void AudioRenderer_Unpause(CAudioRenderer* renderer) { }
+	internal static unsafe void AudioRenderer_Pause(CAudioRenderer* renderer) { }
+	internal static unsafe void AudioRenderer_AllowWrite(CAudioRenderer* renderer) { }
+	internal static unsafe void AudioRenderer_NoWrite(CAudioRenderer* renderer) { }
 
-	internal static unsafe double iom(CAudioRenderer* renderer)
+	internal static unsafe double AudioRenderer_GetVolume(CAudioRenderer* renderer)
 	{
 		return *(double*)NativeMethods.ObjectData(renderer);
 	}
 
-	internal static unsafe void iol(CAudioRenderer* renderer, double volume)
+	internal static unsafe void AudioRenderer_SetVolume(CAudioRenderer* renderer, double volume)
 	{
 		*(double*)NativeMethods.ObjectData(renderer) = volume;
 	}

@@ -155,7 +155,7 @@ namespace Obratia.Dib.Managed.CodeBook
    get
    {
     // Reads the input format from the native filter; the handle is forwarded unchecked.
-    UInt32 result=Module1.iif((CMediaFilter*)NativeHandle,0);
+    UInt32 result=Module1.MediaFilter_GetInputFormat((CMediaFilter*)NativeHandle,0);
     return result;
    } // get
   } // property UInt32 InputFormat

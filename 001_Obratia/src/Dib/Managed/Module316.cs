@@ -154,7 +154,7 @@ namespace Obratia.Dib.Managed.CodeBook
    get
    {
     // The handle is forwarded without a null check; after Dispose it is null.
-    UInt32 result=Module1.iif((CMediaFilter*)NativeHandle,0);
+    UInt32 result=Module1.MediaFilter_GetInputFormat((CMediaFilter*)NativeHandle,0);
     return result;
    } // get
   } // property UInt32 InputFormat
@@ -163,7 +163,7 @@ namespace Obratia.Dib.Managed.CodeBook
    get
    {
     // The output format comes from a separate native call from the one used for the input format.
-    UInt32 result=Module1.iig((CMediaFilter*)NativeHandle,0);
+    UInt32 result=Module1.MediaFilter_GetOutputFormat((CMediaFilter*)NativeHandle,0);
     return result;
    } // get
   } // property UInt32 OutputFormat

@@ -36,7 +36,7 @@ namespace Obratia.Dib.Managed.Windows
             // properties.op_Implicit() is evaluated only when OperatorNew returns non-null, so a null
             // there returns null without touching properties; otherwise a null properties throws
             // NullReferenceException.
-            CVideoRenderer* pRenderer = memory != null ? Module1.ion(memory, properties.op_Implicit(), null) : null;
+            CVideoRenderer* pRenderer = memory != null ? Module1.VideoRenderer_Construct(memory, properties.op_Implicit(), null) : null;
             if (pRenderer == null)
                 return null;
             return new VideoRenderer(pRenderer);

@@ -34,17 +34,17 @@ namespace Obratia.Dib.Managed.Windows
 
         public unsafe void Initialize(int numBuffers, int bufSize)
         {
-            // numBuffers and bufSize reach ioa as given, with no range check on this side.
-            Module1.ioa(@object, numBuffers, bufSize);
+            // numBuffers and bufSize reach AudioRenderer_Initialize as given, with no range check on this side.
+            Module1.AudioRenderer_Initialize(@object, numBuffers, bufSize);
         }
 
         ReceiveProgressDelegate receiveProgressDelegate;
 
         public static unsafe AudioRenderer Create()
         {
-            // Returns null rather than a wrapper when either OperatorNew(1920) or inz yields null.
+            // Returns null rather than a wrapper when either OperatorNew(1920) or AudioRenderer_Construct yields null.
             CAudioRenderer* memory = (CAudioRenderer*)NativeMethods.OperatorNew(1920ul);
-            CAudioRenderer* audioRendererPtr = memory != null ? Module1.inz(memory) : null;
+            CAudioRenderer* audioRendererPtr = memory != null ? Module1.AudioRenderer_Construct(memory) : null;
 
             if (audioRendererPtr == null)
                 return null;
@@ -54,51 +54,49 @@ namespace Obratia.Dib.Managed.Windows
 
         public unsafe void Reset()
         {
-            Module1.iof(@object);
+            Module1.AudioRenderer_Reset(@object);
         }
 
         public unsafe void SetPlaybackRate(double rate)
         {
-            // No validation here: a rate of zero or below reaches ioe unchanged.
-            Module1.ioe(@object, rate);
+            // No validation here: a rate of zero or below reaches AudioRenderer_SetPlaybackRate unchanged.
+            Module1.AudioRenderer_SetPlaybackRate(@object, rate);
         }
 
         public unsafe void End()
         {
-            Module1.iog(@object);
+            Module1.AudioRenderer_End(@object);
         }
 
         public unsafe void Pause()
         {
-            // Pause maps to ioi while Unpause maps to ioh, so the function letters run opposite to
-            // the pair's order.
-            Module1.ioi(@object);
+            Module1.AudioRenderer_Pause(@object);
         }
 
         public unsafe void Unpause()
         {
-            Module1.ioh(@object);
+            Module1.AudioRenderer_Unpause(@object);
         }
 
         public unsafe void AllowWrite()
         {
-            Module1.ioj(@object);
+            Module1.AudioRenderer_AllowWrite(@object);
         }
 
         public unsafe void NoWrite()
         {
-            Module1.iok(@object);
+            Module1.AudioRenderer_NoWrite(@object);
         }
 
         public unsafe double GetVolume()
         {
-            return Module1.iom(@object);
+            return Module1.AudioRenderer_GetVolume(@object);
         }
 
         public unsafe void SetVolume(double volume)
         {
-            // The double goes to iol unclamped; GetVolume reads it back through iom.
-            Module1.iol(@object, volume);
+            // The double goes to AudioRenderer_SetVolume unclamped; GetVolume reads it back through AudioRenderer_GetVolume.
+            Module1.AudioRenderer_SetVolume(@object, volume);
         }
     }
 }
