@@ -12,8 +12,8 @@ using System;
 internal unsafe partial class Module1
 {
 	// Scalar deleting destructors: the block is freed on bit 0, and comes back either way.
-	internal static void* acru(br.DStoryboardCompletionHolder* p0, uint p1) => FreeOnFlag(p0, p1, (ulong)sizeof(br.DStoryboardCompletionHolder));
-	internal static void* zwf(azf* p0, uint p1) => FreeOnFlag(p0, p1, (ulong)sizeof(azf));
+	internal static void* ReleaseStoryboardCompletionHolder(br.DStoryboardCompletionHolder* p0, uint p1) => FreeOnFlag(p0, p1, (ulong)sizeof(br.DStoryboardCompletionHolder));
+	internal static void* ReleaseViewProxyOwner(azf* p0, uint p1) => FreeOnFlag(p0, p1, (ulong)sizeof(azf));
 	internal static void* DestroyCheckboxAt(NativeLayouts.NativeWeakTarget* p0, uint p1) => FreeOnFlag(p0, p1, (ulong)sizeof(NativeLayouts.NativeWeakTarget));
 	internal static void* FreeWithOptionalDelete(NativeLayouts.ContainerHandle* p0, uint p1) => FreeOnFlag(p0, p1, (ulong)sizeof(NativeLayouts.ContainerHandle));
 
@@ -42,9 +42,9 @@ internal unsafe partial class Module1
 
 	// Storyboard completion and native actions.
 	internal static bool xsh(NativeLayouts.MapHandle* p0) => false;
-	internal static void xsg(NativeLayouts.ItemList* p0) { }
-	internal static void tyd(std.jb* p0) { }
-	internal static void zgu(std.jb* p0) { }
+	internal static void InvokeStoryboardCompletion(NativeLayouts.ItemList* p0) { }
+	internal static void DestructNativeAction(std.jb* p0) { }
+	internal static void InvokeNativeAction(std.jb* p0) { }
 
 	// Property writes through the native WPF layer.
 	internal static object aetv(DesktopInterop.DThickness p0) => null;

@@ -27,7 +27,7 @@ internal unsafe partial class Module1
 		return p2 + p1;
 	}
 
-	internal static tagRECT* wid(tagRECT* p0, ulong p1, tagRECT* p2) => (tagRECT*)uki((byte*)p0, p1 * (ulong)sizeof(tagRECT), (byte*)p2);
+	internal static tagRECT* CopyTagRectsByCount(tagRECT* p0, ulong p1, tagRECT* p2) => (tagRECT*)uki((byte*)p0, p1 * (ulong)sizeof(tagRECT), (byte*)p2);
 
 	internal static byte* ukl(byte* p0, byte* p1, byte* p2) => uki(p0, (ulong)(p1 - p0), p2);
 

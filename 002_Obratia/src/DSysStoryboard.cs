@@ -14,7 +14,7 @@ public class DSysStoryboard : Storyboard, IDisposable
         if (pHolder != null)
         {
             br.DStoryboardCompletionHolder* p = this.pHolder;
-            void* p2 = (p != null) ? Module1.acru(p, 1U) : null;
+            void* p2 = (p != null) ? Module1.ReleaseStoryboardCompletionHolder(p, 1U) : null;
             // Clearing the field means any later call skips this block, so the holder is released
             // at most once.
             this.pHolder = null;
@@ -25,7 +25,7 @@ public class DSysStoryboard : Storyboard, IDisposable
         if (pHolder != null)
         {
             br.DStoryboardCompletionHolder* p = this.pHolder;
-            void* p2 = (p != null) ? Module1.acru(p, 1U) : null;
+            void* p2 = (p != null) ? Module1.ReleaseStoryboardCompletionHolder(p, 1U) : null;
             this.pHolder = null;
         }
 
@@ -35,9 +35,9 @@ public class DSysStoryboard : Storyboard, IDisposable
         // If this check fails, the holder stays held and Dispose releases it later.
         if (this.pHolder != null && Module1.xsh((MapHandle*)this.pHolder))
         {
-            Module1.xsg((ItemList*)this.pHolder);
+            Module1.InvokeStoryboardCompletion((ItemList*)this.pHolder);
             br.DStoryboardCompletionHolder* p = this.pHolder;
-            void* p2 = (p != null) ? Module1.acru(p, 1U) : null;
+            void* p2 = (p != null) ? Module1.ReleaseStoryboardCompletionHolder(p, 1U) : null;
             // Nulling here keeps a later Dispose from releasing the same holder again.
             this.pHolder = null;
         }

@@ -22,7 +22,7 @@ public class DViewWpfEventProxy : IDisposable
 		if (owner != null)
 		{
 			mOwner = null;
-			Module1.zwf(owner, 1u);
+			Module1.ReleaseViewProxyOwner(owner, 1u);
 		}
 	}
 

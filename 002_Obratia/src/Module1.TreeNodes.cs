@@ -1214,7 +1214,7 @@ internal unsafe partial class Module1
     {
         // This copies _Count rectangles starting at _First into _Dest. The destination must have
         // room for all of them.
-        return Module1.wid(_First, _Count, _Dest);
+        return Module1.CopyTagRectsByCount(_First, _Count, _Dest);
     }
 
     internal static void DestroyTagRectRange(tagRECT* _First, tagRECT* _Last, NativeLayouts.TagRectAllocator* _Al)

@@ -27,7 +27,7 @@ namespace Obratia.MDS
 			std.ec* ptr = mAction;
 			if (ptr != null)
 			{
-				Module1.tyd((std.jb*)ptr);
+				Module1.DestructNativeAction((std.jb*)ptr);
 				// The 64 passed here must match the size the block was allocated with.
 				Module1.delete(ptr, 64UL);
 				mAction = null;
@@ -42,13 +42,13 @@ namespace Obratia.MDS
 			std.ec* ptr = mAction;
 			if (ptr != null)
 			{
-				Module1.zgu((std.jb*)ptr);
-				// mAction is read again after zgu, so the pointer freed is the one current after
+				Module1.InvokeNativeAction((std.jb*)ptr);
+				// mAction is read again after InvokeNativeAction, so the pointer freed is the one current after
 				// that call.
 				ptr = mAction;
 				if (ptr != null)
 				{
-					Module1.tyd((std.jb*)ptr);
+					Module1.DestructNativeAction((std.jb*)ptr);
 					Module1.delete(ptr, 64UL);
 				}
 				// Cleared in either case, so a second Invoke does not run the action again.
