@@ -293,18 +293,18 @@ partial class Module1
 	/// </summary>
 	static unsafe CTimeCodeMetadata* TimeCodeMetadataConstruct(void* memory, MetadataType type) { return (CTimeCodeMetadata*)NativeMethods.ValuesConstruct(memory, 64, (uint)type); }
 
-	internal static unsafe CTimeCodeMetadata* iyj(CTimeCodeMetadata* memory, void* source) { return TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataType); }
-	internal static unsafe CRs422TimeCodeMetadata* izm(CRs422TimeCodeMetadata* memory, void* source) { return (CRs422TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataRs422); }
-	internal static unsafe CLocalTimeCodeMetadata* izr(CLocalTimeCodeMetadata* memory, void* source) { return (CLocalTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLocalTime); }
-	internal static unsafe CLtcTimeCodeMetadata* jax(CLtcTimeCodeMetadata* memory, void* source) { return (CLtcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLtc); }
-	internal static unsafe CVitcTimeCodeMetadata* iyi(CVitcTimeCodeMetadata* memory, void* source) { return (CVitcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc); }
-	internal static unsafe CVitc1TimeCodeMetadata* izi(CVitc1TimeCodeMetadata* memory, void* source) { return (CVitc1TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc1); }
-	internal static unsafe CVitc2TimeCodeMetadata* jbf(CVitc2TimeCodeMetadata* memory, void* source) { return (CVitc2TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc2); }
+	internal static unsafe CTimeCodeMetadata* CTimeCodeMetadata_CTimeCodeMetadata(CTimeCodeMetadata* memory, void* source) { return TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataType); }
+	internal static unsafe CRs422TimeCodeMetadata* CRs422TimeCodeMetadata_CRs422TimeCodeMetadata(CRs422TimeCodeMetadata* memory, void* source) { return (CRs422TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataRs422); }
+	internal static unsafe CLocalTimeCodeMetadata* CLocalTimeCodeMetadata_CLocalTimeCodeMetadata(CLocalTimeCodeMetadata* memory, void* source) { return (CLocalTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLocalTime); }
+	internal static unsafe CLtcTimeCodeMetadata* CLtcTimeCodeMetadata_CLtcTimeCodeMetadata(CLtcTimeCodeMetadata* memory, void* source) { return (CLtcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLtc); }
+	internal static unsafe CVitcTimeCodeMetadata* CVitcTimeCodeMetadata_CVitcTimeCodeMetadata(CVitcTimeCodeMetadata* memory, void* source) { return (CVitcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc); }
+	internal static unsafe CVitc1TimeCodeMetadata* CVitc1TimeCodeMetadata_CVitc1TimeCodeMetadata(CVitc1TimeCodeMetadata* memory, void* source) { return (CVitc1TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc1); }
+	internal static unsafe CVitc2TimeCodeMetadata* CVitc2TimeCodeMetadata_CVitc2TimeCodeMetadata(CVitc2TimeCodeMetadata* memory, void* source) { return (CVitc2TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc2); }
 
 	/// <summary>
 	/// The element keeps a copy of the timecode (rate, drop flag and position).
 	/// </summary>
-	internal static unsafe void iyl(CTimeCodeMetadata* metadata, CTimeCode timeCode)
+	internal static unsafe void CTimeCodeMetadata_SetTimeCode(CTimeCodeMetadata* metadata, CTimeCode timeCode)
 	{
 		NativeMethods.PropertiesSet(metadata, "TimeCode", timeCode);
 	}
@@ -312,19 +312,19 @@ partial class Module1
 	/// <summary>
 	/// The element's timecode moves to the label given, keeping its rate and drop flag.
 	/// </summary>
-	internal static unsafe void iyl(CTimeCodeMetadata* metadata, byte hours, byte minutes, byte seconds, byte frames)
+	internal static unsafe void CTimeCodeMetadata_SetTimeCode(CTimeCodeMetadata* metadata, byte hours, byte minutes, byte seconds, byte frames)
 	{
 		CTimeCode timeCode = NativeMethods.PropertiesGetField<CTimeCode>(metadata, "TimeCode");
 		Managed_TimeCodeFromTime(&timeCode, hours, minutes, seconds, frames);
 		NativeMethods.PropertiesSet(metadata, "TimeCode", timeCode);
 	}
 
-	internal static unsafe void iyn(CTimeCodeMetadata* metadata, byte ug12, byte ug34, byte ug56, byte ug78)
+	internal static unsafe void CTimeCodeMetadata_SetUserGroupData(CTimeCodeMetadata* metadata, byte ug12, byte ug34, byte ug56, byte ug78)
 	{
 		NativeMethods.PropertiesSet(metadata, "UserGroupData", new byte[] { ug12, ug34, ug56, ug78 });
 	}
 
-	internal static unsafe CDateTimeOffsetMetadata* izo(CDateTimeOffsetMetadata* memory, void* source)
+	internal static unsafe CDateTimeOffsetMetadata* CDateTimeOffsetMetadata_CDateTimeOffsetMetadata(CDateTimeOffsetMetadata* memory, void* source)
 	{
 		return (CDateTimeOffsetMetadata*)NativeMethods.ValuesConstruct(memory, 56, (uint)MetadataType.DateTimeOffset);
 	}

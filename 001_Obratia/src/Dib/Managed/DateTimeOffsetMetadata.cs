@@ -35,9 +35,10 @@ namespace Obratia.Dib.Managed.Media
       public unsafe DateTimeOffsetMetadata(CDateTimeOffsetMetadata* @object) : base(@object) { }
       unsafe public static DateTimeOffsetMetadata Create()
       {
-         // Size 56 goes to ijv; a null result skips izo and the wrapper then holds null.
+         // Size 56 goes to ijv; a null result skips CDateTimeOffsetMetadata_CDateTimeOffsetMetadata
+         // and the wrapper then holds null.
          CDateTimeOffsetMetadata* memory = (CDateTimeOffsetMetadata*)Module1.ijv(56ul);
-         CDateTimeOffsetMetadata* dateTimeOffsetMetadata = memory != null ? Module1.izo(memory, null) : null;
+         CDateTimeOffsetMetadata* dateTimeOffsetMetadata = memory != null ? Module1.CDateTimeOffsetMetadata_CDateTimeOffsetMetadata(memory, null) : null;
          return new DateTimeOffsetMetadata(dateTimeOffsetMetadata);
       }
 

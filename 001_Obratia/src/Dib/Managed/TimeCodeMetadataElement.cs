@@ -41,13 +41,14 @@ namespace Obratia.Dib.Managed.Media
         {
             // Each case hands ijv a size of 64, passes a non-null result with null to that type's
             // Module1 function, and casts the derived pointer to CTimeCodeMetadata*; for example
-            // TimeCodeMetadataLtc goes ijv(64), then jax, then the wrapper.
+            // TimeCodeMetadataLtc goes ijv(64), then CLtcTimeCodeMetadata_CLtcTimeCodeMetadata, then
+            // the wrapper.
             switch (type)
             {
                 case MetadataType.TimeCodeMetadataType:
                     {
                         CTimeCodeMetadata* memory = (CTimeCodeMetadata*)Module1.ijv(64ul);
-                        CTimeCodeMetadata* pMetadata = memory != null ? Module1.iyj(memory, null) : null;
+                        CTimeCodeMetadata* pMetadata = memory != null ? Module1.CTimeCodeMetadata_CTimeCodeMetadata(memory, null) : null;
                         // If ijv yields null a wrapper around null comes back, so a null return
                         // means only that the type matched no case.
                         return new TimeCodeMetadataElement(pMetadata);
@@ -55,42 +56,42 @@ namespace Obratia.Dib.Managed.Media
                 case MetadataType.TimeCodeMetadataRs422:
                     {
                         CRs422TimeCodeMetadata* memory = (CRs422TimeCodeMetadata*)Module1.ijv(64ul);
-                        CRs422TimeCodeMetadata* pMetadata = memory != null ? Module1.izm(memory, null) : null;
+                        CRs422TimeCodeMetadata* pMetadata = memory != null ? Module1.CRs422TimeCodeMetadata_CRs422TimeCodeMetadata(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataLocalTime:
                     {
                         CLocalTimeCodeMetadata* memory = (CLocalTimeCodeMetadata*)Module1.ijv(64ul);
-                        CLocalTimeCodeMetadata* pMetadata = memory != null ? Module1.izr(memory, null) : null;
+                        CLocalTimeCodeMetadata* pMetadata = memory != null ? Module1.CLocalTimeCodeMetadata_CLocalTimeCodeMetadata(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataLtc:
                     {
                         CLtcTimeCodeMetadata* memory = (CLtcTimeCodeMetadata*)Module1.ijv(64ul);
-                        CLtcTimeCodeMetadata* pMetadata = memory != null ? Module1.jax(memory, null) : null;
+                        CLtcTimeCodeMetadata* pMetadata = memory != null ? Module1.CLtcTimeCodeMetadata_CLtcTimeCodeMetadata(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataVitc:
                     {
                         CVitcTimeCodeMetadata* memory = (CVitcTimeCodeMetadata*)Module1.ijv(64ul);
-                        CVitcTimeCodeMetadata* pMetadata = memory != null ? Module1.iyi(memory, null) : null;
+                        CVitcTimeCodeMetadata* pMetadata = memory != null ? Module1.CVitcTimeCodeMetadata_CVitcTimeCodeMetadata(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataVitc1:
                     {
                         CVitc1TimeCodeMetadata* memory = (CVitc1TimeCodeMetadata*)Module1.ijv(64ul);
-                        CVitc1TimeCodeMetadata* pMetadata = memory != null ? Module1.izi(memory, null) : null;
+                        CVitc1TimeCodeMetadata* pMetadata = memory != null ? Module1.CVitc1TimeCodeMetadata_CVitc1TimeCodeMetadata(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
 
                 case MetadataType.TimeCodeMetadataVitc2:
                     {
                         CVitc2TimeCodeMetadata* memory = (CVitc2TimeCodeMetadata*)Module1.ijv(64ul);
-                        CVitc2TimeCodeMetadata* pMetadata = memory != null ? Module1.jbf(memory, null) : null;
+                        CVitc2TimeCodeMetadata* pMetadata = memory != null ? Module1.CVitc2TimeCodeMetadata_CVitc2TimeCodeMetadata(memory, null) : null;
                         return new TimeCodeMetadataElement((CTimeCodeMetadata*)pMetadata);
                     }
             }
@@ -112,21 +113,21 @@ namespace Obratia.Dib.Managed.Media
 
         public unsafe void SetTimeCode(TimeCode timeCode)
         {
-            // Dereferences timeCode.Value and hands the value to iyl, the same function the byte
-            // overload uses; a null timeCode throws NullReferenceException.
-            Module1.iyl(@object, *timeCode.Value);
+            // Dereferences timeCode.Value and hands the value to CTimeCodeMetadata_SetTimeCode, the
+            // same function the byte overload uses; a null timeCode throws NullReferenceException.
+            Module1.CTimeCodeMetadata_SetTimeCode(@object, *timeCode.Value);
         }
 
         public unsafe void SetTimeCode(Byte hours, Byte minutes, Byte seconds, Byte frames)
         {
-            // The four bytes reach iyl as given with no range check here, so a value such as 75
-            // minutes is not rejected on this side.
-            Module1.iyl(@object, hours, minutes, seconds, frames);
+            // The four bytes reach CTimeCodeMetadata_SetTimeCode as given with no range check here,
+            // so a value such as 75 minutes is not rejected on this side.
+            Module1.CTimeCodeMetadata_SetTimeCode(@object, hours, minutes, seconds, frames);
         }
 
         unsafe public void SetUserGroupData(Byte ug12, Byte ug34, Byte ug56, Byte ug78)
         {
-            Module1.iyn(@object, ug12, ug34, ug56, ug78);
+            Module1.CTimeCodeMetadata_SetUserGroupData(@object, ug12, ug34, ug56, ug78);
         }
     }
 
