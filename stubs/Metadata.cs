@@ -330,33 +330,33 @@ partial class Module1
 	}
 
 	// The VTR status flags of Sony 9-pin metadata, as the engine reads them from a device.
-	internal static unsafe bool iwg(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Local"); }
-	internal static unsafe bool iwh(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "HardwareError"); }
-	internal static unsafe bool iwi(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "TapeOut"); }
-	internal static unsafe bool iwj(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Play"); }
-	internal static unsafe bool iwk(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Record"); }
-	internal static unsafe bool iwl(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "FastForward"); }
-	internal static unsafe bool iwm(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Rewind"); }
-	internal static unsafe bool iwn(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Eject"); }
-	internal static unsafe bool iwo(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Stop"); }
-	internal static unsafe bool iwp(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Standby"); }
-	internal static unsafe bool iwq(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "CuedUp"); }
-	internal static unsafe bool iwr(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Still"); }
-	internal static unsafe bool iws(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Reverse"); }
-	internal static unsafe bool iwt(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Variable"); }
-	internal static unsafe bool iwu(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Jog"); }
-	internal static unsafe bool iwv(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Shuttle"); }
-	internal static unsafe bool iww(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoLock"); }
-	internal static unsafe bool iwx(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preroll"); }
-	internal static unsafe bool iwy(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preview"); }
-	internal static unsafe bool iwz(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "AutoEdit"); }
-	internal static unsafe bool ixa(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Review"); }
-	internal static unsafe bool ixb(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Edit"); }
-	internal static unsafe bool ixc(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "RecordInhibit"); }
-	internal static unsafe bool ixd(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "SystemAlarm"); }
-	internal static unsafe bool ixe(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoAlarm"); }
-	internal static unsafe bool ixf(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "EndOfTape"); }
-	internal static unsafe bool ixg(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "NearEndOfTape"); }
+	internal static unsafe bool CSony9PinMetadata_GetLocal(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Local"); }
+	internal static unsafe bool CSony9PinMetadata_GetHardwareError(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "HardwareError"); }
+	internal static unsafe bool CSony9PinMetadata_GetTapeOut(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "TapeOut"); }
+	internal static unsafe bool CSony9PinMetadata_GetPlay(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Play"); }
+	internal static unsafe bool CSony9PinMetadata_GetRecord(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Record"); }
+	internal static unsafe bool CSony9PinMetadata_GetFastForward(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "FastForward"); }
+	internal static unsafe bool CSony9PinMetadata_GetRewind(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Rewind"); }
+	internal static unsafe bool CSony9PinMetadata_GetEject(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Eject"); }
+	internal static unsafe bool CSony9PinMetadata_GetStop(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Stop"); }
+	internal static unsafe bool CSony9PinMetadata_GetStandby(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Standby"); }
+	internal static unsafe bool CSony9PinMetadata_GetCuedUp(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "CuedUp"); }
+	internal static unsafe bool CSony9PinMetadata_GetStill(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Still"); }
+	internal static unsafe bool CSony9PinMetadata_GetReverse(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Reverse"); }
+	internal static unsafe bool CSony9PinMetadata_GetVariable(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Variable"); }
+	internal static unsafe bool CSony9PinMetadata_GetJog(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Jog"); }
+	internal static unsafe bool CSony9PinMetadata_GetShuttle(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Shuttle"); }
+	internal static unsafe bool CSony9PinMetadata_GetServoLock(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoLock"); }
+	internal static unsafe bool CSony9PinMetadata_GetPreroll(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preroll"); }
+	internal static unsafe bool CSony9PinMetadata_GetPreview(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preview"); }
+	internal static unsafe bool CSony9PinMetadata_GetAutoEdit(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "AutoEdit"); }
+	internal static unsafe bool CSony9PinMetadata_GetReview(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Review"); }
+	internal static unsafe bool CSony9PinMetadata_GetEdit(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Edit"); }
+	internal static unsafe bool CSony9PinMetadata_GetRecordInhibit(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "RecordInhibit"); }
+	internal static unsafe bool CSony9PinMetadata_GetSystemAlarm(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "SystemAlarm"); }
+	internal static unsafe bool CSony9PinMetadata_GetServoAlarm(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoAlarm"); }
+	internal static unsafe bool CSony9PinMetadata_GetEndOfTape(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "EndOfTape"); }
+	internal static unsafe bool CSony9PinMetadata_GetNearEndOfTape(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "NearEndOfTape"); }
 
 	// SCC caption files: the configuration and the ULT and MCC caches are built first and handed to
 	// the file, which keeps them and releases them with its last reference.

@@ -67,7 +67,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwg(@object);
+            return Module1.CSony9PinMetadata_GetLocal(@object);
          }
       }
 
@@ -76,7 +76,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwh(@object);
+            return Module1.CSony9PinMetadata_GetHardwareError(@object);
          }
       }
 
@@ -89,7 +89,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwi(@object);
+            return Module1.CSony9PinMetadata_GetTapeOut(@object);
          }
       }
 
@@ -98,7 +98,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwj(@object);
+            return Module1.CSony9PinMetadata_GetPlay(@object);
          }
       }
 
@@ -107,7 +107,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwk(@object);
+            return Module1.CSony9PinMetadata_GetRecord(@object);
          }
       }
 
@@ -116,7 +116,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwl(@object);
+            return Module1.CSony9PinMetadata_GetFastForward(@object);
          }
       }
 
@@ -125,7 +125,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwm(@object);
+            return Module1.CSony9PinMetadata_GetRewind(@object);
          }
       }
 
@@ -138,7 +138,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwn(@object);
+            return Module1.CSony9PinMetadata_GetEject(@object);
          }
       }
 
@@ -147,7 +147,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwo(@object);
+            return Module1.CSony9PinMetadata_GetStop(@object);
          }
       }
 
@@ -156,7 +156,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwp(@object);
+            return Module1.CSony9PinMetadata_GetStandby(@object);
          }
       }
 
@@ -165,7 +165,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwq(@object);
+            return Module1.CSony9PinMetadata_GetCuedUp(@object);
          }
       }
 
@@ -174,7 +174,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwr(@object);
+            return Module1.CSony9PinMetadata_GetStill(@object);
          }
       }
 
@@ -183,7 +183,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iws(@object);
+            return Module1.CSony9PinMetadata_GetReverse(@object);
          }
       }
 
@@ -192,7 +192,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwt(@object);
+            return Module1.CSony9PinMetadata_GetVariable(@object);
          }
       }
 
@@ -201,7 +201,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwu(@object);
+            return Module1.CSony9PinMetadata_GetJog(@object);
          }
       }
 
@@ -210,7 +210,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwv(@object);
+            return Module1.CSony9PinMetadata_GetShuttle(@object);
          }
       }
 
@@ -219,7 +219,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iww(@object);
+            return Module1.CSony9PinMetadata_GetServoLock(@object);
          }
       }
 
@@ -228,7 +228,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwg(@object);
+            return Module1.CSony9PinMetadata_GetLocal(@object);
          }
       }
 
@@ -237,7 +237,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwx(@object);
+            return Module1.CSony9PinMetadata_GetPreroll(@object);
          }
       }
 
@@ -246,7 +246,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwy(@object);
+            return Module1.CSony9PinMetadata_GetPreview(@object);
          }
       }
 
@@ -255,7 +255,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.iwz(@object);
+            return Module1.CSony9PinMetadata_GetAutoEdit(@object);
          }
       }
 
@@ -264,7 +264,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.ixa(@object);
+            return Module1.CSony9PinMetadata_GetReview(@object);
          }
       }
 
@@ -273,7 +273,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.ixb(@object);
+            return Module1.CSony9PinMetadata_GetEdit(@object);
          }
       }
 
@@ -282,7 +282,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.ixc(@object);
+            return Module1.CSony9PinMetadata_GetRecordInhibit(@object);
          }
       }
 
@@ -295,7 +295,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.ixd(@object);
+            return Module1.CSony9PinMetadata_GetSystemAlarm(@object);
          }
       }
 
@@ -304,7 +304,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.ixe(@object);
+            return Module1.CSony9PinMetadata_GetServoAlarm(@object);
          }
       }
 
@@ -316,7 +316,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.ixf(@object);
+            return Module1.CSony9PinMetadata_GetEndOfTape(@object);
          }
       }
 
@@ -325,7 +325,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.ixg(@object);
+            return Module1.CSony9PinMetadata_GetNearEndOfTape(@object);
          }
       }
    }
