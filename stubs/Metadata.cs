@@ -381,10 +381,10 @@ partial class Module1
 		NativeMethods.PropertiesSet(configuration, "UserMode", mode);
 	}
 
-	internal static unsafe int hqp(CUltCacheItem* item) { return NativeMethods.PropertiesGetField<int>(item, "Frame"); }
-	internal static unsafe void hqq(CUltCacheItem* item, int frame) { NativeMethods.PropertiesSet(item, "Frame", frame); }
+	internal static unsafe int CUltCacheItem_GetFrame(CUltCacheItem* item) { return NativeMethods.PropertiesGetField<int>(item, "Frame"); }
+	internal static unsafe void CUltCacheItem_SetFrame(CUltCacheItem* item, int frame) { NativeMethods.PropertiesSet(item, "Frame", frame); }
 
-	internal static unsafe CStlDocument* imf(CStlDocument* memory)
+	internal static unsafe CStlDocument* CStlDocument_CStlDocument(CStlDocument* memory)
 	{
 		CStlDocument* document = (CStlDocument*)NativeMethods.ValuesConstruct(memory, 64, NativeMethods.StlDocumentType);
 		CObject* information = NativeMethods.ValuesCreate(NativeMethods.StlGeneralSubtitleInformationType);
@@ -396,7 +396,7 @@ partial class Module1
 	/// <summary>
 	/// A new reference to the general subtitle information the document holds.
 	/// </summary>
-	internal static unsafe CStlGeneralSubtitleInformation* img(CStlDocument* document)
+	internal static unsafe CStlGeneralSubtitleInformation* CStlDocument_GetGeneralSubtitleInformation(CStlDocument* document)
 	{
 		return NativeMethods.PropertiesGetObject<CStlGeneralSubtitleInformation>(document, "GeneralSubtitleInformation");
 	}

@@ -45,16 +45,16 @@ namespace Obratia.Dib.Managed.Stl
 
       unsafe static public StlDocument Create()
       {
-         // Module1.ijv is given 64; only a non-null result goes on to imf, and the pointer imf
-         // returns is what the wrapper holds.
+         // Module1.ijv is given 64; only a non-null result goes on to CStlDocument_CStlDocument,
+         // and the pointer CStlDocument_CStlDocument returns is what the wrapper holds.
          CStlDocument* memory = (CStlDocument*)Module1.ijv(64ul);
-         CStlDocument* stlDocument = memory != null ? Module1.imf(memory) : null;
+         CStlDocument* stlDocument = memory != null ? Module1.CStlDocument_CStlDocument(memory) : null;
          return new StlDocument(stlDocument);
       }
 
       public unsafe StlGeneralSubtitleInformation GetGeneralSubtitleInformation()
       {
-         return new StlGeneralSubtitleInformation(Module1.img(@object));
+         return new StlGeneralSubtitleInformation(Module1.CStlDocument_GetGeneralSubtitleInformation(@object));
       }
 
       protected override void Dispose(bool disposing)

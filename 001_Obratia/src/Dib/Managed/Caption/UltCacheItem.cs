@@ -12,7 +12,7 @@ namespace Obratia.Dib.Managed.Caption
         {
             // Passes the native pointer straight through and does not check for a wrapper with no
             // native object.
-            return Module1.hqp(@object);
+            return Module1.CUltCacheItem_GetFrame(@object);
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace Obratia.Dib.Managed.Caption
         /// </summary>
         public unsafe void SetFrame(int frame)
         {
-            Module1.hqq(@object, frame);
+            Module1.CUltCacheItem_SetFrame(@object, frame);
         }
     }
 }
