@@ -293,18 +293,18 @@ partial class Module1
 	/// </summary>
 	static unsafe CTimeCodeMetadata* TimeCodeMetadataConstruct(void* memory, MetadataType type) { return (CTimeCodeMetadata*)NativeMethods.ValuesConstruct(memory, 64, (uint)type); }
 
-	internal static unsafe CTimeCodeMetadata* iyj(CTimeCodeMetadata* memory, void* source) { return TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataType); }
-	internal static unsafe CRs422TimeCodeMetadata* izm(CRs422TimeCodeMetadata* memory, void* source) { return (CRs422TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataRs422); }
-	internal static unsafe CLocalTimeCodeMetadata* izr(CLocalTimeCodeMetadata* memory, void* source) { return (CLocalTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLocalTime); }
-	internal static unsafe CLtcTimeCodeMetadata* jax(CLtcTimeCodeMetadata* memory, void* source) { return (CLtcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLtc); }
-	internal static unsafe CVitcTimeCodeMetadata* iyi(CVitcTimeCodeMetadata* memory, void* source) { return (CVitcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc); }
-	internal static unsafe CVitc1TimeCodeMetadata* izi(CVitc1TimeCodeMetadata* memory, void* source) { return (CVitc1TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc1); }
-	internal static unsafe CVitc2TimeCodeMetadata* jbf(CVitc2TimeCodeMetadata* memory, void* source) { return (CVitc2TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc2); }
+	internal static unsafe CTimeCodeMetadata* CTimeCodeMetadata_CTimeCodeMetadata(CTimeCodeMetadata* memory, void* source) { return TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataType); }
+	internal static unsafe CRs422TimeCodeMetadata* CRs422TimeCodeMetadata_CRs422TimeCodeMetadata(CRs422TimeCodeMetadata* memory, void* source) { return (CRs422TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataRs422); }
+	internal static unsafe CLocalTimeCodeMetadata* CLocalTimeCodeMetadata_CLocalTimeCodeMetadata(CLocalTimeCodeMetadata* memory, void* source) { return (CLocalTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLocalTime); }
+	internal static unsafe CLtcTimeCodeMetadata* CLtcTimeCodeMetadata_CLtcTimeCodeMetadata(CLtcTimeCodeMetadata* memory, void* source) { return (CLtcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataLtc); }
+	internal static unsafe CVitcTimeCodeMetadata* CVitcTimeCodeMetadata_CVitcTimeCodeMetadata(CVitcTimeCodeMetadata* memory, void* source) { return (CVitcTimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc); }
+	internal static unsafe CVitc1TimeCodeMetadata* CVitc1TimeCodeMetadata_CVitc1TimeCodeMetadata(CVitc1TimeCodeMetadata* memory, void* source) { return (CVitc1TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc1); }
+	internal static unsafe CVitc2TimeCodeMetadata* CVitc2TimeCodeMetadata_CVitc2TimeCodeMetadata(CVitc2TimeCodeMetadata* memory, void* source) { return (CVitc2TimeCodeMetadata*)TimeCodeMetadataConstruct(memory, MetadataType.TimeCodeMetadataVitc2); }
 
 	/// <summary>
 	/// The element keeps a copy of the timecode (rate, drop flag and position).
 	/// </summary>
-	internal static unsafe void iyl(CTimeCodeMetadata* metadata, CTimeCode timeCode)
+	internal static unsafe void CTimeCodeMetadata_SetTimeCode(CTimeCodeMetadata* metadata, CTimeCode timeCode)
 	{
 		NativeMethods.PropertiesSet(metadata, "TimeCode", timeCode);
 	}
@@ -312,51 +312,51 @@ partial class Module1
 	/// <summary>
 	/// The element's timecode moves to the label given, keeping its rate and drop flag.
 	/// </summary>
-	internal static unsafe void iyl(CTimeCodeMetadata* metadata, byte hours, byte minutes, byte seconds, byte frames)
+	internal static unsafe void CTimeCodeMetadata_SetTimeCode(CTimeCodeMetadata* metadata, byte hours, byte minutes, byte seconds, byte frames)
 	{
 		CTimeCode timeCode = NativeMethods.PropertiesGetField<CTimeCode>(metadata, "TimeCode");
 		Managed_TimeCodeFromTime(&timeCode, hours, minutes, seconds, frames);
 		NativeMethods.PropertiesSet(metadata, "TimeCode", timeCode);
 	}
 
-	internal static unsafe void iyn(CTimeCodeMetadata* metadata, byte ug12, byte ug34, byte ug56, byte ug78)
+	internal static unsafe void CTimeCodeMetadata_SetUserGroupData(CTimeCodeMetadata* metadata, byte ug12, byte ug34, byte ug56, byte ug78)
 	{
 		NativeMethods.PropertiesSet(metadata, "UserGroupData", new byte[] { ug12, ug34, ug56, ug78 });
 	}
 
-	internal static unsafe CDateTimeOffsetMetadata* izo(CDateTimeOffsetMetadata* memory, void* source)
+	internal static unsafe CDateTimeOffsetMetadata* CDateTimeOffsetMetadata_CDateTimeOffsetMetadata(CDateTimeOffsetMetadata* memory, void* source)
 	{
 		return (CDateTimeOffsetMetadata*)NativeMethods.ValuesConstruct(memory, 56, (uint)MetadataType.DateTimeOffset);
 	}
 
 	// The VTR status flags of Sony 9-pin metadata, as the engine reads them from a device.
-	internal static unsafe bool iwg(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Local"); }
-	internal static unsafe bool iwh(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "HardwareError"); }
-	internal static unsafe bool iwi(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "TapeOut"); }
-	internal static unsafe bool iwj(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Play"); }
-	internal static unsafe bool iwk(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Record"); }
-	internal static unsafe bool iwl(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "FastForward"); }
-	internal static unsafe bool iwm(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Rewind"); }
-	internal static unsafe bool iwn(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Eject"); }
-	internal static unsafe bool iwo(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Stop"); }
-	internal static unsafe bool iwp(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Standby"); }
-	internal static unsafe bool iwq(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "CuedUp"); }
-	internal static unsafe bool iwr(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Still"); }
-	internal static unsafe bool iws(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Reverse"); }
-	internal static unsafe bool iwt(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Variable"); }
-	internal static unsafe bool iwu(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Jog"); }
-	internal static unsafe bool iwv(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Shuttle"); }
-	internal static unsafe bool iww(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoLock"); }
-	internal static unsafe bool iwx(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preroll"); }
-	internal static unsafe bool iwy(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preview"); }
-	internal static unsafe bool iwz(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "AutoEdit"); }
-	internal static unsafe bool ixa(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Review"); }
-	internal static unsafe bool ixb(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Edit"); }
-	internal static unsafe bool ixc(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "RecordInhibit"); }
-	internal static unsafe bool ixd(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "SystemAlarm"); }
-	internal static unsafe bool ixe(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoAlarm"); }
-	internal static unsafe bool ixf(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "EndOfTape"); }
-	internal static unsafe bool ixg(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "NearEndOfTape"); }
+	internal static unsafe bool CSony9PinMetadata_GetLocal(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Local"); }
+	internal static unsafe bool CSony9PinMetadata_GetHardwareError(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "HardwareError"); }
+	internal static unsafe bool CSony9PinMetadata_GetTapeOut(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "TapeOut"); }
+	internal static unsafe bool CSony9PinMetadata_GetPlay(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Play"); }
+	internal static unsafe bool CSony9PinMetadata_GetRecord(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Record"); }
+	internal static unsafe bool CSony9PinMetadata_GetFastForward(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "FastForward"); }
+	internal static unsafe bool CSony9PinMetadata_GetRewind(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Rewind"); }
+	internal static unsafe bool CSony9PinMetadata_GetEject(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Eject"); }
+	internal static unsafe bool CSony9PinMetadata_GetStop(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Stop"); }
+	internal static unsafe bool CSony9PinMetadata_GetStandby(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Standby"); }
+	internal static unsafe bool CSony9PinMetadata_GetCuedUp(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "CuedUp"); }
+	internal static unsafe bool CSony9PinMetadata_GetStill(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Still"); }
+	internal static unsafe bool CSony9PinMetadata_GetReverse(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Reverse"); }
+	internal static unsafe bool CSony9PinMetadata_GetVariable(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Variable"); }
+	internal static unsafe bool CSony9PinMetadata_GetJog(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Jog"); }
+	internal static unsafe bool CSony9PinMetadata_GetShuttle(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Shuttle"); }
+	internal static unsafe bool CSony9PinMetadata_GetServoLock(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoLock"); }
+	internal static unsafe bool CSony9PinMetadata_GetPreroll(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preroll"); }
+	internal static unsafe bool CSony9PinMetadata_GetPreview(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preview"); }
+	internal static unsafe bool CSony9PinMetadata_GetAutoEdit(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "AutoEdit"); }
+	internal static unsafe bool CSony9PinMetadata_GetReview(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Review"); }
+	internal static unsafe bool CSony9PinMetadata_GetEdit(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Edit"); }
+	internal static unsafe bool CSony9PinMetadata_GetRecordInhibit(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "RecordInhibit"); }
+	internal static unsafe bool CSony9PinMetadata_GetSystemAlarm(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "SystemAlarm"); }
+	internal static unsafe bool CSony9PinMetadata_GetServoAlarm(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoAlarm"); }
+	internal static unsafe bool CSony9PinMetadata_GetEndOfTape(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "EndOfTape"); }
+	internal static unsafe bool CSony9PinMetadata_GetNearEndOfTape(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "NearEndOfTape"); }
 
 	// SCC caption files: the configuration and the ULT and MCC caches are built first and handed to
 	// the file, which keeps them and releases them with its last reference.
@@ -381,10 +381,10 @@ partial class Module1
 		NativeMethods.PropertiesSet(configuration, "UserMode", mode);
 	}
 
-	internal static unsafe int hqp(CUltCacheItem* item) { return NativeMethods.PropertiesGetField<int>(item, "Frame"); }
-	internal static unsafe void hqq(CUltCacheItem* item, int frame) { NativeMethods.PropertiesSet(item, "Frame", frame); }
+	internal static unsafe int CUltCacheItem_GetFrame(CUltCacheItem* item) { return NativeMethods.PropertiesGetField<int>(item, "Frame"); }
+	internal static unsafe void CUltCacheItem_SetFrame(CUltCacheItem* item, int frame) { NativeMethods.PropertiesSet(item, "Frame", frame); }
 
-	internal static unsafe CStlDocument* imf(CStlDocument* memory)
+	internal static unsafe CStlDocument* CStlDocument_CStlDocument(CStlDocument* memory)
 	{
 		CStlDocument* document = (CStlDocument*)NativeMethods.ValuesConstruct(memory, 64, NativeMethods.StlDocumentType);
 		CObject* information = NativeMethods.ValuesCreate(NativeMethods.StlGeneralSubtitleInformationType);
@@ -396,7 +396,7 @@ partial class Module1
 	/// <summary>
 	/// A new reference to the general subtitle information the document holds.
 	/// </summary>
-	internal static unsafe CStlGeneralSubtitleInformation* img(CStlDocument* document)
+	internal static unsafe CStlGeneralSubtitleInformation* CStlDocument_GetGeneralSubtitleInformation(CStlDocument* document)
 	{
 		return NativeMethods.PropertiesGetObject<CStlGeneralSubtitleInformation>(document, "GeneralSubtitleInformation");
 	}
