@@ -245,31 +245,4 @@ partial class Module1
 	internal static unsafe int hxm(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BitsPerSample"); }
 	internal static unsafe int hxo(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "FramesPerPacket"); }
 	internal static unsafe int hxq(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BytesPerPacket"); }
-
-	// The variant constructors: each stores the value with the given type tag.
-	internal static unsafe CVariant* hpt(CVariant* variant, bool value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, sbyte value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, byte value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, short value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, ushort value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, int value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, uint value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, long value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, ulong value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, float value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, double value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-	internal static unsafe CVariant* hpt(CVariant* variant, void* value, CVariant.VariantType type) { return CVariant_CVariant(variant, value, type); }
-
-	// The variant readers: each gives the value as the type it names.
-	internal static unsafe short hpx(CVariant* variant) { return CVariant_ToShort(variant); }
-	internal static unsafe ushort hpy(CVariant* variant) { return CVariant_ToUShort(variant); }
-	internal static unsafe int hnu(CVariant* variant) { return CVariant_ToInt(variant); }
-	internal static unsafe uint hnv(CVariant* variant) { return CVariant_ToUInt(variant); }
-	internal static unsafe long hpz(CVariant* variant) { return CVariant_ToLong(variant); }
-	internal static unsafe ulong hnw(CVariant* variant) { return CVariant_ToULong(variant); }
-	internal static unsafe sbyte hpv(CVariant* variant) { return CVariant_ToChar(variant); }
-	internal static unsafe double hqb(CVariant* variant) { return CVariant_ToDouble(variant); }
-	internal static unsafe float hqa(CVariant* variant) { return CVariant_ToFloat(variant); }
-	internal static unsafe bool hpu(CVariant* variant) { return CVariant_ToBool(variant); }
-	internal static unsafe byte hpw(CVariant* variant) { return CVariant_ToByte(variant); }
 }

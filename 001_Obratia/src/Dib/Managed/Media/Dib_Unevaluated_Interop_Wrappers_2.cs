@@ -42,59 +42,59 @@ namespace Obratia.Dib.Managed.Media
 			}
 			if (type == typeof(short))
 			{
-				@object = Module1.hpx(variant);
+				@object = Module1.CVariant_ToShort(variant);
 				return 0;
 			}
 			if (type == typeof(ushort))
 			{
-				@object = Module1.hpy(variant);
+				@object = Module1.CVariant_ToUShort(variant);
 				return 0;
 			}
 			if (type == typeof(int))
 			{
-				@object = Module1.hnu(variant);
+				@object = Module1.CVariant_ToInt(variant);
 				return 0;
 			}
 			if (type == typeof(uint))
 			{
-				@object = Module1.hnv(variant);
+				@object = Module1.CVariant_ToUInt(variant);
 				return 0;
 			}
 			if (type == typeof(long))
 			{
-				@object = Module1.hpz(variant);
+				@object = Module1.CVariant_ToLong(variant);
 				return 0;
 			}
 			if (type == typeof(ulong))
 			{
-				@object = Module1.hnw(variant);
+				@object = Module1.CVariant_ToULong(variant);
 				return 0;
 			}
 			if (type == typeof(char))
 			{
 				// The native value is narrowed to char with a cast, so no range check is done
 				// here.
-				@object = (char)(byte)Module1.hpv(variant);
+				@object = (char)(byte)Module1.CVariant_ToChar(variant);
 				return 0;
 			}
 			if (type == typeof(double))
 			{
-				@object = Module1.hqb(variant);
+				@object = Module1.CVariant_ToDouble(variant);
 				return 0;
 			}
 			if (type == typeof(float))
 			{
-				@object = Module1.hqa(variant);
+				@object = Module1.CVariant_ToFloat(variant);
 				return 0;
 			}
 			if (type == typeof(bool))
 			{
-				@object = Module1.hpu(variant);
+				@object = Module1.CVariant_ToBool(variant);
 				return 0;
 			}
 			if (type == typeof(byte))
 			{
-				@object = Module1.hpw(variant);
+				@object = Module1.CVariant_ToByte(variant);
 				return 0;
 			}
 			// Any other type, such as decimal or an enum, is rejected with this code.
@@ -119,7 +119,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (bool)Object, CVariant.VariantType.Bool) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (bool)Object, CVariant.VariantType.Bool) : null;
 					constructed = true;
 					return result;
 				}
@@ -138,7 +138,7 @@ namespace Obratia.Dib.Managed.Media
 				{
 					// char is stored as a signed 8-bit value, so code points above 127 are changed
 					// by the cast. For example, 'é' (233) becomes -23.
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (sbyte)(char)Object, CVariant.VariantType.Int8) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (sbyte)(char)Object, CVariant.VariantType.Int8) : null;
 					constructed = true;
 					return result;
 				}
@@ -155,7 +155,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (byte)Object, CVariant.VariantType.UInt8) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (byte)Object, CVariant.VariantType.UInt8) : null;
 					constructed = true;
 					return result;
 				}
@@ -172,7 +172,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (short)Object, CVariant.VariantType.Int16) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (short)Object, CVariant.VariantType.Int16) : null;
 					constructed = true;
 					return result;
 				}
@@ -189,7 +189,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (ushort)Object, CVariant.VariantType.UInt16) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (ushort)Object, CVariant.VariantType.UInt16) : null;
 					constructed = true;
 					return result;
 				}
@@ -206,7 +206,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (int)Object, CVariant.VariantType.Int32) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (int)Object, CVariant.VariantType.Int32) : null;
 					constructed = true;
 					return result;
 				}
@@ -223,7 +223,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (uint)Object, CVariant.VariantType.UInt32) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (uint)Object, CVariant.VariantType.UInt32) : null;
 					constructed = true;
 					return result;
 				}
@@ -240,7 +240,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (long)Object, CVariant.VariantType.Int64) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (long)Object, CVariant.VariantType.Int64) : null;
 					constructed = true;
 					return result;
 				}
@@ -257,7 +257,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (ulong)Object, CVariant.VariantType.UInt64) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (ulong)Object, CVariant.VariantType.UInt64) : null;
 					constructed = true;
 					return result;
 				}
@@ -274,7 +274,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (float)Object, CVariant.VariantType.Float) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (float)Object, CVariant.VariantType.Float) : null;
 					constructed = true;
 					return result;
 				}
@@ -291,7 +291,7 @@ namespace Obratia.Dib.Managed.Media
 				bool constructed = false;
 				try
 				{
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (double)Object, CVariant.VariantType.Double) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (double)Object, CVariant.VariantType.Double) : null;
 					constructed = true;
 					return result;
 				}
@@ -309,7 +309,7 @@ namespace Obratia.Dib.Managed.Media
 				try
 				{
 					// The pointer value is stored as it is; the memory it points to is not copied.
-					CVariant* result = (memory != null) ? Module1.hpt(memory, (void*)(IntPtr)Object, CVariant.VariantType.Pointer) : null;
+					CVariant* result = (memory != null) ? Module1.CVariant_CVariant(memory, (void*)(IntPtr)Object, CVariant.VariantType.Pointer) : null;
 					constructed = true;
 					return result;
 				}

@@ -52,49 +52,49 @@ namespace Obratia.Dib.Managed.Media
             }
             if (type == typeof(short))
             {
-                @object     = Module1.hpx(variant);
+                @object     = Module1.CVariant_ToShort(variant);
             }
             else if (type == typeof(ushort))
             {
-                @object     = Module1.hpy(variant);
+                @object     = Module1.CVariant_ToUShort(variant);
             }
             else if (type == typeof(int))
             {
-                @object     = Module1.hnu(variant);
+                @object     = Module1.CVariant_ToInt(variant);
             }
             else if (type == typeof(uint))
             {
-                @object     = Module1.hnv(variant);
+                @object     = Module1.CVariant_ToUInt(variant);
             }
             else if (type == typeof(long))
             {
-                @object     = Module1.hpz(variant);
+                @object     = Module1.CVariant_ToLong(variant);
             }
             else if (type == typeof(ulong))
             {
-                @object     = Module1.hnw(variant);
+                @object     = Module1.CVariant_ToULong(variant);
             }
             else if (type == typeof(char))
             {
                 // The reader's result is narrowed to char, so a value outside the char range wraps
                 // instead of failing.
-                @object     = (char)(byte)Module1.hpv(variant);
+                @object     = (char)(byte)Module1.CVariant_ToChar(variant);
             }
             else if (type == typeof(double))
             {
-                @object     = Module1.hqb(variant);
+                @object     = Module1.CVariant_ToDouble(variant);
             }
             else if (type == typeof(float))
             {
-                @object     = Module1.hqa(variant);
+                @object     = Module1.CVariant_ToFloat(variant);
             }
             else if (type == typeof(bool))
             {
-                @object     = Module1.hpu(variant);
+                @object     = Module1.CVariant_ToBool(variant);
             }
             else if (type == typeof(byte))
             {
-                @object     = Module1.hpw(variant);
+                @object     = Module1.CVariant_ToByte(variant);
             }
             else
             {
@@ -119,55 +119,55 @@ namespace Obratia.Dib.Managed.Media
 
             if (Object.GetType() == typeof(bool))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (bool)(Object), CVariant.VariantType.Bool));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (bool)(Object), CVariant.VariantType.Bool));
             }
             else if (Object.GetType() == typeof(char))
             {
                 // The char is narrowed to sbyte before being stored, so only values from 0 to 127
                 // survive unchanged; 'é' (233) becomes -23.
-                return CreateVariant(holder => Module1.hpt(holder, (sbyte)(char)(Object), CVariant.VariantType.WChar));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (sbyte)(char)(Object), CVariant.VariantType.WChar));
             }
             else if (Object.GetType() == typeof(byte))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (byte)(Object), CVariant.VariantType.Byte));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (byte)(Object), CVariant.VariantType.Byte));
             }
             else if (Object.GetType() == typeof(short))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (short)(Object), CVariant.VariantType.Short));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (short)(Object), CVariant.VariantType.Short));
             }
             else if (Object.GetType() == typeof(ushort))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (ushort)(Object), CVariant.VariantType.UShort));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (ushort)(Object), CVariant.VariantType.UShort));
             }
             else if (Object.GetType() == typeof(int))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (int)(Object), CVariant.VariantType.Int));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (int)(Object), CVariant.VariantType.Int));
             }
             else if (Object.GetType() == typeof(uint))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (uint)(Object), CVariant.VariantType.UInt));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (uint)(Object), CVariant.VariantType.UInt));
             }
             else if (Object.GetType() == typeof(long))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (long)(Object), CVariant.VariantType.Long));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (long)(Object), CVariant.VariantType.Long));
             }
             else if (Object.GetType() == typeof(ulong))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (ulong)(Object), CVariant.VariantType.ULong));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (ulong)(Object), CVariant.VariantType.ULong));
             }
             else if (Object.GetType() == typeof(float))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (float)(Object), CVariant.VariantType.Float));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (float)(Object), CVariant.VariantType.Float));
             }
             else if (Object.GetType() == typeof(double))
             {
-                return CreateVariant(holder => Module1.hpt(holder, (double)(Object), CVariant.VariantType.Double));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (double)(Object), CVariant.VariantType.Double));
             }
             else if (Object.GetType() == typeof(nint))
             {
                 // Checked after the numeric types; nint is stored as a raw pointer under the
                 // IntPtr tag.
-                return CreateVariant(holder => Module1.hpt(holder, (void*)(IntPtr)(nint)(Object), CVariant.VariantType.IntPtr));
+                return CreateVariant(holder => Module1.CVariant_CVariant(holder, (void*)(IntPtr)(nint)(Object), CVariant.VariantType.IntPtr));
             }
             else if (Object.GetType().GetFields().Length == 0)
             {
