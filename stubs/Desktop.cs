@@ -111,7 +111,7 @@ internal unsafe partial class Module1
 	internal static ulong zgh(NativeLayouts.ElementRef* p0) => StringLength(p0);
 	internal static bool vtb(NativeLayouts.ElementRef* p0) => StringLength(p0) == 0;
 	internal static sbyte* ajye(NativeLayouts.ElementRef* p0, ulong p1) => (sbyte*)StringData(p0) + p1;
-	internal static sbyte* tjs(NativeLayouts.ml* p0) => (sbyte*)StringData((NativeLayouts.ElementRef*)p0);
+	internal static sbyte* GetStringData(NativeLayouts.ml* p0) => (sbyte*)StringData((NativeLayouts.ElementRef*)p0);
 	internal static void* ajwg(NativeLayouts.ml* p0) => StringData((NativeLayouts.ElementRef*)p0);
 
 	// find from an offset: the position, or ulong.MaxValue (npos) when absent.
@@ -131,9 +131,9 @@ internal unsafe partial class Module1
 	}
 
 	// compare, ==, and == against a C string.
-	internal static int vif(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => Math.Sign(string.CompareOrdinal(StringText(p0), StringText(p1)));
+	internal static int CompareString(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => Math.Sign(string.CompareOrdinal(StringText(p0), StringText(p1)));
 	internal static bool vch(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => StringText(p0) == StringText(p1);
-	internal static bool uzj(NativeLayouts.ElementRef* p0, sbyte* p1)
+	internal static bool EqualsCString(NativeLayouts.ElementRef* p0, sbyte* p1)
 	{
 		int length = 0;
 		while (p1[length] != 0)
@@ -149,15 +149,15 @@ internal unsafe partial class Module1
 	internal static void AppendChar(NativeLayouts.ElementRef* p0, sbyte p1) => ufo(p0, 1, p1);
 
 	// Construction from another text into raw storage, assignment (copy: the source keeps its
-	// text), and the destructors: tidying frees the buffer (tjv tidies before tjw copies in).
+	// text), and the destructors: tidying frees the buffer (TidyString tidies before CopyString copies in).
 	internal static void ajvy(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1)
 	{
 		StringInit(p0);
 		StringSet(p0, StringText(p1));
 	}
 	internal static void zpn(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => StringSet(p0, StringText(p1));
-	internal static void tjw(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => StringSet(p0, StringText(p1));
-	internal static void tjv(NativeLayouts.ElementRef* p0) => StringTidy(p0);
+	internal static void CopyString(NativeLayouts.ElementRef* p0, NativeLayouts.ElementRef* p1) => StringSet(p0, StringText(p1));
+	internal static void TidyString(NativeLayouts.ElementRef* p0) => StringTidy(p0);
 	internal static void ReleaseElementRef(NativeLayouts.ElementRef* p0) => StringTidy(p0);
 
 	// std::forward and std::addressof: the argument itself.
@@ -166,16 +166,16 @@ internal unsafe partial class Module1
 	internal static NativeLayouts._Zero_then_variadic_args_t* tqh(NativeLayouts._Zero_then_variadic_args_t* p0) => p0;
 
 	// A tidy guard holds the address of the vector it tidies, as an integer.
-	internal static void whh(ulong p0) => whh((NativeLayouts.AzdVector*)p0);
-	internal static void whp(ulong p0) => whp((NativeLayouts.AzbVector*)p0);
-	internal static void wkx(ulong p0) => wkx((NativeLayouts.ByteVectorSlotZ*)p0);
-	internal static void wla(ulong p0) => wla((NativeLayouts.ByteVectorSlotV*)p0);
-	internal static void wld(ulong p0) => wld((NativeLayouts.ByteVectorSlotX*)p0);
-	internal static void wlj(ulong p0) => wlj((NativeLayouts.ByteVectorSlotT*)p0);
-	internal static void wlq(ulong p0) => wlq((NativeLayouts.AzfVector*)p0);
-	internal static void wlt(ulong p0) => wlt((NativeLayouts.AzhVector*)p0);
-	internal static void wlx(ulong p0) => wlx((NativeLayouts.AznVector*)p0);
-	internal static void uhn(ulong p0) => uhn((NativeLayouts.ByteBuffer*)p0);
+	internal static void TidyAzdVector(ulong p0) => TidyAzdVector((NativeLayouts.AzdVector*)p0);
+	internal static void TidyAzbVector(ulong p0) => TidyAzbVector((NativeLayouts.AzbVector*)p0);
+	internal static void TidyByteVectorSlotZ(ulong p0) => TidyByteVectorSlotZ((NativeLayouts.ByteVectorSlotZ*)p0);
+	internal static void TidyByteVectorSlotV(ulong p0) => TidyByteVectorSlotV((NativeLayouts.ByteVectorSlotV*)p0);
+	internal static void TidyByteVectorSlotX(ulong p0) => TidyByteVectorSlotX((NativeLayouts.ByteVectorSlotX*)p0);
+	internal static void TidyByteVectorSlotT(ulong p0) => TidyByteVectorSlotT((NativeLayouts.ByteVectorSlotT*)p0);
+	internal static void TidyAzfVector(ulong p0) => TidyAzfVector((NativeLayouts.AzfVector*)p0);
+	internal static void TidyAzhVector(ulong p0) => TidyAzhVector((NativeLayouts.AzhVector*)p0);
+	internal static void TidyAznVector(ulong p0) => TidyAznVector((NativeLayouts.AznVector*)p0);
+	internal static void TidyByteBuffer(ulong p0) => TidyByteBuffer((NativeLayouts.ByteBuffer*)p0);
 	internal static void wgy(ulong p0) => wgy((NativeLayouts.AzuCastSource*)p0);
 
 	// Rectangles and thicknesses: four doubles in the order they are given.
@@ -339,17 +339,17 @@ internal unsafe partial class Module1
 	internal static void vxk(NativeLayouts.NodeHeader* p0, NativeLayouts.NodeAllocator* p1) { }
 	internal static long vyb(NativeLayouts.NodeAllocator* p0) => default;
 	internal static void vyu(NativeLayouts.NativeBlock16Slot64* p0) { }
-	internal static void wgv(NativeLayouts.TagRectVector* p0) { }
-	internal static void whh(NativeLayouts.AzdVector* p0) { }
-	internal static void whp(NativeLayouts.AzbVector* p0) { }
-	internal static void wkx(NativeLayouts.ByteVectorSlotZ* p0) { }
-	internal static void wla(NativeLayouts.ByteVectorSlotV* p0) { }
-	internal static void wld(NativeLayouts.ByteVectorSlotX* p0) { }
-	internal static void wlj(NativeLayouts.ByteVectorSlotT* p0) { }
-	internal static void wlq(NativeLayouts.AzfVector* p0) { }
-	internal static void wlt(NativeLayouts.AzhVector* p0) { }
-	internal static void wlx(NativeLayouts.AznVector* p0) { }
-	internal static void uhn(NativeLayouts.ByteBuffer* p0) { }
+	internal static void TidyTagRectVector(NativeLayouts.TagRectVector* p0) { }
+	internal static void TidyAzdVector(NativeLayouts.AzdVector* p0) { }
+	internal static void TidyAzbVector(NativeLayouts.AzbVector* p0) { }
+	internal static void TidyByteVectorSlotZ(NativeLayouts.ByteVectorSlotZ* p0) { }
+	internal static void TidyByteVectorSlotV(NativeLayouts.ByteVectorSlotV* p0) { }
+	internal static void TidyByteVectorSlotX(NativeLayouts.ByteVectorSlotX* p0) { }
+	internal static void TidyByteVectorSlotT(NativeLayouts.ByteVectorSlotT* p0) { }
+	internal static void TidyAzfVector(NativeLayouts.AzfVector* p0) { }
+	internal static void TidyAzhVector(NativeLayouts.AzhVector* p0) { }
+	internal static void TidyAznVector(NativeLayouts.AznVector* p0) { }
+	internal static void TidyByteBuffer(NativeLayouts.ByteBuffer* p0) { }
 	internal static void wgy(NativeLayouts.AzuCastSource* p0) { }
 	internal static void wqj(NativeLayouts.AzuCastSource* p0, ulong p1) { }
 	internal static void wsd(NativeLayouts.ByteBuffer* p0, ulong p1) { }

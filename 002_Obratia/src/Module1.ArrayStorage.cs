@@ -112,7 +112,7 @@ internal unsafe partial class Module1
         // twice is harmless only if it was cleared in between.
         if ((pointer != 0U))
         {
-            uhn(pointer);
+            TidyByteBuffer(pointer);
         }
     }
     
@@ -672,7 +672,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            wlj(pointer);
+            TidyByteVectorSlotT(pointer);
         }
     }
     
@@ -691,7 +691,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            wla(pointer);
+            TidyByteVectorSlotV(pointer);
         }
     }
     
@@ -710,7 +710,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            wld(pointer);
+            TidyByteVectorSlotX(pointer);
         }
     }
     
@@ -729,7 +729,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            wkx(pointer);
+            TidyByteVectorSlotZ(pointer);
         }
     }
     
@@ -775,7 +775,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            whp(pointer);
+            TidyAzbVector(pointer);
         }
     }
     
@@ -794,7 +794,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            whh(pointer);
+            TidyAzdVector(pointer);
         }
     }
     
@@ -822,7 +822,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            wlq(pointer);
+            TidyAzfVector(pointer);
         }
     }
     
@@ -850,7 +850,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            wlt(pointer);
+            TidyAzhVector(pointer);
         }
     }
     
@@ -887,7 +887,7 @@ internal unsafe partial class Module1
         ulong pointer = ((ulong)(*(long*)holder));
         if ((pointer != 0U))
         {
-            wlx(pointer);
+            TidyAznVector(pointer);
         }
     }
     

@@ -83,7 +83,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsCharPresent(sbyte* left, NativeLayouts.ElementRef* right) {
-        return uzj(right, left);
+        return EqualsCString(right, left);
     }
 
     internal static unsafe byte* GetIteratorPointer(byte** iterator) {

@@ -567,7 +567,7 @@ internal unsafe partial class Module1
     {
         // The order is strict: only a negative comparison result counts as less, so equal keys are
         // not less in either direction.
-        return ((Module1.vif(_Left, _Right) < 0) ? 1 : 0) != 0;
+        return ((Module1.CompareString(_Left, _Right) < 0) ? 1 : 0) != 0;
     }
 
     internal static NativeLayouts.InsertValue* CastNodeLinkViewToComparer(NativeLayouts.NodeLinkView* self)
@@ -1059,7 +1059,7 @@ internal unsafe partial class Module1
 
     internal static void ClearTagRectVector(NativeLayouts.TagRectVector* self)
     {
-        Module1.wgv(self);
+        Module1.TidyTagRectVector(self);
     }
 
     internal static ID3D11Device* GetD3D11Device(ayp* self)
@@ -1090,12 +1090,12 @@ internal unsafe partial class Module1
 
     internal static void ClearAzdVector(NativeLayouts.AzdVector* self)
     {
-        Module1.whh(self);
+        Module1.TidyAzdVector(self);
     }
 
     internal static void ClearAzbVector(NativeLayouts.AzbVector* self)
     {
-        Module1.whp(self);
+        Module1.TidyAzbVector(self);
     }
 
     internal static byte* GetBytePointerAt(NativeLayouts.ByteBuffer* self, ulong _Pos)
@@ -1146,37 +1146,37 @@ internal unsafe partial class Module1
 
     internal static void ClearByteVectorSlotZ(NativeLayouts.ByteVectorSlotZ* self)
     {
-        Module1.wkx(self);
+        Module1.TidyByteVectorSlotZ(self);
     }
 
     internal static void ClearByteVectorSlotV(NativeLayouts.ByteVectorSlotV* self)
     {
-        Module1.wla(self);
+        Module1.TidyByteVectorSlotV(self);
     }
 
     internal static void ClearByteVectorSlotX(NativeLayouts.ByteVectorSlotX* self)
     {
-        Module1.wld(self);
+        Module1.TidyByteVectorSlotX(self);
     }
 
     internal static void ClearByteVectorSlotT(NativeLayouts.ByteVectorSlotT* self)
     {
-        Module1.wlj(self);
+        Module1.TidyByteVectorSlotT(self);
     }
 
     internal static void ClearAzfVector(NativeLayouts.AzfVector* self)
     {
-        Module1.wlq(self);
+        Module1.TidyAzfVector(self);
     }
 
     internal static void ClearAzhVector(NativeLayouts.AzhVector* self)
     {
-        Module1.wlt(self);
+        Module1.TidyAzhVector(self);
     }
 
     internal static void ClearAznVector(NativeLayouts.AznVector* self)
     {
-        Module1.wlx(self);
+        Module1.TidyAznVector(self);
     }
 
     [System.Runtime.CompilerServices.SpecialNameAttribute()]

@@ -193,7 +193,7 @@ internal unsafe partial class Module1
 
   internal static bool IsFlagClearC(DesktopInterop.kx* self) => false;
 
-  internal static sbyte* GetNarrowString(NativeLayouts.ElementRef* self) => Module1.tjs((NativeLayouts.ml*) self);
+  internal static sbyte* GetNarrowString(NativeLayouts.ElementRef* self) => Module1.GetStringData((NativeLayouts.ml*) self);
 
   internal static void* DeleteVeHolder(NativeLayouts.ux* self, uint flags)
   {
@@ -357,11 +357,11 @@ internal unsafe partial class Module1
 
   internal static void SetBytePointer(NativeLayouts.ByteBuffer* self, byte* _Val) => Module1.ugp(self, _Val);
 
-  internal static void ResetIterator(NativeLayouts.ByteBuffer* self) => Module1.uhn(self);
+  internal static void ResetIterator(NativeLayouts.ByteBuffer* self) => Module1.TidyByteBuffer(self);
 
   internal static NativeLayouts.xb* ConvertToSByteIterator(NativeLayouts.ElementRef* self, NativeLayouts.xb* result)
   {
-    *(void**) result = Module1.tjs((NativeLayouts.ml*) self);
+    *(void**) result = Module1.GetStringData((NativeLayouts.ml*) self);
     return result;
   }
 
@@ -893,7 +893,7 @@ internal unsafe partial class Module1
 
   internal static bool IsEqualString(NativeLayouts.ElementRef* _Left, sbyte* _Right)
   {
-    return Module1.uzj(_Left, _Right);
+    return Module1.EqualsCString(_Left, _Right);
   }
 
   internal static SSupportDocumentsController.ColumnInfo* GetColumnInfo(NativeLayouts.apg* self)
@@ -944,12 +944,12 @@ internal unsafe partial class Module1
 
   internal static NativeLayouts.ElementRef* AssignString(NativeLayouts.ElementRef* self, NativeLayouts.ElementRef* _Right)
   {
-    // Self-assignment is skipped, because tjv runs before tjw copies from _Right, and with self
+    // Self-assignment is skipped, because TidyString runs before CopyString copies from _Right, and with self
     // and _Right the same, the source would be altered before it is read.
     if ((IntPtr) self != (IntPtr) _Right)
     {
-      Module1.tjv(self);
-      Module1.tjw(self, _Right);
+      Module1.TidyString(self);
+      Module1.CopyString(self, _Right);
     }
     return self;
   }
