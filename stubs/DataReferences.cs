@@ -57,7 +57,7 @@ partial class Module1
 		return NativeMethods.ObjectData(reference);
 	}
 
-	internal static unsafe CBufferedStream* ijb(CBufferedStream* memory, CStream* source, int bufferSize, int bufferCount)
+	internal static unsafe CBufferedStream* CBufferedStream_CBufferedStream(CBufferedStream* memory, CStream* source, int bufferSize, int bufferCount)
 	{
 		return NativeMethods.BufferedStreamConstruct(memory, source, bufferSize, bufferCount);
 	}

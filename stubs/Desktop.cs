@@ -212,7 +212,7 @@ internal unsafe partial class Module1
 
 	// The video properties' chroma subsampling (a SubsamplingType) and chroma siting, as the Dib
 	// properties hold them; a siting nobody set reads 0.
-	internal static int afal(Obratia.Dib.CVideoProperties* p0) => hwj(p0);
+	internal static int afal(Obratia.Dib.CVideoProperties* p0) => CVideoProperties_GetSubsampling(p0);
 	internal static int afai(Obratia.Dib.CVideoProperties* p0) => Obratia.Dib.NativeMethods.PropertiesGetField<int>(p0, "ChromaSiting");
 
 	// The callbacks and handlers (std::function) keep their implementation pointer, null when

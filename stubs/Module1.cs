@@ -26,7 +26,7 @@ partial class Module1
 	/// <summary>
 	/// The message of a result code: its name in words, for example "not supported".
 	/// </summary>
-	internal static unsafe char* ihk(int code)
+	internal static unsafe char* ResultCode_GetMessage(int code)
 	{
 		string name = Enum.GetName(typeof(ResultCode), code);
 		return NativeMethods.ConstantChars(name == null ? "unknown result " + code : name.ToLowerInvariant().Replace('_', ' '));
@@ -35,17 +35,17 @@ partial class Module1
 	/// <summary>
 	/// Errors are negative.
 	/// </summary>
-	internal static bool ihl(int code)
+	internal static bool ResultCode_Failed(int code)
 	{
 		return code < 0;
 	}
 
-	internal static bool ihm(int code)
+	internal static bool ResultCode_Succeeded(int code)
 	{
 		return code >= 0;
 	}
 
-	internal static unsafe void iir(CObject* @object)
+	internal static unsafe void CObject_AddRef(CObject* @object)
 	{
 		NativeMethods.AddReference(@object);
 	}
@@ -55,7 +55,7 @@ partial class Module1
 		NativeMethods.Release(@object);
 	}
 
-	internal static unsafe uint inp(CObject* @object)
+	internal static unsafe uint CObject_GetType(CObject* @object)
 	{
 		return NativeMethods.ObjectType(@object);
 	}

@@ -195,54 +195,34 @@ namespace Obratia.Dib
 
 partial class Module1
 {
-	internal static unsafe uint htk(CObject* @object)
-	{
-		return NativeMethods.ObjectType(@object);
-	}
-
-	internal static unsafe void hol(CObject* @object)
-	{
-		NativeMethods.AddReference(@object);
-	}
-
-	internal static unsafe void* hpp(ulong size)
-	{
-		return NativeMethods.OperatorNew(size);
-	}
-
-	internal static unsafe void hnr(void* memory)
-	{
-		NativeMethods.OperatorDelete(memory);
-	}
-
-	internal static unsafe CVideoProperties* hpk(CVideoProperties* memory, CVideoProperties* source)
+	internal static unsafe CVideoProperties* CVideoProperties_CVideoProperties(CVideoProperties* memory, CVideoProperties* source)
 	{
 		return (CVideoProperties*)NativeMethods.PropertiesConstruct(memory, 0xE8uL, NativeMethods.VideoPropertiesType, source);
 	}
 
-	internal static unsafe CAudioProperties* hpn(CAudioProperties* memory, CAudioProperties* source)
+	internal static unsafe CAudioProperties* CAudioProperties_CAudioProperties(CAudioProperties* memory, CAudioProperties* source)
 	{
 		return (CAudioProperties*)NativeMethods.PropertiesConstruct(memory, 0x298uL, NativeMethods.AudioPropertiesType, source);
 	}
 
-	internal static unsafe CSubtitleProperties* hoo(CSubtitleProperties* memory, CSubtitleProperties* source)
+	internal static unsafe CSubtitleProperties* CSubtitleProperties_CSubtitleProperties(CSubtitleProperties* memory, CSubtitleProperties* source)
 	{
 		return (CSubtitleProperties*)NativeMethods.PropertiesConstruct(memory, 0x78uL, NativeMethods.SubtitlePropertiesType, source);
 	}
 
 	// The video properties getters.
-	internal static unsafe long hvx(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<long>(properties, "FrameDuration"); }
-	internal static unsafe int hwb(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Width"); }
-	internal static unsafe int hwd(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Height"); }
-	internal static unsafe int hvz(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "FieldOrder"); }
-	internal static unsafe int hwp(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BitDepth"); }
-	internal static unsafe int hwn(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "VideoRange"); }
-	internal static unsafe int hwj(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Subsampling"); }
+	internal static unsafe long CVideoProperties_GetFrameDuration(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<long>(properties, "FrameDuration"); }
+	internal static unsafe int CVideoProperties_GetWidth(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Width"); }
+	internal static unsafe int CVideoProperties_GetHeight(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Height"); }
+	internal static unsafe int CVideoProperties_GetFieldOrder(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "FieldOrder"); }
+	internal static unsafe int CVideoProperties_GetBitDepth(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BitDepth"); }
+	internal static unsafe int CVideoProperties_GetVideoRange(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "VideoRange"); }
+	internal static unsafe int CVideoProperties_GetSubsampling(CVideoProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Subsampling"); }
 
 	// The audio properties getters.
-	internal static unsafe int hxg(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "SampleRate"); }
-	internal static unsafe int hxi(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Channels"); }
-	internal static unsafe int hxm(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BitsPerSample"); }
-	internal static unsafe int hxo(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "FramesPerPacket"); }
-	internal static unsafe int hxq(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BytesPerPacket"); }
+	internal static unsafe int CAudioProperties_GetSampleRate(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "SampleRate"); }
+	internal static unsafe int CAudioProperties_GetChannels(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "Channels"); }
+	internal static unsafe int CAudioProperties_GetBitsPerSample(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BitsPerSample"); }
+	internal static unsafe int CAudioProperties_GetFramesPerPacket(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "FramesPerPacket"); }
+	internal static unsafe int CAudioProperties_GetBytesPerPacket(CAudioProperties* properties) { return NativeMethods.PropertiesGetField<int>(properties, "BytesPerPacket"); }
 }

@@ -70,7 +70,7 @@ namespace Obratia.Dib.Managed
 		public unsafe BaseObject op_Assign( CObject* @object )
 		{
 			// The old object is released before the new one is stored. The new pointer is adopted
-			// without an iir call, so if the same pointer is passed again it is released first.
+			// without a CObject_AddRef call, so if the same pointer is passed again it is released first.
 			CObject* current = this.nativeObject;
 			if ( current != null )
 			{
@@ -150,7 +150,7 @@ namespace Obratia.Dib.Managed
 		}
 
 		/// <summary>
-		/// The pointer is left unchanged and A_0 is ignored. iir is called only when an object is
+		/// The pointer is left unchanged and A_0 is ignored. CObject_AddRef is called only when an object is
 		/// held.
 		/// </summary>
 		public unsafe BaseObject op_Increment( int A_0 )
@@ -158,7 +158,7 @@ namespace Obratia.Dib.Managed
 			CObject* current = this.nativeObject;
 			if ( current != null )
 			{
-				Module1.iir( current );
+				Module1.CObject_AddRef( current );
 			}
 			return this;
 		}
@@ -172,12 +172,12 @@ namespace Obratia.Dib.Managed
 		/// </returns>
 		public unsafe CObject* ToObject()
 		{
-			// ToObject calls iir before handing the pointer out, whereas op_Implicit returns it
+			// ToObject calls CObject_AddRef before handing the pointer out, whereas op_Implicit returns it
 			// without that call.
 			CObject* current = this.nativeObject;
 			if ( current != null )
 			{
-				Module1.iir( current );
+				Module1.CObject_AddRef( current );
 			}
 			return nativeObject;
 		}
@@ -192,7 +192,7 @@ namespace Obratia.Dib.Managed
                     // A wrapper with no native object reports type 0.
                     return 0;
                 }
-                return Module1.inp( current );
+                return Module1.CObject_GetType( current );
 			}
 		}
 

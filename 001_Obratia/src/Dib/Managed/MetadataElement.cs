@@ -1,6 +1,6 @@
 /*
  * Wraps a native metadata element and offers two ways out: op_Implicit returns the raw pointer as
- * is, while ToObject first passes a non-null pointer to Module1.iir; the Clone methods of derived
+ * is, while ToObject first passes a non-null pointer to Module1.CObject_AddRef; the Clone methods of derived
  * types build on ToObject.
  */
 using System;
@@ -30,7 +30,7 @@ namespace Obratia.Dib.Managed
         {
             if (NativeElement != null)
             {
-                Module1.iir((CObject*)NativeElement);
+                Module1.CObject_AddRef((CObject*)NativeElement);
             }
 
             return NativeElement;

@@ -24,7 +24,7 @@ namespace Obratia.Dib.Managed
             this.details = details;
             // The message is looked up from the code at construction time, and new string(char*)
             // copies the characters up to the terminating null.
-            errorMessage = new string( Module1.ihk( (int) code ) );
+            errorMessage = new string( Module1.ResultCode_GetMessage( (int) code ) );
         }
 
 		/// <summary>
@@ -42,7 +42,7 @@ namespace Obratia.Dib.Managed
             stackTrace = null;
 
             this.resultCode = code;
-			this.errorMessage = new string( Module1.ihk( (int) code ) );
+			this.errorMessage = new string( Module1.ResultCode_GetMessage( (int) code ) );
 		}
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace Obratia.Dib.Managed
 		{
             // Failure and Success call separate native checks, so do not assume one is always the
             // negation of the other.
-            return Module1.ihl( (int) res );
+            return Module1.ResultCode_Failed( (int) res );
 		}
 
 		/// <summary>
@@ -98,12 +98,12 @@ namespace Obratia.Dib.Managed
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool Success( ResultCode res )
 		{
-            return Module1.ihm( (int) res );
+            return Module1.ResultCode_Succeeded( (int) res );
 		}
 
         public static unsafe string GetErrorMessage(ResultCode res)
         {
-            return new string( Module1.ihk( (int) res ) );
+            return new string( Module1.ResultCode_GetMessage( (int) res ) );
         }
 
         public ResultCode ResultCode
@@ -148,7 +148,7 @@ namespace Obratia.Dib.Managed
             [return: MarshalAs(UnmanagedType.U1)]
             get
 			{
-                return Module1.ihl( (int) resultCode );
+                return Module1.ResultCode_Failed( (int) resultCode );
 			}
 		}
 
@@ -169,7 +169,7 @@ namespace Obratia.Dib.Managed
             [return: MarshalAs(UnmanagedType.U1)]
             get
 			{
-				return Module1.ihm( (int) resultCode );
+				return Module1.ResultCode_Succeeded( (int) resultCode );
 			}
 		}
 
@@ -179,8 +179,8 @@ namespace Obratia.Dib.Managed
 
             string succeededString;
 
-            // Success is judged by ihm here, the same check that Succeeded uses.
-            if ( Module1.ihm( (int) resultCode ) )
+            // Success is judged by ResultCode_Succeeded here, the same check that Succeeded uses.
+            if ( Module1.ResultCode_Succeeded( (int) resultCode ) )
             {
                 succeededString = "SUCCEEDED";
             }

@@ -10,7 +10,7 @@ namespace Obratia.Dib.Managed.Container
         /// </summary>
         public static unsafe AafContainerWriterContext Create(ContainerDirectoryContext AafContainerContext, ContainerDirectoryContext MxfContainerContext)
         {
-            CAafContainerWriterContext*   holder0 = (CAafContainerWriterContext*)Module1.hpp(96uL);
+            CAafContainerWriterContext*   holder0 = (CAafContainerWriterContext*)Module1.operator_new(96uL);
 
             bool                        success = false;
 
@@ -40,7 +40,7 @@ namespace Obratia.Dib.Managed.Container
             {
                 if (!success)
                 {
-                    Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                    Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                 }
             }
         }

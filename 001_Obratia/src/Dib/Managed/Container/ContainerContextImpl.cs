@@ -15,7 +15,7 @@ namespace Obratia.Dib.Managed.Container
         {
             // A stream context takes 88 bytes, and the wrapper sees it through the generic context
             // type.
-            CContainerStreamContext*    holder0 = (CContainerStreamContext*)Module1.hpp(88uL);
+            CContainerStreamContext*    holder0 = (CContainerStreamContext*)Module1.operator_new(88uL);
 
             bool                        success = false;
 
@@ -44,7 +44,7 @@ namespace Obratia.Dib.Managed.Container
             {
                 if (!success)
                 {
-                    Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                    Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                 }
             }
         }

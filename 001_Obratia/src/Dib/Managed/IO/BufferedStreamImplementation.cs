@@ -13,7 +13,7 @@ namespace Obratia.Dib.Managed.IO
         /// </summary>
         public static unsafe BufferedStream Create(Stream stream, int bufferSize, int bufferCount)
         {
-            CBufferedStream*    holder0 = (CBufferedStream*)Module1.hpp(72uL);
+            CBufferedStream*    holder0 = (CBufferedStream*)Module1.operator_new(72uL);
 
             bool                success = false;
 
@@ -26,7 +26,7 @@ namespace Obratia.Dib.Managed.IO
 
                     // The buffer size and count go to the native constructor unchecked, so the
                     // engine decides which values it accepts.
-                    CBufferedStream*    holder1 = (CBufferedStream*)Module1.ijb(holder0, source, bufferSize, bufferCount);
+                    CBufferedStream*    holder1 = (CBufferedStream*)Module1.CBufferedStream_CBufferedStream(holder0, source, bufferSize, bufferCount);
 
                     success = true;
 
@@ -47,7 +47,7 @@ namespace Obratia.Dib.Managed.IO
             {
                 if (!success)
                 {
-                    Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                    Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                 }
             }
         }

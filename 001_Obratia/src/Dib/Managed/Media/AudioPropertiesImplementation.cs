@@ -20,7 +20,7 @@ namespace Obratia.Dib.Managed.Media
             {
                 // 0x298 (664) bytes are the size of the native audio properties object; the same
                 // size is used in both overloads.
-                CAudioProperties*    holder0 = (CAudioProperties*)Module1.hpp(0x298uL);
+                CAudioProperties*    holder0 = (CAudioProperties*)Module1.operator_new(0x298uL);
 
                 bool                        success = false;
 
@@ -30,7 +30,7 @@ namespace Obratia.Dib.Managed.Media
                     {
                         CAudioProperties* source    = properties.@object;
 
-                        CAudioProperties*    holder1    = (CAudioProperties*)Module1.hpn(holder0, source);
+                        CAudioProperties*    holder1    = (CAudioProperties*)Module1.CAudioProperties_CAudioProperties(holder0, source);
 
                         // Set before the wrapper is built, so an exception thrown by the wrapper's
                         // constructor does not free memory owned by a constructed native object.
@@ -53,7 +53,7 @@ namespace Obratia.Dib.Managed.Media
                 {
                     if (!success)
                     {
-                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                     }
                 }
             }
@@ -65,7 +65,7 @@ namespace Obratia.Dib.Managed.Media
         public static unsafe AudioProperties Create()
         {
             {
-                CAudioProperties*    holder0 = (CAudioProperties*)Module1.hpp(0x298uL);
+                CAudioProperties*    holder0 = (CAudioProperties*)Module1.operator_new(0x298uL);
 
                 bool                        success = false;
 
@@ -75,7 +75,7 @@ namespace Obratia.Dib.Managed.Media
                     {
 
                         // A null source tells the native constructor to build default properties.
-                        CAudioProperties*    holder1 = (CAudioProperties*)Module1.hpn(holder0, (CAudioProperties*)0uL);
+                        CAudioProperties*    holder1 = (CAudioProperties*)Module1.CAudioProperties_CAudioProperties(holder0, (CAudioProperties*)0uL);
 
                         success     = true;
 
@@ -94,7 +94,7 @@ namespace Obratia.Dib.Managed.Media
                 {
                     if (!success)
                     {
-                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                     }
                 }
             }
@@ -121,7 +121,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return Module1.hxg(@object);
+                return Module1.CAudioProperties_GetSampleRate(@object);
             }
             set
             {
@@ -136,7 +136,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return Module1.hxi(@object);
+                return Module1.CAudioProperties_GetChannels(@object);
             }
             set
             {
@@ -151,7 +151,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return Module1.hxm(@object);
+                return Module1.CAudioProperties_GetBitsPerSample(@object);
             }
             set
             {
@@ -166,7 +166,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return Module1.hxo(@object);
+                return Module1.CAudioProperties_GetFramesPerPacket(@object);
             }
             set
             {
@@ -181,7 +181,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return Module1.hxq(@object);
+                return Module1.CAudioProperties_GetBytesPerPacket(@object);
             }
             set
             {

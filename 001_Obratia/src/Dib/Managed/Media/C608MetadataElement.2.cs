@@ -21,13 +21,13 @@ namespace Obratia.Dib.Managed.Media {
         }
         
         /// <summary>
-        /// Same pattern as the 708 Create, with size 56 and Module1.idv. If hpp returns null the
+        /// Same pattern as the 708 Create, with size 56 and Module1.idv. If operator_new returns null the
         /// result wraps a null pointer.
         /// </summary>
         public static unsafe C608MetadataElement Create() {
             // Native Call
             Obratia.Dib.Managed.CC608Metadata* retVal = 
-                (Obratia.Dib.Managed.CC608Metadata*)Module1.hpp(56UL);
+                (Obratia.Dib.Managed.CC608Metadata*)Module1.operator_new(56UL);
             Obratia.Dib.Managed.CC608Metadata* tmp;
             // flag is false only if idv throws, so the finally block cleans up on that path alone.
             System.Boolean flag = false;
@@ -47,7 +47,7 @@ namespace Obratia.Dib.Managed.Media {
                     if (!flag)
                     {
                         // Exception cleanup
-                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.hnr, retVal);
+                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.operator_delete, retVal);
                     }
             }
             return new C608MetadataElement(tmp);

@@ -22,19 +22,19 @@ namespace Obratia.Dib.Managed.Media {
         }
         
         /// <summary>
-        /// Builds a new element in two native steps: Module1.hpp with a size of 64, then
+        /// Builds a new element in two native steps: Module1.operator_new with a size of 64, then
         /// Module1.iek on the pointer it returns. The wrapper then takes the pointer iek returns.
         /// </summary>
         public static unsafe C708MetadataElement Create() {
             // Native Call
             Obratia.Dib.Managed.CC708Metadata* retVal = 
-                (Obratia.Dib.Managed.CC708Metadata*)Module1.hpp(64UL);
+                (Obratia.Dib.Managed.CC708Metadata*)Module1.operator_new(64UL);
             Obratia.Dib.Managed.CC708Metadata* tmp;
             // flag becomes true on both branches. It stays false only if the native call throws,
             // and that is the one case the finally block must clean up.
             System.Boolean flag = false;
             try {
-                // If hpp returns null, iek is skipped and the element wraps a null pointer. No
+                // If operator_new returns null, iek is skipped and the element wraps a null pointer. No
                 // exception is raised here.
                 if ((retVal != null)) {
                     // Native Call
@@ -48,14 +48,14 @@ namespace Obratia.Dib.Managed.Media {
             finally
             {
                     // Runs only when iek threw. The block hands retVal to the unwind helper with
-                    // Module1.hnr so the first pointer is not left behind.
+                    // Module1.operator_delete so the first pointer is not left behind.
                     if (!flag)
                     {
                         // Exception cleanup
-                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.hnr, retVal);
+                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.operator_delete, retVal);
                     }
             }
-            // Reached only on success. tmp may be null when hpp returned null.
+            // Reached only on success. tmp may be null when operator_new returned null.
             return new C708MetadataElement(tmp);
         }
         

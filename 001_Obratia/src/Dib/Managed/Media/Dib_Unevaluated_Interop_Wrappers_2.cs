@@ -115,7 +115,7 @@ namespace Obratia.Dib.Managed.Media
 			{
 				// If construction throws, the finally block frees the raw memory so it does not
 				// leak. On success the memory belongs to the returned variant.
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -126,13 +126,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(char))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -145,13 +145,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(byte))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -162,13 +162,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(short))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -179,13 +179,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(ushort))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -196,13 +196,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(int))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -213,13 +213,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(uint))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -230,13 +230,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(long))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -247,13 +247,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(ulong))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -264,13 +264,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(float))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -281,13 +281,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(double))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -298,13 +298,13 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}
 			if (Object.GetType() == typeof(IntPtr))
 			{
-				CVariant* memory = (CVariant*)Module1.hpp(0x30);
+				CVariant* memory = (CVariant*)Module1.operator_new(0x30);
 				bool constructed = false;
 				try
 				{
@@ -316,7 +316,7 @@ namespace Obratia.Dib.Managed.Media
 				finally
 				{
 					if (!constructed) {
-						Module1.hnr(memory);
+						Module1.operator_delete(memory);
 					}
 				}
 			}

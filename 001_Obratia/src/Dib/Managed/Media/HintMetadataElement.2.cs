@@ -20,13 +20,13 @@ namespace Obratia.Dib.Managed.Media {
         }
         
         /// <summary>
-        /// Two-step native construction with size 48 and Module1.iat. If hpp returns null, the
+        /// Two-step native construction with size 48 and Module1.iat. If operator_new returns null, the
         /// element wraps null.
         /// </summary>
         public static unsafe HintMetadataElement Create() {
             // Native Call
             Obratia.Dib.Managed.CHintMetadata* retVal = 
-                (Obratia.Dib.Managed.CHintMetadata*)Module1.hpp(48UL);
+                (Obratia.Dib.Managed.CHintMetadata*)Module1.operator_new(48UL);
             Obratia.Dib.Managed.CHintMetadata* tmp;
             // flag stays false only when iat throws, which triggers the unwind cleanup below.
             System.Boolean flag = false;
@@ -45,7 +45,7 @@ namespace Obratia.Dib.Managed.Media {
                     if (!flag)
                     {
                         // Exception cleanup
-                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.hnr, retVal);
+                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.operator_delete, retVal);
                     }
             }
             return new HintMetadataElement(tmp);

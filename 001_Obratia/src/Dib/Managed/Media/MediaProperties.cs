@@ -30,22 +30,22 @@ namespace Obratia.Dib.Managed.Media
 
             // The kind tag selects the wrapper; any tag other than the three below returns null
             // and leaves the reference count alone.
-            uint    kind    = Module1.htk((CObject*)@object);
+            uint    kind    = Module1.CObject_GetType((CObject*)@object);
 
             switch (kind)
             {
                 case 1635083369:
                     // Adds a reference before wrapping, so the new wrapper owns its own count
                     // while the caller keeps theirs.
-                    Module1.hol((CObject*)@object);
+                    Module1.CObject_AddRef((CObject*)@object);
                     return new AudioProperties((CAudioProperties*)@object);
 
                 case 1937072756:
-                    Module1.hol((CObject*)@object);
+                    Module1.CObject_AddRef((CObject*)@object);
                     return new SubtitleProperties((CSubtitleProperties*)@object);
 
                 case 1986618469:
-                    Module1.hol((CObject*)@object);
+                    Module1.CObject_AddRef((CObject*)@object);
                     return new VideoProperties((CVideoProperties*)@object);
             }
 
@@ -129,7 +129,7 @@ namespace Obratia.Dib.Managed.Media
             {
                 CObject*    held    = (CObject*)(System.IntPtr)value;
 
-                Module1.iir(held);
+                Module1.CObject_AddRef(held);
                 data    = new BaseObject(held);
             }
             return (ResultCode)result;

@@ -20,13 +20,13 @@ namespace Obratia.Dib.Managed.Media {
         }
         
         /// <summary>
-        /// Two-step native construction with size 56 and Module1.iet. If hpp returns null, the
+        /// Two-step native construction with size 56 and Module1.iet. If operator_new returns null, the
         /// result wraps null.
         /// </summary>
         public static unsafe Scte104MetadataElement Create() {
             // Native Call
             Obratia.Dib.Managed.CScte104Metadata* retVal = 
-                (Obratia.Dib.Managed.CScte104Metadata*)Module1.hpp(56UL);
+                (Obratia.Dib.Managed.CScte104Metadata*)Module1.operator_new(56UL);
             Obratia.Dib.Managed.CScte104Metadata* tmp;
             // flag stays false only if iet throws. That path alone runs the unwind cleanup.
             System.Boolean flag = false;
@@ -45,7 +45,7 @@ namespace Obratia.Dib.Managed.Media {
                     if (!flag)
                     {
                         // Exception cleanup
-                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.hnr, retVal);
+                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.operator_delete, retVal);
                     }
             }
             return new Scte104MetadataElement(tmp);

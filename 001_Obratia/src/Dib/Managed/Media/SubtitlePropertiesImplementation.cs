@@ -20,7 +20,7 @@ namespace Obratia.Dib.Managed.Media
             {
                 // 0x78 (120) bytes are the size of the native subtitle properties object; the same
                 // size is used in both overloads.
-                CSubtitleProperties*    holder0 = (CSubtitleProperties*)Module1.hpp(0x78uL);
+                CSubtitleProperties*    holder0 = (CSubtitleProperties*)Module1.operator_new(0x78uL);
 
                 bool                    success = false;
 
@@ -30,7 +30,7 @@ namespace Obratia.Dib.Managed.Media
                     {
                         CSubtitleProperties* source    = properties.@object;
 
-                        CSubtitleProperties*    holder1    = (CSubtitleProperties*)Module1.hoo(holder0, source);
+                        CSubtitleProperties*    holder1    = (CSubtitleProperties*)Module1.CSubtitleProperties_CSubtitleProperties(holder0, source);
 
                         // Set before the wrapper is built, so only a failure inside the native
                         // copy frees the raw block.
@@ -51,7 +51,7 @@ namespace Obratia.Dib.Managed.Media
                 {
                     if (!success)
                     {
-                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                     }
                 }
             }
@@ -63,7 +63,7 @@ namespace Obratia.Dib.Managed.Media
         public static unsafe SubtitleProperties Create()
         {
             {
-                CSubtitleProperties*    holder0 = (CSubtitleProperties*)Module1.hpp(0x78uL);
+                CSubtitleProperties*    holder0 = (CSubtitleProperties*)Module1.operator_new(0x78uL);
 
                 bool                    success = false;
 
@@ -73,7 +73,7 @@ namespace Obratia.Dib.Managed.Media
                     {
 
                         // A null source tells the native constructor to build default properties.
-                        CSubtitleProperties*    holder1 = (CSubtitleProperties*)Module1.hoo(holder0, (CSubtitleProperties*)0uL);
+                        CSubtitleProperties*    holder1 = (CSubtitleProperties*)Module1.CSubtitleProperties_CSubtitleProperties(holder0, (CSubtitleProperties*)0uL);
 
                         success     = true;
 
@@ -92,7 +92,7 @@ namespace Obratia.Dib.Managed.Media
                 {
                     if (!success)
                     {
-                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                     }
                 }
             }

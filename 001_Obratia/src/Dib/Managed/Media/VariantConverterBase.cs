@@ -193,7 +193,7 @@ namespace Obratia.Dib.Managed.Media
         {
             // Every variant occupies a fixed 48-byte block; a null allocation is passed back as a
             // null result instead of an exception.
-            CVariant*   holder0 = (CVariant*)Module1.hpp(48uL);
+            CVariant*   holder0 = (CVariant*)Module1.operator_new(48uL);
 
             bool        success = false;
 
@@ -220,7 +220,7 @@ namespace Obratia.Dib.Managed.Media
                 {
                     // Frees the raw block through the unwind path, so no destructor runs on an
                     // object that was never fully constructed.
-                    Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                    Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                 }
             }
 

@@ -21,12 +21,12 @@ namespace Obratia.Dib.Managed.Media {
         
         /// <summary>
         /// Same two-step native construction as the other elements, with size 56 and Module1.icm. A
-        /// null result from hpp yields a wrapper over null.
+        /// null result from operator_new yields a wrapper over null.
         /// </summary>
         public static unsafe VbiMetadataElement Create() {
             // Native Call
             Obratia.Dib.Managed.CVbiMetadata* retVal = 
-                (Obratia.Dib.Managed.CVbiMetadata*)Module1.hpp(56UL);
+                (Obratia.Dib.Managed.CVbiMetadata*)Module1.operator_new(56UL);
             Obratia.Dib.Managed.CVbiMetadata* tmp;
             // Stays false only if icm throws. That is the case the finally block handles.
             System.Boolean flag = false;
@@ -45,7 +45,7 @@ namespace Obratia.Dib.Managed.Media {
                     if (!flag)
                     {
                         // Exception cleanup
-                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.hnr, retVal);
+                        Module1.___CxxCallUnwindDelDtor((delegate*<void*,void>)&Module1.operator_delete, retVal);
                     }
             }
             return new VbiMetadataElement(tmp);

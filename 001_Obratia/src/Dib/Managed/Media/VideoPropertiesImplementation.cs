@@ -20,7 +20,7 @@ namespace Obratia.Dib.Managed.Media
             {
                 // 0xE8 (232) bytes are the size of the native video properties object; the same
                 // size is used in both overloads.
-                CVideoProperties*    holder0 = (CVideoProperties*)Module1.hpp(0xE8uL);
+                CVideoProperties*    holder0 = (CVideoProperties*)Module1.operator_new(0xE8uL);
 
                 bool                        success = false;
 
@@ -32,7 +32,7 @@ namespace Obratia.Dib.Managed.Media
 
                         // Copy-constructs from the source object, so the new wrapper owns a
                         // separate native instance.
-                        CVideoProperties*    holder1    = (CVideoProperties*)Module1.hpk(holder0, source);
+                        CVideoProperties*    holder1    = (CVideoProperties*)Module1.CVideoProperties_CVideoProperties(holder0, source);
 
                         // Set before the wrapper is built, so an exception thrown by the wrapper's
                         // constructor does not free memory that is now owned by a constructed
@@ -56,7 +56,7 @@ namespace Obratia.Dib.Managed.Media
                 {
                     if (!success)
                     {
-                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                     }
                 }
             }
@@ -68,7 +68,7 @@ namespace Obratia.Dib.Managed.Media
         public static unsafe VideoProperties Create()
         {
             {
-                CVideoProperties*    holder0 = (CVideoProperties*)Module1.hpp(0xE8uL);
+                CVideoProperties*    holder0 = (CVideoProperties*)Module1.operator_new(0xE8uL);
 
                 bool                        success = false;
 
@@ -78,7 +78,7 @@ namespace Obratia.Dib.Managed.Media
                     {
 
                         // A null source tells the native constructor to build default properties.
-                        CVideoProperties*    holder1 = (CVideoProperties*)Module1.hpk(holder0, (CVideoProperties*)0uL);
+                        CVideoProperties*    holder1 = (CVideoProperties*)Module1.CVideoProperties_CVideoProperties(holder0, (CVideoProperties*)0uL);
 
                         success     = true;
 
@@ -97,7 +97,7 @@ namespace Obratia.Dib.Managed.Media
                 {
                     if (!success)
                     {
-                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.hnr, (void *)holder0);
+                        Module1.___CxxCallUnwindDelDtor((delegate* <void *, void>)&Module1.operator_delete, (void *)holder0);
                     }
                 }
             }
@@ -126,7 +126,7 @@ namespace Obratia.Dib.Managed.Media
             {
                 // Every getter reads through the native pointer, so none of them may be called
                 // after disposal or on a wrapper made from a failed allocation.
-                return Module1.hvx(@object);
+                return Module1.CVideoProperties_GetFrameDuration(@object);
             }
             set
             {
@@ -141,7 +141,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return Module1.hwb(@object);
+                return Module1.CVideoProperties_GetWidth(@object);
             }
             set
             {
@@ -156,7 +156,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return Module1.hwd(@object);
+                return Module1.CVideoProperties_GetHeight(@object);
             }
             set
             {
@@ -171,7 +171,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return (FieldOrderType)Module1.hvz(@object);
+                return (FieldOrderType)Module1.CVideoProperties_GetFieldOrder(@object);
             }
             set
             {
@@ -186,7 +186,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return Module1.hwp(@object);
+                return Module1.CVideoProperties_GetBitDepth(@object);
             }
             set
             {
@@ -201,7 +201,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return (VideoRangeType)Module1.hwn(@object);
+                return (VideoRangeType)Module1.CVideoProperties_GetVideoRange(@object);
             }
             set
             {
@@ -216,7 +216,7 @@ namespace Obratia.Dib.Managed.Media
         {
             get
             {
-                return (SubsamplingType)Module1.hwj(@object);
+                return (SubsamplingType)Module1.CVideoProperties_GetSubsampling(@object);
             }
             set
             {

@@ -976,7 +976,7 @@ namespace Obratia.Dib.Managed.Pipeline
                 this.@object = @object;
                 if (@object != null)
                 {
-                    Module1.iir((CObject*)@object);
+                    Module1.CObject_AddRef((CObject*)@object);
                 }
                 success = true;
             }
