@@ -22,7 +22,6 @@ internal unsafe partial class Module1
 	internal static void FreeSized(void* p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
 	internal static void DeallocateBytes(void* p0, ulong p1) => Obratia.Dib.NativeMethods.OperatorDelete(p0);
 	internal static void* AllocateBytesChecked(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
-	internal static void* twg(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
 	internal static void* @new(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
 	internal static void* @new(ulong p0, void* p1) => p1;
 	internal static void* AllocateAligned(ulong p0) => Obratia.Dib.NativeMethods.OperatorNew(p0);
@@ -34,7 +33,7 @@ internal unsafe partial class Module1
 
 	// A count or capacity past the limit: bad_array_new_length and length_error.
 	internal static void ThrowLengthError() => throw new InvalidOperationException("too long");
-	internal static void szz() => throw new OutOfMemoryException("bad array new length");
+	internal static void ThrowBadArrayNewLength() => throw new OutOfMemoryException("bad array new length");
 	internal static void wqi() => throw new InvalidOperationException("too long");
 	internal static void uhm() => throw new InvalidOperationException("too long");
 	internal static void wuo() => throw new InvalidOperationException("too long");
@@ -212,8 +211,8 @@ internal unsafe partial class Module1
 
 	// The video properties' chroma subsampling (a SubsamplingType) and chroma siting, as the Dib
 	// properties hold them; a siting nobody set reads 0.
-	internal static int afal(Obratia.Dib.CVideoProperties* p0) => CVideoProperties_GetSubsampling(p0);
-	internal static int afai(Obratia.Dib.CVideoProperties* p0) => Obratia.Dib.NativeMethods.PropertiesGetField<int>(p0, "ChromaSiting");
+	internal static int GetChromaSubsampling(Obratia.Dib.CVideoProperties* p0) => CVideoProperties_GetSubsampling(p0);
+	internal static int GetChromaSiting(Obratia.Dib.CVideoProperties* p0) => Obratia.Dib.NativeMethods.PropertiesGetField<int>(p0, "ChromaSiting");
 
 	// The callbacks and handlers (std::function) keep their implementation pointer, null when
 	// empty; the stand-in makes no implementation, so tidying only empties them.

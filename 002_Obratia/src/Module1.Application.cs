@@ -64,15 +64,15 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Rejects counts above 461168601842738790 before multiplying, so count * 40 cannot wrap a
-	/// 64-bit size; szz is called when the limit is exceeded.
+	/// 64-bit size; ThrowBadArrayNewLength is called when the limit is exceeded.
 	/// </summary>
 	internal static SafeAreaOutline* AllocateBrqArray(brq* allocator, ulong count)
 	{
 		if (count > 461168601842738790UL)
-			szz();
+			ThrowBadArrayNewLength();
 
 		// Each element is 40 bytes, so a count of 3 asks for 120 bytes and goes through @new,
-		// while a count of 103 asks for 4120 bytes and goes through twg.
+		// while a count of 103 asks for 4120 bytes and goes through operator_new.
 		ulong bytes = count * 40UL;
 		void* memory;
 		// A zero count yields a null pointer with no allocation, so callers must accept null for
@@ -80,7 +80,7 @@ internal unsafe partial class Module1
 		if (bytes == 0UL)
 			memory = null;
 		else if (bytes >= 4096UL)
-			memory = twg(bytes);
+			memory = operator_new(bytes);
 		else
 			memory = @new(bytes);
 		return (SafeAreaOutline*)memory;
@@ -98,16 +98,16 @@ internal unsafe partial class Module1
 	internal static StreamStorage* AllocateBrjArray(brv* allocator, ulong count)
 	{
 		if (count > 1152921504606846975UL)
-			szz();
+			ThrowBadArrayNewLength();
 
 		// For example, a count of 256 gives 4096 bytes, which is exactly the threshold, so it goes
-		// through twg.
+		// through operator_new.
 		ulong bytes = count * 16UL;
 		void* memory;
 		if (bytes == 0UL)
 			memory = null;
 		else if (bytes >= 4096UL)
-			memory = twg(bytes);
+			memory = operator_new(bytes);
 		else
 			memory = @new(bytes);
 		return (StreamStorage*)memory;

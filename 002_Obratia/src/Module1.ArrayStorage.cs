@@ -1128,7 +1128,7 @@ internal unsafe partial class Module1
         // under 2^64, so the multiply below cannot wrap once this check passes.
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         // Each element takes 16 bytes. For example, 3 rectangles need 48 bytes and 256 rectangles
         // need 4096 bytes.
@@ -1142,7 +1142,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1157,7 +1157,7 @@ internal unsafe partial class Module1
         // elements times 32 bytes still fits in 64 bits.
         if ((_Count > 576460752303423487UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         // Each element takes 32 bytes, so 2 elements need 64 bytes and 128 elements reach the
         // 4096-byte threshold.
@@ -1169,7 +1169,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1229,7 +1229,7 @@ internal unsafe partial class Module1
         // 1 is the largest count whose byte size fits in 64 bits.
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1240,7 +1240,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1253,7 +1253,7 @@ internal unsafe partial class Module1
     {
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1263,7 +1263,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1276,7 +1276,7 @@ internal unsafe partial class Module1
     {
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1286,7 +1286,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1299,7 +1299,7 @@ internal unsafe partial class Module1
     {
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1309,7 +1309,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1322,7 +1322,7 @@ internal unsafe partial class Module1
     {
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1332,7 +1332,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1345,7 +1345,7 @@ internal unsafe partial class Module1
     {
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1355,7 +1355,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1368,7 +1368,7 @@ internal unsafe partial class Module1
     {
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1378,7 +1378,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1391,7 +1391,7 @@ internal unsafe partial class Module1
     {
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1401,7 +1401,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {
@@ -1414,7 +1414,7 @@ internal unsafe partial class Module1
     {
         if ((_Count > 1152921504606846975UL))
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
         ulong byteCount = (_Count * 16UL);
         void* memory;
@@ -1424,7 +1424,7 @@ internal unsafe partial class Module1
         }
         else if ((byteCount >= 4096U))
         {
-            memory = twg(byteCount);
+            memory = operator_new(byteCount);
         }
         else
         {

@@ -1225,10 +1225,10 @@ internal partial class Module1
     internal static ulong ComputeEntryBytes(ulong _Count)
     {
         // 230584300921369395 is the largest count whose product with 80 still fits in a ulong.
-        // Larger counts go to szz before the multiply instead of wrapping to a short size.
+        // Larger counts go to ThrowBadArrayNewLength before the multiply instead of wrapping to a short size.
         if (_Count > 230584300921369395ul)
         {
-            szz();
+            ThrowBadArrayNewLength();
         }
 
         return _Count * 80ul;

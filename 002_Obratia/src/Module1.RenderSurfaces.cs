@@ -75,12 +75,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Only afal values 17, 33 and 65 give fully cosited chroma. Value 34 gives horizontally
-    /// cosited chroma only when afai is 1. Every other combination, including 0, reports Unknown.
+    /// Only GetChromaSubsampling values 17, 33 and 65 give fully cosited chroma. Value 34 gives horizontally
+    /// cosited chroma only when GetChromaSiting is 1. Every other combination, including 0, reports Unknown.
     /// </summary>
     internal static unsafe _DXVA2_VideoChromaSubSampling DxSubsampling(Obratia.Dib.CVideoProperties* props)
     {
-        switch (Module1.afal(props))
+        switch (Module1.GetChromaSubsampling(props))
         {
             case 0: break;
             case 17:
@@ -88,7 +88,7 @@ internal partial class Module1
             case 65:
                 return _DXVA2_VideoChromaSubSampling.DXVA2_VideoChromaSubsampling_Cosited;
             case 34:
-                switch (Module1.afai(props))
+                switch (Module1.GetChromaSiting(props))
                 {
                     case 0: break;
                     case 1:

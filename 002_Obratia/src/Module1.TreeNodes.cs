@@ -624,7 +624,7 @@ internal unsafe partial class Module1
         // size, so it is rejected before the multiply.
         if ((_Count > 256204778801521550ul))
         {
-            Module1.szz();
+            Module1.ThrowBadArrayNewLength();
         }
         // Each node is 72 bytes, so 3 nodes need 216 bytes.
         ulong _Ranged_object_size = (_Count * 72ul);
@@ -640,7 +640,7 @@ internal unsafe partial class Module1
             // use plain new. The matching release must use the same path.
             if ((_Ranged_object_size >= 4096))
             {
-                _Result = Module1.twg(_Ranged_object_size);
+                _Result = Module1.operator_new(_Ranged_object_size);
             }
             else
             {

@@ -6,16 +6,16 @@ internal unsafe partial class Module1
   {
     // The limit is the largest count whose byte size, at 16 bytes per element, still fits in a
     // ulong. For example, 2^60 - 1 elements times 16 is 2^64 - 16. Any larger count would wrap the
-    // multiplication below into a small, wrong size, so szz is called first.
+    // multiplication below into a small, wrong size, so ThrowBadArrayNewLength is called first.
     if (_Count > 1152921504606846975UL)
-      Module1.szz();
+      Module1.ThrowBadArrayNewLength();
     ulong byteCount = _Count * 16UL;
     void* block = null;
-    // Blocks of 4096 bytes or more go through twg and smaller ones through new. Whoever frees a
+    // Blocks of 4096 bytes or more go through operator_new and smaller ones through new. Whoever frees a
     // block must pick the matching path by the same byte size. A zero count allocates nothing and
     // returns null.
     if (byteCount >= 4096UL)
-      block = Module1.twg(byteCount);
+      block = Module1.operator_new(byteCount);
     else if (byteCount > 0UL)
       block = Module1.@new(byteCount);
     return (NativeLayouts.MenuHandle*) block;
@@ -30,13 +30,13 @@ internal unsafe partial class Module1
     // This has the same overflow guard as AllocateSizedBlock: with 16-byte elements, a count above
     // 2^60 - 1 would wrap the multiplication.
     if (_Count > 1152921504606846975UL)
-      Module1.szz();
+      Module1.ThrowBadArrayNewLength();
     ulong byteCount = _Count * 16UL;
     void* block = null;
-    // Large blocks (4096 bytes and up) use twg, small ones use new, and a zero count yields null.
+    // Large blocks (4096 bytes and up) use operator_new, small ones use new, and a zero count yields null.
     // The release path has to use the same threshold.
     if (byteCount >= 4096UL)
-      block = Module1.twg(byteCount);
+      block = Module1.operator_new(byteCount);
     else if (byteCount > 0UL)
       block = Module1.@new(byteCount);
     return (NativeLayouts.ContextSource*) block;
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
     // This uses the same limit as the allocators, so a size computed here always agrees with what
     // they would accept.
     if (_Count > 1152921504606846975UL)
-      Module1.szz();
+      Module1.ThrowBadArrayNewLength();
     return _Count * 16UL;
   }
 
@@ -58,11 +58,11 @@ internal unsafe partial class Module1
     // This guard keeps the multiplication by 16 from wrapping around. It must stay in step with
     // MaxElementCount.
     if (_Count > 1152921504606846975UL)
-      Module1.szz();
+      Module1.ThrowBadArrayNewLength();
     ulong byteCount = _Count * 16UL;
     void* block = null;
     if (byteCount >= 4096UL)
-      block = Module1.twg(byteCount);
+      block = Module1.operator_new(byteCount);
     else if (byteCount > 0UL)
       block = Module1.@new(byteCount);
     return (NativeLayouts.mt*) block;
@@ -72,11 +72,11 @@ internal unsafe partial class Module1
   {
     // This guard keeps the multiplication by 16 from wrapping around before the size is used.
     if (_Count > 1152921504606846975UL)
-      Module1.szz();
+      Module1.ThrowBadArrayNewLength();
     ulong byteCount = _Count * 16UL;
     void* block = null;
     if (byteCount >= 4096UL)
-      block = Module1.twg(byteCount);
+      block = Module1.operator_new(byteCount);
     else if (byteCount > 0UL)
       block = Module1.@new(byteCount);
     return (NativeLayouts.hb*) block;
@@ -660,9 +660,9 @@ internal unsafe partial class Module1
   {
     void* block = null;
     // Here _Count is already a byte count, one byte per element, so no overflow guard is needed.
-    // The same 4096-byte threshold chooses twg over new, and zero gives null.
+    // The same 4096-byte threshold chooses operator_new over new, and zero gives null.
     if (_Count >= 4096UL)
-      block = Module1.twg(_Count);
+      block = Module1.operator_new(_Count);
     else if (_Count > 0UL)
       block = Module1.@new(_Count);
     return (byte*) block;
@@ -707,12 +707,12 @@ internal unsafe partial class Module1
     // The limit is the largest count whose byte size at 2 bytes per element fits in a ulong.
     // Anything above it would wrap the multiplication.
     if (_Count > 9223372036854775807UL)
-      Module1.szz();
+      Module1.ThrowBadArrayNewLength();
     ulong byteCount = _Count * 2UL;
     void* block = null;
-    // Blocks of 4096 bytes or more use twg and smaller ones use new. A zero count returns null.
+    // Blocks of 4096 bytes or more use operator_new and smaller ones use new. A zero count returns null.
     if (byteCount >= 4096UL)
-      block = Module1.twg(byteCount);
+      block = Module1.operator_new(byteCount);
     else if (byteCount > 0UL)
       block = Module1.@new(byteCount);
     return (ushort*) block;
@@ -723,11 +723,11 @@ internal unsafe partial class Module1
     // This is the largest count that can be multiplied by the 72-byte element size without
     // overflowing a ulong. The check must change if the element size does.
     if (_Count > 256204778801521550UL)
-      Module1.szz();
+      Module1.ThrowBadArrayNewLength();
     ulong byteCount = _Count * 72UL;
     void* block = null;
     if (byteCount >= 4096UL)
-      block = Module1.twg(byteCount);
+      block = Module1.operator_new(byteCount);
     else if (byteCount > 0UL)
       block = Module1.@new(byteCount);
     return (NativeLayouts.Block72Item01*) block;
@@ -753,7 +753,7 @@ internal unsafe partial class Module1
     // This is the same limit as AllocateUShortBlock, so computed sizes agree with what that method
     // accepts.
     if (_Count > 9223372036854775807UL)
-      Module1.szz();
+      Module1.ThrowBadArrayNewLength();
     return _Count * 2UL;
   }
 
