@@ -1,11 +1,11 @@
 /*
  * Stand-in for the native desktop layer (the missing native half of the desktop classes and of
  * 002_Obratia/src/Module1.ListNodes.cs and Module1.ControlHolders.cs): the functions those files
- * call and nothing defines. Releasing a block frees it when bit 0 of the flags asks for it, a pair's string key
- * is freed with it, and a pointer handed through comes back as it went in; the native WPF layer's
- * own work (the weak view holders, the table and list storage, property writes, animation
- * completion, the invoked actions) is not rebuilt: writes report false, lookups find nothing
- * (null) and the rest does nothing.
+ * call and nothing defines. Releasing a block frees it when bit 0 of the flags asks for it, a
+ * pair's string key is freed with it, and a pointer handed through comes back as it went in; the
+ * native WPF layer's own work (the weak view holders, the table and list storage, property
+ * writes, animation completion, the invoked actions) is not rebuilt: writes report false,
+ * lookups find nothing (null) and the rest does nothing.
  */
 using System;
 
