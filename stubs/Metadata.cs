@@ -347,6 +347,7 @@ partial class Module1
 	internal static unsafe bool CSony9PinMetadata_GetJog(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Jog"); }
 	internal static unsafe bool CSony9PinMetadata_GetShuttle(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Shuttle"); }
 	internal static unsafe bool CSony9PinMetadata_GetServoLock(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "ServoLock"); }
+	internal static unsafe bool CSony9PinMetadata_GetCueing(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Cueing"); }
 	internal static unsafe bool CSony9PinMetadata_GetPreroll(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preroll"); }
 	internal static unsafe bool CSony9PinMetadata_GetPreview(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "Preview"); }
 	internal static unsafe bool CSony9PinMetadata_GetAutoEdit(CSony9PinMetadata* o) { return NativeMethods.PropertiesGetField<bool>(o, "AutoEdit"); }

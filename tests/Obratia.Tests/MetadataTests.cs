@@ -101,8 +101,11 @@ namespace Obratia.Tests
             Leaks.Mark(Leaks.ReportLevel.Object, 0);
             var c608 = C608MetadataElement.Create();
             c608.SetData(0x94, 0x2C);
-            MetadataElement[] made = { c608, AfdMetadataElement.Create(), HintMetadataElement.Create(), VbiMetadataElement.Create(), CVbiMetadataElement.Create(), DateTimeOffsetMetadata.Create(), Scte104MetadataElement.Create(), Scte35MetadataElement.Create(), TiqMetadata.Create() };
-            MetadataElement[] clones = { C608MetadataElement.Clone(made[0]), AfdMetadataElement.Clone(made[1]), HintMetadataElement.Clone(made[2]), VbiMetadataElement.Clone(made[3]), CVbiMetadataElement.Create(made[4]), DateTimeOffsetMetadata.Clone(made[5]), Scte104MetadataElement.Clone(made[6]), Scte35MetadataElement.Clone(made[7]), TiqMetadata.Clone(made[8]) };
+            // The engine reads the deck's status into Sony 9-pin metadata; the stand-in lets a test set it.
+            var deckStatus = NativeMethods.ValuesCreate((uint)MetadataType.Sony9PinMetadata);
+            NativeMethods.PropertiesSet(deckStatus, "Local", true);
+            MetadataElement[] made = { c608, AfdMetadataElement.Create(), HintMetadataElement.Create(), VbiMetadataElement.Create(), CVbiMetadataElement.Create(), DateTimeOffsetMetadata.Create(), Scte104MetadataElement.Create(), Scte35MetadataElement.Create(), TiqMetadata.Create(), new Sony9PinMetadataElement((Obratia.Dib.CSony9PinMetadata*)deckStatus) };
+            MetadataElement[] clones = { C608MetadataElement.Clone(made[0]), AfdMetadataElement.Clone(made[1]), HintMetadataElement.Clone(made[2]), VbiMetadataElement.Clone(made[3]), CVbiMetadataElement.Create(made[4]), DateTimeOffsetMetadata.Clone(made[5]), Scte104MetadataElement.Clone(made[6]), Scte35MetadataElement.Clone(made[7]), TiqMetadata.Clone(made[8]), Sony9PinMetadataElement.Clone(made[9]) };
             foreach (var element in made)
             {
                 element.Dispose();
@@ -110,6 +113,8 @@ namespace Obratia.Tests
             Assert.Equal(made.Length, Leaks.ShowLeaksSinceMark());
             Assert.True(((C608MetadataElement)clones[0]).HasValid608Captions());
             Assert.Equal((uint)MetadataType.Scte35Metadata, clones[7].ObjectType);
+            Assert.True(((Sony9PinMetadataElement)clones[9]).Local);
+            Assert.False(((Sony9PinMetadataElement)clones[9]).Cueing);
             foreach (var element in clones)
             {
                 element.Dispose();

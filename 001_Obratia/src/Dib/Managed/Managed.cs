@@ -710,14 +710,11 @@ namespace Obratia.Dib.Managed
         }
       }
 
-      /// <summary>
-      /// Reads the Local flag, the same native call as the Local property.
-      /// </summary>
       public unsafe bool Cueing
       {
         get
         {
-          return (bool)NativeMethods.Sony9PinMetadata_GetLocal(this.@object);
+          return (bool)NativeMethods.Sony9PinMetadata_GetCueing(this.@object);
         }
       }
 

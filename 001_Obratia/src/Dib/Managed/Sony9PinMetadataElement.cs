@@ -228,7 +228,7 @@ namespace Obratia.Dib.Managed.Media
          [return: MarshalAs(UnmanagedType.U1)]
          get
          {
-            return Module1.CSony9PinMetadata_GetLocal(@object);
+            return Module1.CSony9PinMetadata_GetCueing(@object);
          }
       }
 
