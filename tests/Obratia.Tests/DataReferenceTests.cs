@@ -29,6 +29,19 @@ namespace Obratia.Tests
         }
 
         [Fact]
+        public void APixelBufferReferenceReleasesTheReferenceItWasGiven()
+        {
+            const uint pixelBufferType = 0x50584246;	// 'PXBF'
+            Leaks.Mark(Leaks.ReportLevel.Object, pixelBufferType);
+            var native = (Obratia.Dib.CPixelBufferDataReference*)NativeMethods.CreateObject(pixelBufferType, 0);
+            using (var reference = new Obratia.Dib.Managed.Media.PixelBufferDataReference(native))
+            {
+                Assert.Equal(pixelBufferType, reference.ObjectType);
+            }
+            Assert.Equal(0, Leaks.ShowLeaksSinceMark());
+        }
+
+        [Fact]
         public void ABufferedStreamIsAStreamThatContainersReadAndItsOwnerReleases()
         {
             Leaks.Mark(Leaks.ReportLevel.Object, NativeMethods.BufferedStreamType);

@@ -14,8 +14,7 @@ namespace Obratia.Dib.Managed
         protected unsafe CPixelBufferDataReference *@object;
 
         /// <summary>
-        /// Only the typed pointer is stored here, and the chain of parameterless base constructors
-        /// leaves the base CObject pointer unset.
+        /// The chain of parameterless base constructors leaves the base CObject pointer unset.
         /// </summary>
         protected PixelBufferDataReferenceBase()
         {
@@ -24,6 +23,7 @@ namespace Obratia.Dib.Managed
         protected unsafe PixelBufferDataReferenceBase(CPixelBufferDataReference* @object)
         {
             this.@object = @object;
+            this.nativeObject = (CObject*)@object;
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

@@ -112,8 +112,7 @@ namespace Obratia.Managed.Pipeline
         /// </summary>
         public unsafe int ReaderDuration
         {
-            // Reads the reader's timecode, which this property reports as a frame count.
-            get { return GetReaderTimeCode( @object ); }
+            get { return GetReaderDuration( @object ); }
         }
 
         /// <summary>
