@@ -23,6 +23,10 @@ namespace Obratia.Managed.Package
         public PackageAudioMedia()
         {
         }
+
+        public unsafe PackageAudioMedia(CPackageAudioMedia* @object) : base(@object)
+        {
+        }
         
         #endregion
     }

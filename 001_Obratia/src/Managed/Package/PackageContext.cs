@@ -30,6 +30,10 @@ namespace Obratia.Managed.Package
     {
         #region Public Methods
 
+        public unsafe PackageContext(CPackageContext* @object) : base(@object)
+        {
+        }
+
         /// <summary>
         /// Call before the first MoveNextFile.
         /// </summary>

@@ -22,6 +22,10 @@ namespace Obratia.Managed.Package
         public PackageSubtitleMedia()
         {
         }
+
+        public unsafe PackageSubtitleMedia(CPackageSubtitleMedia* @object) : base(@object)
+        {
+        }
         
         #endregion
     }

@@ -12,6 +12,10 @@ namespace Obratia.Managed.Package
         public PackageVideoMedia()
         {
         }
+
+        public unsafe PackageVideoMedia(CPackageVideoMedia* @object) : base(@object)
+        {
+        }
         
         #endregion
     }
