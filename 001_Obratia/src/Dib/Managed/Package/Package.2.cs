@@ -20,7 +20,9 @@ namespace Obratia.Dib.Managed.Package {
             MP2T = 0x6d_70_32_74,
             ISOM = 0x69_73_6F_6D,
             ISOL = 0x69_73_6F_6C,
-            WEBM = 0x77_65_62_6D
+            WEBM = 0x77_65_62_6D,
+            CMFM = 0x63_6d_66_6D,
+            CMFL = 0x63_6d_66_6C
         }
 
         /// <summary>
@@ -36,6 +38,8 @@ namespace Obratia.Dib.Managed.Package {
             HLSOptimze = 0x68_6C_6F_70,
             DASH = 0x64_73_68_70,
             DASHLive = 0x64_73_6C_70,
+            CMAF = 0x63_6d_66_70,
+            CMAFLive = 0x63_6d_6C_70,
         }
 
         /// <summary>
